@@ -171,6 +171,13 @@ namespace QMap
 
         protected override void OnClosed(EventArgs e)
         {
+            // Notify parent that this window is closing
+            if (updateMainWindow != null)
+                updateMainWindow(this.Name);
+
+            if (UpdatePortManager != null)
+                UpdatePortManager(this.Name, this.Left, this.Top, this.Width, this.Height, false);
+
             base.OnClosed(e);
         }
     }

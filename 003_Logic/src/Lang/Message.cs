@@ -403,7 +403,7 @@ namespace Logic.Lang
             SupportedLanguages retVal = SupportedLanguages.English;
             foreach (SupportedLanguages language in SupportedLanguages.GetValues(typeof(SupportedLanguages)))
             {
-                if (m_languageLookUp[language].Equals(m_cultureInfo.Name))
+                if (m_languageLookUp.ContainsKey(language) && m_languageLookUp[language].Equals(m_cultureInfo.Name))
                 {
                     retVal = language;
                 }

@@ -1,0 +1,21 @@
+using Logic.Common;
+using Xunit;
+
+namespace SolraRel.Tests.Logic
+{
+    public class SerialPortExTests
+    {
+        [Fact]
+        public void AFailedOpenAndTheDisposeAfterItRaiseNothing()
+        {
+            SerialPortEx port = new SerialPortEx();
+            port.PortName = "/dev/ttyS_solrarel_none";
+
+            port.Open();
+            bool open = port.IsOpen;
+            port.Dispose();
+
+            Assert.False(open);
+        }
+    }
+}
