@@ -1,12 +1,11 @@
 using System;
-using MsgBase;
 
 namespace Msg
 {
     /// <summary>
     /// 创建消息工厂
     /// </summary>
-    public class Factory : BaseFactory
+    public partial class Factory : BaseFactory
     {
         /// <summary>
         /// 获得工厂的单实例
@@ -1036,10 +1035,6 @@ namespace Msg
                                 {
                                     return new Message_92_3();
                                 }
-                            case 4: //查询可拜托的客栈信息
-                                {
-                                    return new Message_92_4();
-                                }
                         }
                         break;
                     }
@@ -1092,13 +1087,6 @@ namespace Msg
                     {
                         switch (subId)
                         {
-                            // The cases are not in numeric order. Matching is by value, so a new
-                            // sub-id can go anywhere, as long as it is not already used in this
-                            // switch.
-                            case 4: //拿走物品
-                                {
-                                    return new Message_178_4();
-                                }
                             case 5: //寄存物品
                                 {
                                     return new Message_178_5();
@@ -1107,25 +1095,9 @@ namespace Msg
                                 {
                                     return new Message_178_7();
                                 }
-                            case 8: //交易置物
-                                {
-                                    return new Message_178_8();
-                                }
-                            case 10: //按照名字交易
-                                {
-                                    return new Message_178_10();
-                                }
-                            case 16: //从客栈取钱请求
-                                {
-                                    return new Message_178_16();
-                                }
                             case 63: //跑商任务重置
                                 {
                                     return new Message_178_63();
-                                }
-                            case 14: //自己的客栈
-                                {
-                                    return new Message_178_14();
                                 }
                             case 144: //开始任务
                                 {
@@ -1142,10 +1114,6 @@ namespace Msg
                             case 78: //商船关卡请求
                                 {
                                     return new Message_178_78();
-                                }
-                            case 79: //商船请求
-                                {
-                                    return new Message_178_79();
                                 }
                             case 1: //购物完成结账
                                 {
@@ -1234,12 +1202,6 @@ namespace Msg
                     {
                         switch (subId)
                         {
-                            // This id accepts sub-id 0 together with others, which is why it
-                            // appears in HasSubIdCS.
-                            case 0: //无参数
-                                {
-                                    return new Message_225_0();
-                                }
                             case 6: //技能学习
                                 {
                                     return new Message_225_6();
@@ -1251,14 +1213,6 @@ namespace Msg
                             case 32: //查询技能
                                 {
                                     return new Message_225_32();
-                                }
-                            case 33: //技能列表请求
-                                {
-                                    return new Message_225_33();
-                                }
-                            case 34: //技能教会
-                                {
-                                    return new Message_225_34();
                                 }
                             case 35: //技能取消
                                 {
@@ -1381,17 +1335,6 @@ namespace Msg
                             case 0: //无
                                 {
                                     return new Message_137_0();
-                                }
-                        }
-                        break;
-                    }
-                case 138: //攻守同盟消息
-                    {
-                        switch (subId)
-                        {
-                            case 0: //无参数
-                                {
-                                    return new Message_138_0();
                                 }
                         }
                         break;
@@ -1562,17 +1505,6 @@ namespace Msg
                             case 36: //设定阻止人物
                                 {
                                     return new Message_161_36();
-                                }
-                        }
-                        break;
-                    }
-                case 162: //国王信息窗口信件
-                    {
-                        switch (subId)
-                        {
-                            case 1: //送信
-                                {
-                                    return new Message_162_1();
                                 }
                         }
                         break;
@@ -1882,10 +1814,6 @@ namespace Msg
                                 {
                                     return new Message_212_11();
                                 }
-                            case 12: //踢出私有房间
-                                {
-                                    return new Message_212_12();
-                                }
                             case 13: //认证
                                 {
                                     return new Message_212_13();
@@ -2008,18 +1936,6 @@ namespace Msg
                         }
                         break;
                     }
-                case 219: //名字拆解重组合代码表
-                    {
-                        switch (subId)
-                        {
-                            // 3 is the only accepted sub-id.
-                            case 3: //参数只有要求code
-                                {
-                                    return new Message_219_3();
-                                }
-                        }
-                        break;
-                    }
                 case 220: //服务器运行时间
                     {
                         switch (subId)
@@ -2084,16 +2000,6 @@ namespace Msg
                     {
                         switch (subId)
                         {
-                            // The sub-ids are spread between 1 and 177 with many gaps. Only the
-                            // listed values are accepted.
-                            case 1: //活动信息文件参数
-                                {
-                                    return new Message_222_1();
-                                }
-                            case 2: //活动参加者列表
-                                {
-                                    return new Message_222_2();
-                                }
                             case 16: //活动信息申请
                                 {
                                     return new Message_222_16();
@@ -2102,88 +2008,9 @@ namespace Msg
                                 {
                                     return new Message_222_17();
                                 }
-                            case 18: //活动扫荡卡申请
-                                {
-                                    return new Message_222_18();
-                                }
-                            case 32: //个人声望信息
-                                {
-                                    return new Message_222_32();
-                                }
-                            case 37: //用户全部战绩信息
-                                {
-                                    return new Message_222_37();
-                                }
-                            case 41:
-                                {
-                                    return new Message_222_41();
-                                }
-                            case 48: //服务器重启组队
-                                {
-                                    return new Message_222_48();
-                                }
-                            case 52: //取得跨服组队类型
-                                {
-                                    return new Message_222_52();
-                                }
-                            case 49: //取消匹配
-                                {
-                                    return new Message_222_49();
-                                }
-                            case 51: //同意组队请求
-                                {
-                                    return new Message_222_51();
-                                }
-                            case 53: //拒绝组队请求
-                                {
-                                    return new Message_222_53();
-                                }
-                            case 83: //跨服战场宠物库list
-                                {
-                                    return new Message_222_83();
-                                }
-                            case 84: //跨服战场宠物库支付阶段
-                                {
-                                    return new Message_222_84();
-                                }
-                            case 85: //跨服战场宠物库商店购买参数
-                                {
-                                    return new Message_222_85();
-                                }
-                            case 86: //进入商品界面
-                                {
-                                    return new Message_222_86();
-                                }
-                            case 128: //请求匿名方法
-                                {
-                                    return new Message_222_128();
-                                }
-                            case 130: //极限道馆淘宝资料
-                                {
-                                    return new Message_222_130();
-                                }
-                            case 133: //极限道馆淘宝申请
-                                {
-                                    return new Message_222_133();
-                                }
                             case 162: //跨天数据
                                 {
                                     return new Message_222_162();
-                                }
-                            case 177: //请求确认是否能统一日程
-                                {
-                                    return new Message_222_177();
-                                }
-                        }
-                        break;
-                    }
-                case 228: //演武会
-                    {
-                        switch (subId)
-                        {
-                            case 0: //有参数
-                                {
-                                    return new Message_228_0();
                                 }
                         }
                         break;
@@ -2192,26 +2019,13 @@ namespace Msg
                     {
                         switch (subId)
                         {
-                            // Sub-id 0 is accepted here alongside many nonzero ones, up to 255.
-                            case 0: //无参数
-                                {
-                                    return new Message_232_0();
-                                }
                             case 1: //下次请求跨服
                                 {
                                     return new Message_232_1();
                                 }
-                            case 2: //地区列表
-                                {
-                                    return new Message_232_2();
-                                }
                             case 16: //enter备战服
                                 {
                                     return new Message_232_16();
-                                }
-                            case 17: //exit备战服
-                                {
-                                    return new Message_232_17();
                                 }
                             case 18: //寻路到乱斗主会场
                                 {

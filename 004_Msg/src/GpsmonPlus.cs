@@ -31,7 +31,7 @@ namespace Msg
 				nav_system.FromNative(fieldOffset, fullNativeSize);
 				// The one-byte nav_system is followed by padding so the inner message starts 4
 				// bytes in, not 1.
-				fieldOffset = new IntPtr((Int32)native.ToPointer() + 4);
+				fieldOffset = new IntPtr((byte*)native.ToPointer() + 4);
 				ssbMsg.FromNative(fieldOffset, fullNativeSize);
 
 				offset = 0;
@@ -40,7 +40,7 @@ namespace Msg
 				// 2012 = 2016; this must match the native size of tSIRF_MSG_SSB_SIF_STR_PKT_DATA
 				// or the trailer lands inside or past it.
 				offset += 2012;
-				fieldOffset = new IntPtr((Int32)native.ToPointer() + offset);
+				fieldOffset = new IntPtr((byte*)native.ToPointer() + offset);
 				reserved.FromNative(fieldOffset, fullNativeSize);
 			}
 		}
@@ -52,13 +52,13 @@ namespace Msg
 				IntPtr fieldOffset;
 				fieldOffset = new IntPtr(native.ToPointer());
 				nav_system.ToNative(fieldOffset);
-				fieldOffset = new IntPtr((Int32)native.ToPointer() + 4);
+				fieldOffset = new IntPtr((byte*)native.ToPointer() + 4);
 				ssbMsg.ToNative(fieldOffset);
 
 				offset = 0;
 				offset += 4;
 				offset += 2012;
-				fieldOffset = new IntPtr((Int32)native.ToPointer() + offset);
+				fieldOffset = new IntPtr((byte*)native.ToPointer() + offset);
 				reserved.ToNative(fieldOffset);
 			}
 		}
@@ -158,7 +158,7 @@ namespace Msg
 				nav_system.FromNative(fieldOffset, fullNativeSize);
 				// As in the SIF wrapper, the one-byte nav_system is padded to 4 bytes before the
 				// inner message.
-				fieldOffset = new IntPtr((Int32)native.ToPointer() + 4);
+				fieldOffset = new IntPtr((byte*)native.ToPointer() + 4);
 				ssbMsg.FromNative(fieldOffset, fullNativeSize);
 
 				offset = 0;
@@ -166,7 +166,7 @@ namespace Msg
 				// The inner file part is taken to occupy 516 bytes, so the trailer starts at 4 +
 				// 516 = 520; this must match the native size of tSIRF_MSG_SSB_EE_FILE_PART.
 				offset += 516;
-				fieldOffset = new IntPtr((Int32)native.ToPointer() + offset);
+				fieldOffset = new IntPtr((byte*)native.ToPointer() + offset);
 				reserved.FromNative(fieldOffset, fullNativeSize);
 			}
 		}
@@ -178,13 +178,13 @@ namespace Msg
 				IntPtr fieldOffset;
 				fieldOffset = new IntPtr(native.ToPointer());
 				nav_system.ToNative(fieldOffset);
-				fieldOffset = new IntPtr((Int32)native.ToPointer() + 4);
+				fieldOffset = new IntPtr((byte*)native.ToPointer() + 4);
 				ssbMsg.ToNative(fieldOffset);
 
 				offset = 0;
 				offset += 4;
 				offset += 516;
-				fieldOffset = new IntPtr((Int32)native.ToPointer() + offset);
+				fieldOffset = new IntPtr((byte*)native.ToPointer() + offset);
 				reserved.ToNative(fieldOffset);
 			}
 		}
@@ -262,7 +262,7 @@ namespace Msg
 				IntPtr fieldOffset;
 
 				offset = 0;
-				fieldOffset = new IntPtr((Int32)native.ToPointer() + offset);
+				fieldOffset = new IntPtr((byte*)native.ToPointer() + offset);
 				reserved.FromNative(fieldOffset, fullNativeSize);
 			}
 		}
@@ -274,7 +274,7 @@ namespace Msg
 				IntPtr fieldOffset;
 
 				offset = 0;
-				fieldOffset = new IntPtr((Int32)native.ToPointer() + offset);
+				fieldOffset = new IntPtr((byte*)native.ToPointer() + offset);
 				reserved.ToNative(fieldOffset);
 			}
 		}
@@ -339,17 +339,17 @@ namespace Msg
 				IntPtr fieldOffset;
 
 				offset = 0;
-				fieldOffset = new IntPtr((Int32)native.ToPointer() + offset);
+				fieldOffset = new IntPtr((byte*)native.ToPointer() + offset);
 				m_type.FromNative(fieldOffset, fullNativeSize);
 
 				// Each byte field advances the offset by exactly 1, so inserting a wider field
 				// here means changing every later offset.
 				offset += 1;
-				fieldOffset = new IntPtr((Int32)native.ToPointer() + offset);
+				fieldOffset = new IntPtr((byte*)native.ToPointer() + offset);
 				m_ver.FromNative(fieldOffset, fullNativeSize);
 
 				offset += 1;
-				fieldOffset = new IntPtr((Int32)native.ToPointer() + offset);
+				fieldOffset = new IntPtr((byte*)native.ToPointer() + offset);
 				m_pin_config.FromNative(fieldOffset, fullNativeSize);
 			}
 		}
@@ -361,15 +361,15 @@ namespace Msg
 				IntPtr fieldOffset;
 
 				offset = 0;
-				fieldOffset = new IntPtr((Int32)native.ToPointer() + offset);
+				fieldOffset = new IntPtr((byte*)native.ToPointer() + offset);
 				m_type.ToNative(fieldOffset);
 
 				offset += 1;
-				fieldOffset = new IntPtr((Int32)native.ToPointer() + offset);
+				fieldOffset = new IntPtr((byte*)native.ToPointer() + offset);
 				m_ver.ToNative(fieldOffset);
 
 				offset += 1;
-				fieldOffset = new IntPtr((Int32)native.ToPointer() + offset);
+				fieldOffset = new IntPtr((byte*)native.ToPointer() + offset);
 				m_pin_config.ToNative(fieldOffset);
 			}
 		}
@@ -457,7 +457,7 @@ namespace Msg
                 alpha.FromNative(fieldOffset, fullNativeSize);
                 //beta(
                 offset = 1 * 4;
-                fieldOffset = new IntPtr((Int32)native.ToPointer() + offset);
+                fieldOffset = new IntPtr((byte*)native.ToPointer() + offset);
                 beta.FromNative(fieldOffset, fullNativeSize);
             }
         }
@@ -473,7 +473,7 @@ namespace Msg
                 alpha.ToNative(fieldOffset);
                 //beta(
                 offset = 1 * 4;
-                fieldOffset = new IntPtr((Int32)native.ToPointer() + offset);
+                fieldOffset = new IntPtr((byte*)native.ToPointer() + offset);
                 beta.ToNative(fieldOffset);
             }
         }

@@ -1,5 +1,4 @@
 using System;
-using MsgBase;
 namespace Msg
 {
     /// <summary>
@@ -191,11 +190,11 @@ namespace Msg
     public class Message_72_0 : BaseMessage
     {
         /// <summary>
-        /// This field has no initializer like the other messages. The constructor below works on
+        /// Created here like the other messages' Data. The constructor below works on
         /// its members directly, so any change to how Data is created must keep that wiring in
         /// place.
         /// </summary>
-        public tMIVOMEX_MSG_SSB_SENSOR_DATA Data;
+        public tMIVOMEX_MSG_SSB_SENSOR_DATA Data = new tMIVOMEX_MSG_SSB_SENSOR_DATA();
         public Message_72_0() : base(0x48, 0x00, Factory.Instance()) {
             // The sensor data block's length is read from a single unsigned byte that comes before
             // it, so its SizeProvider must be set before any decode or encode. If setting it
@@ -209,10 +208,10 @@ namespace Msg
     public class Message_72_1 : BaseMessage
     {
         /// <summary>
-        /// This field has no initializer either, and the constructor loop reads it through a local.
+        /// Created here as well, and the constructor loop reads it through a local.
         /// Keep the two in step if the declaration changes.
         /// </summary>
-        public tMIVOMEX_MSG_SSB_SENSOR_READINGS Data;
+        public tMIVOMEX_MSG_SSB_SENSOR_READINGS Data = new tMIVOMEX_MSG_SSB_SENSOR_READINGS();
         public Message_72_1() : base(0x48, 0x01, Factory.Instance()) {
             try {
                 // Every slot up to MaxCount gets its SizeProvider, not just the slots a given

@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
-using Cts;
-using MsgBase;
-using Sirf;
 
 namespace Msg
 {

@@ -81,111 +81,111 @@ namespace Msg
                 // Displacements count in units of the pointer type the code casts to, not in raw
                 // addresses. Keep that cast when adding fields, or every later displacement
                 // shifts.
-                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((char*)native.ToPointer()) + 1);
+                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((byte*)native.ToPointer()) + 1);
                 ephemerisValidityFlag.FromNative(iterationSizedNativePointer, fullNativeSize);
             }
             {
-                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((char*)native.ToPointer()) + 2);
+                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((byte*)native.ToPointer()) + 2);
                 URA.FromNative(iterationSizedNativePointer, fullNativeSize);
             }
             {
-                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((char*)native.ToPointer()) + 3);
+                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((byte*)native.ToPointer()) + 3);
                 IODE.FromNative(iterationSizedNativePointer, fullNativeSize);
             }
             {
-                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((char*)native.ToPointer()) + 4);
+                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((byte*)native.ToPointer()) + 4);
                 // The 16-bit field starts after the four one-wide fields, so the layout is packed
                 // with no gap before it.
                 Crs.FromNative(iterationSizedNativePointer, fullNativeSize);
             }
             {
-                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((char*)native.ToPointer()) + 6);
+                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((byte*)native.ToPointer()) + 6);
                 deltaN.FromNative(iterationSizedNativePointer, fullNativeSize);
             }
             {
                 // Wider fields begin on displacements that are multiples of their width here, e.g.
                 // M0 at 8 and eccen at 16. Gaps such as 14 and 22 are left unused, so the layout
                 // is not simply the running sum of the field widths.
-                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((char*)native.ToPointer()) + 8);
+                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((byte*)native.ToPointer()) + 8);
                 M0.FromNative(iterationSizedNativePointer, fullNativeSize);
             }
             {
-                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((char*)native.ToPointer()) + 12);
+                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((byte*)native.ToPointer()) + 12);
                 Cuc.FromNative(iterationSizedNativePointer, fullNativeSize);
             }
             {
-                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((char*)native.ToPointer()) + 16);
+                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((byte*)native.ToPointer()) + 16);
                 eccen.FromNative(iterationSizedNativePointer, fullNativeSize);
             }
             {
-                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((char*)native.ToPointer()) + 20);
+                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((byte*)native.ToPointer()) + 20);
                 Cus.FromNative(iterationSizedNativePointer, fullNativeSize);
             }
             {
-                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((char*)native.ToPointer()) + 24);
+                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((byte*)native.ToPointer()) + 24);
                 sqrtA.FromNative(iterationSizedNativePointer, fullNativeSize);
             }
             {
-                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((char*)native.ToPointer()) + 28);
+                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((byte*)native.ToPointer()) + 28);
                 toe.FromNative(iterationSizedNativePointer, fullNativeSize);
             }
             {
-                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((char*)native.ToPointer()) + 30);
+                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((byte*)native.ToPointer()) + 30);
                 Cic.FromNative(iterationSizedNativePointer, fullNativeSize);
             }
             {
-                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((char*)native.ToPointer()) + 32);
+                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((byte*)native.ToPointer()) + 32);
                 omega0.FromNative(iterationSizedNativePointer, fullNativeSize);
             }
             {
-                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((char*)native.ToPointer()) + 36);
+                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((byte*)native.ToPointer()) + 36);
                 Cis.FromNative(iterationSizedNativePointer, fullNativeSize);
             }
             {
-                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((char*)native.ToPointer()) + 40);
+                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((byte*)native.ToPointer()) + 40);
                 i0.FromNative(iterationSizedNativePointer, fullNativeSize);
             }
             {
-                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((char*)native.ToPointer()) + 44);
+                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((byte*)native.ToPointer()) + 44);
                 Crc.FromNative(iterationSizedNativePointer, fullNativeSize);
             }
             {
-                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((char*)native.ToPointer()) + 48);
+                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((byte*)native.ToPointer()) + 48);
                 w.FromNative(iterationSizedNativePointer, fullNativeSize);
             }
             {
-                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((char*)native.ToPointer()) + 52);
+                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((byte*)native.ToPointer()) + 52);
                 omegaDot.FromNative(iterationSizedNativePointer, fullNativeSize);
             }
             {
-                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((char*)native.ToPointer()) + 56);
+                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((byte*)native.ToPointer()) + 56);
                 iDot.FromNative(iterationSizedNativePointer, fullNativeSize);
             }
             {
-                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((char*)native.ToPointer()) + 58);
+                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((byte*)native.ToPointer()) + 58);
                 toc.FromNative(iterationSizedNativePointer, fullNativeSize);
             }
             {
                 // Two one-wide fields, Tgd and af2, sit back to back at 60 and 61 before af1 at
                 // 62.
-                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((char*)native.ToPointer()) + 60);
+                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((byte*)native.ToPointer()) + 60);
                 Tgd.FromNative(iterationSizedNativePointer, fullNativeSize);
             }
             {
-                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((char*)native.ToPointer()) + 61);
+                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((byte*)native.ToPointer()) + 61);
                 af2.FromNative(iterationSizedNativePointer, fullNativeSize);
             }
             {
-                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((char*)native.ToPointer()) + 62);
+                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((byte*)native.ToPointer()) + 62);
                 af1.FromNative(iterationSizedNativePointer, fullNativeSize);
             }
             {
-                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((char*)native.ToPointer()) + 64);
+                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((byte*)native.ToPointer()) + 64);
                 af0.FromNative(iterationSizedNativePointer, fullNativeSize);
             }
             {
                 // age is the final field. Nothing is read after it.
-                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((char*)native.ToPointer()) + 68);
+                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((byte*)native.ToPointer()) + 68);
                 age.FromNative(iterationSizedNativePointer, fullNativeSize);
             }
         }
@@ -202,103 +202,103 @@ namespace Msg
                 PRN.ToNative(iterationSizedNativePointer);
             }
             {
-                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((char*)native.ToPointer()) + 1);
+                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((byte*)native.ToPointer()) + 1);
                 ephemerisValidityFlag.ToNative(iterationSizedNativePointer);
             }
             {
-                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((char*)native.ToPointer()) + 2);
+                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((byte*)native.ToPointer()) + 2);
                 URA.ToNative(iterationSizedNativePointer);
             }
             {
-                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((char*)native.ToPointer()) + 3);
+                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((byte*)native.ToPointer()) + 3);
                 IODE.ToNative(iterationSizedNativePointer);
             }
             {
-                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((char*)native.ToPointer()) + 4);
+                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((byte*)native.ToPointer()) + 4);
                 Crs.ToNative(iterationSizedNativePointer);
             }
             {
-                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((char*)native.ToPointer()) + 6);
+                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((byte*)native.ToPointer()) + 6);
                 deltaN.ToNative(iterationSizedNativePointer);
             }
             {
-                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((char*)native.ToPointer()) + 8);
+                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((byte*)native.ToPointer()) + 8);
                 M0.ToNative(iterationSizedNativePointer);
             }
             {
-                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((char*)native.ToPointer()) + 12);
+                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((byte*)native.ToPointer()) + 12);
                 Cuc.ToNative(iterationSizedNativePointer);
             }
             {
-                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((char*)native.ToPointer()) + 16);
+                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((byte*)native.ToPointer()) + 16);
                 eccen.ToNative(iterationSizedNativePointer);
             }
             {
-                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((char*)native.ToPointer()) + 20);
+                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((byte*)native.ToPointer()) + 20);
                 Cus.ToNative(iterationSizedNativePointer);
             }
             {
-                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((char*)native.ToPointer()) + 24);
+                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((byte*)native.ToPointer()) + 24);
                 sqrtA.ToNative(iterationSizedNativePointer);
             }
             {
-                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((char*)native.ToPointer()) + 28);
+                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((byte*)native.ToPointer()) + 28);
                 toe.ToNative(iterationSizedNativePointer);
             }
             {
-                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((char*)native.ToPointer()) + 30);
+                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((byte*)native.ToPointer()) + 30);
                 Cic.ToNative(iterationSizedNativePointer);
             }
             {
-                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((char*)native.ToPointer()) + 32);
+                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((byte*)native.ToPointer()) + 32);
                 omega0.ToNative(iterationSizedNativePointer);
             }
             {
-                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((char*)native.ToPointer()) + 36);
+                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((byte*)native.ToPointer()) + 36);
                 Cis.ToNative(iterationSizedNativePointer);
             }
             {
-                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((char*)native.ToPointer()) + 40);
+                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((byte*)native.ToPointer()) + 40);
                 i0.ToNative(iterationSizedNativePointer);
             }
             {
-                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((char*)native.ToPointer()) + 44);
+                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((byte*)native.ToPointer()) + 44);
                 Crc.ToNative(iterationSizedNativePointer);
             }
             {
-                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((char*)native.ToPointer()) + 48);
+                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((byte*)native.ToPointer()) + 48);
                 w.ToNative(iterationSizedNativePointer);
             }
             {
-                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((char*)native.ToPointer()) + 52);
+                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((byte*)native.ToPointer()) + 52);
                 omegaDot.ToNative(iterationSizedNativePointer);
             }
             {
-                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((char*)native.ToPointer()) + 56);
+                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((byte*)native.ToPointer()) + 56);
                 iDot.ToNative(iterationSizedNativePointer);
             }
             {
-                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((char*)native.ToPointer()) + 58);
+                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((byte*)native.ToPointer()) + 58);
                 toc.ToNative(iterationSizedNativePointer);
             }
             {
-                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((char*)native.ToPointer()) + 60);
+                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((byte*)native.ToPointer()) + 60);
                 Tgd.ToNative(iterationSizedNativePointer);
             }
             {
-                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((char*)native.ToPointer()) + 61);
+                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((byte*)native.ToPointer()) + 61);
                 af2.ToNative(iterationSizedNativePointer);
             }
             {
-                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((char*)native.ToPointer()) + 62);
+                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((byte*)native.ToPointer()) + 62);
                 af1.ToNative(iterationSizedNativePointer);
             }
             {
-                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((char*)native.ToPointer()) + 64);
+                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((byte*)native.ToPointer()) + 64);
                 af0.ToNative(iterationSizedNativePointer);
             }
             {
-                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((char*)native.ToPointer()) + 68);
+                System.IntPtr iterationSizedNativePointer = new System.IntPtr(((byte*)native.ToPointer()) + 68);
                 age.ToNative(iterationSizedNativePointer);
             }
         }
@@ -611,6 +611,8 @@ namespace Msg
         }
     }
 
+#if KEEP_ALIVE_HEAD // a keep-alive header of another protocol: no job here uses it, and its
+                   // MessageID type stands nowhere, so it stays out of the build.
     /// <summary>
     /// Header item made of a single MessageID field. Its native size is one unit.
     /// </summary>
@@ -694,4 +696,5 @@ namespace Msg
             MessageID.SaveToBinary(stream);
         }
     }
+#endif
 }

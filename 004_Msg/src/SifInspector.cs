@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using FormatString;
 using System.Runtime.InteropServices;
 using Msg;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
-using Msg.DataTypes;
 
 namespace Msg {
 	/// SiRF Binary Output Protocol Message SSB Visibility List element

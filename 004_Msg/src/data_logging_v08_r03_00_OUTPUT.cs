@@ -387,9 +387,9 @@ namespace Msg
 		/// Type = 1, size = 36bytes
 		public Msg.tMIVOMEX_MSG_SSB_DL_REC1 dlType1 = new Msg.tMIVOMEX_MSG_SSB_DL_REC1();
 		/// Type = 2, size = 36bytes
-		public Msg.tMIVOMEX_MSG_SSB_DL_REC2 dlType2 = new Msg.tMIVOMEX_MSG_SSB_DL_REC2();
+		public tMIVOMEX_MSG_SSB_DL_REC2 dlType2 = new tMIVOMEX_MSG_SSB_DL_REC2();
 		/// Type = 3, size = 36bytes
-		public Msg.tMIVOMEX_MSG_SSB_DL_REC3 dlType3 = new Msg.tMIVOMEX_MSG_SSB_DL_REC3();
+		public tMIVOMEX_MSG_SSB_DL_REC3 dlType3 = new tMIVOMEX_MSG_SSB_DL_REC3();
 		/// Type = 4, size = 36bytes
 		public Msg.tMIVOMEX_MSG_SSB_DL_REC4 dlType4 = new Msg.tMIVOMEX_MSG_SSB_DL_REC4();
 		/// Constructor

@@ -684,7 +684,7 @@ namespace Msg
     [MessageAttribute(2, 0, "SIRF_MSG_SSB_MEASURED_NAVIGATION")]
     public class Message_2_0 : Msg.BaseMessage
     {
-        public Msg.tSIRF_MSG_SSB_MEASURED_NAVIGATION Data = new Msg.tSIRF_MSG_SSB_MEASURED_NAVIGATION();
+        public tSIRF_MSG_SSB_MEASURED_NAVIGATION Data = new tSIRF_MSG_SSB_MEASURED_NAVIGATION();
 
         public Message_2_0()
             : base(2, 0, Msg.Factory.Instance())
@@ -729,7 +729,7 @@ namespace Msg
     [MessageAttribute(7, 0, "SIRF_MSG_SSB_CLOCK_STATUS")]
     public class Message_7_0 : Msg.BaseMessage
     {
-        public Msg.tSIRF_MSG_SSB_CLOCK_STATUS Data = new Msg.tSIRF_MSG_SSB_CLOCK_STATUS();
+        public tSIRF_MSG_SSB_CLOCK_STATUS Data = new tSIRF_MSG_SSB_CLOCK_STATUS();
 
         public Message_7_0()
             : base(7, 0, Msg.Factory.Instance())
@@ -744,7 +744,7 @@ namespace Msg
     [MessageAttribute(8, 0, "SIRF_MSG_SSB_50BPS_DATA")]
     public class Message_8_0 : Msg.BaseMessage
     {
-        public Msg.tSIRF_MSG_SSB_50BPS_DATA Data = new Msg.tSIRF_MSG_SSB_50BPS_DATA();
+        public tSIRF_MSG_SSB_50BPS_DATA Data = new tSIRF_MSG_SSB_50BPS_DATA();
 
         public Message_8_0()
             : base(8, 0, Msg.Factory.Instance())
@@ -759,7 +759,7 @@ namespace Msg
     [MessageAttribute(10, 0, "SIRF_MSG_SSB_ERROR")]
     public class Message_10_0 : Msg.BaseMessage
     {
-        public Msg.tSIRF_MSG_SSB_ERROR Data = new Msg.tSIRF_MSG_SSB_ERROR();
+        public tSIRF_MSG_SSB_ERROR Data = new tSIRF_MSG_SSB_ERROR();
 
         public Message_10_0()
             : base(10, 0, Msg.Factory.Instance())
@@ -774,7 +774,7 @@ namespace Msg
     [MessageAttribute(11, 0, "SIRF_MSG_SSB_ACK")]
     public class Message_11_0 : Msg.BaseMessage
     {
-        public Msg.tSIRF_MSG_SSB_ACK Data = new Msg.tSIRF_MSG_SSB_ACK();
+        public tSIRF_MSG_SSB_ACK Data = new tSIRF_MSG_SSB_ACK();
 
         public Message_11_0()
             : base(11, 0, Msg.Factory.Instance())
@@ -789,7 +789,7 @@ namespace Msg
     [MessageAttribute(12, 0, "SIRF_MSG_SSB_NAK")]
     public class Message_12_0 : Msg.BaseMessage
     {
-        public Msg.tSIRF_MSG_SSB_NAK Data = new Msg.tSIRF_MSG_SSB_NAK();
+        public tSIRF_MSG_SSB_NAK Data = new tSIRF_MSG_SSB_NAK();
 
         public Message_12_0()
             : base(12, 0, Msg.Factory.Instance())
@@ -819,7 +819,7 @@ namespace Msg
     [MessageAttribute(14, 0, "SIRF_MSG_SSB_ALMANAC")]
     public class Message_14_0 : Msg.BaseMessage
     {
-        public Msg.tSIRF_MSG_SSB_ALMANAC Data = new Msg.tSIRF_MSG_SSB_ALMANAC();
+        public tSIRF_MSG_SSB_ALMANAC Data = new tSIRF_MSG_SSB_ALMANAC();
 
         public Message_14_0()
             : base(14, 0, Msg.Factory.Instance())
@@ -834,7 +834,7 @@ namespace Msg
     [MessageAttribute(15, 0, "SIRF_MSG_SSB_EPHEMERIS")]
     public class Message_15_0 : Msg.BaseMessage
     {
-        public Msg.tSIRF_MSG_SSB_EPHEMERIS Data = new Msg.tSIRF_MSG_SSB_EPHEMERIS();
+        public tSIRF_MSG_SSB_EPHEMERIS Data = new tSIRF_MSG_SSB_EPHEMERIS();
 
         public Message_15_0()
             : base(15, 0, Msg.Factory.Instance())
@@ -849,7 +849,7 @@ namespace Msg
     [MessageAttribute(17, 0, "SIRF_MSG_SSB_RTCM")]
     public class Message_17_0 : Msg.BaseMessage
     {
-        public Msg.tSIRF_MSG_SSB_RTCM Data = new Msg.tSIRF_MSG_SSB_RTCM();
+        public tSIRF_MSG_SSB_RTCM Data = new tSIRF_MSG_SSB_RTCM();
 
         public Message_17_0()
             : base(17, 0, Msg.Factory.Instance())
@@ -864,7 +864,7 @@ namespace Msg
     [MessageAttribute(18, 0, "SIRF_MSG_SSB_OK_TO_SEND")]
     public class Message_18_0 : Msg.BaseMessage
     {
-        public Msg.tSIRF_MSG_SSB_OK_TO_SEND Data = new Msg.tSIRF_MSG_SSB_OK_TO_SEND();
+        public tSIRF_MSG_SSB_OK_TO_SEND Data = new tSIRF_MSG_SSB_OK_TO_SEND();
 
         public Message_18_0()
             : base(18, 0, Msg.Factory.Instance())
@@ -879,7 +879,7 @@ namespace Msg
     [MessageAttribute(19, 0, "SIRF_MSG_SSB_RECEIVER_PARAMS")]
     public class Message_19_0 : Msg.BaseMessage
     {
-        public Msg.tSIRF_MSG_SSB_RECEIVER_PARAMS Data = new Msg.tSIRF_MSG_SSB_RECEIVER_PARAMS();
+        public tSIRF_MSG_SSB_RECEIVER_PARAMS Data = new tSIRF_MSG_SSB_RECEIVER_PARAMS();
 
         public Message_19_0()
             : base(19, 0, Msg.Factory.Instance())
@@ -894,7 +894,7 @@ namespace Msg
     [MessageAttribute(20, 0, "SIRF_MSG_SSB_TEST_MODE_DATA")]
     public class Message_20_0 : Msg.BaseMessage
     {
-        public Msg.tSIRF_MSG_SSB_TEST_MODE_DATA Data = new Msg.tSIRF_MSG_SSB_TEST_MODE_DATA();
+        public tSIRF_MSG_SSB_TEST_MODE_DATA Data = new tSIRF_MSG_SSB_TEST_MODE_DATA();
 
         public Message_20_0()
             : base(20, 0, Msg.Factory.Instance())
@@ -912,7 +912,7 @@ namespace Msg
     [MessageAttribute(26, 1, "SIRF_MSG_SSB_QZSS_ALMANAC_RSP")]
     public class Message_26_1 : Msg.BaseMessage
     {
-        public Msg.tSIRF_MSG_SSB_ALMANAC Data = new Msg.tSIRF_MSG_SSB_ALMANAC();
+        public tSIRF_MSG_SSB_ALMANAC Data = new tSIRF_MSG_SSB_ALMANAC();
 
         public Message_26_1()
             : base(26, 1, Msg.Factory.Instance())
@@ -945,7 +945,7 @@ namespace Msg
     [MessageAttribute(28, 0, "SIRF_MSG_SSB_NL_MEAS_DATA")]
     public class Message_28_0 : Msg.BaseMessage
     {
-        public Msg.tSIRF_MSG_SSB_NL_MEAS_DATA Data = new Msg.tSIRF_MSG_SSB_NL_MEAS_DATA();
+        public tSIRF_MSG_SSB_NL_MEAS_DATA Data = new tSIRF_MSG_SSB_NL_MEAS_DATA();
 
         public Message_28_0()
             : base(28, 0, Msg.Factory.Instance())
@@ -960,7 +960,7 @@ namespace Msg
     [MessageAttribute(29, 0, "SIRF_MSG_SSB_NL_DGPS_DATA")]
     public class Message_29_0 : Msg.BaseMessage
     {
-        public Msg.tSIRF_MSG_SSB_NL_DGPS_DATA Data = new Msg.tSIRF_MSG_SSB_NL_DGPS_DATA();
+        public tSIRF_MSG_SSB_NL_DGPS_DATA Data = new tSIRF_MSG_SSB_NL_DGPS_DATA();
 
         public Message_29_0()
             : base(29, 0, Msg.Factory.Instance())
@@ -975,7 +975,7 @@ namespace Msg
     [MessageAttribute(30, 0, "SIRF_MSG_SSB_NL_SV_STATE_DATA")]
     public class Message_30_0 : Msg.BaseMessage
     {
-        public Msg.tSIRF_MSG_SSB_NL_SV_STATE_DATA Data = new Msg.tSIRF_MSG_SSB_NL_SV_STATE_DATA();
+        public tSIRF_MSG_SSB_NL_SV_STATE_DATA Data = new tSIRF_MSG_SSB_NL_SV_STATE_DATA();
 
         public Message_30_0()
             : base(30, 0, Msg.Factory.Instance())
@@ -990,7 +990,7 @@ namespace Msg
     [MessageAttribute(31, 0, "SIRF_MSG_SSB_NL_INIT_DATA")]
     public class Message_31_0 : Msg.BaseMessage
     {
-        public Msg.tSIRF_MSG_SSB_NL_INIT_DATA Data = new Msg.tSIRF_MSG_SSB_NL_INIT_DATA();
+        public tSIRF_MSG_SSB_NL_INIT_DATA Data = new tSIRF_MSG_SSB_NL_INIT_DATA();
 
         public Message_31_0()
             : base(31, 0, Msg.Factory.Instance())
@@ -1020,7 +1020,7 @@ namespace Msg
     [MessageAttribute(45, 0, "SIRF_MSG_SSB_ADC_ODOMETER_DATA")]
     public class Message_45_0 : Msg.BaseMessage
     {
-        public Msg.tSIRF_MSG_SSB_ADC_ODOMETER_DATA Data = new Msg.tSIRF_MSG_SSB_ADC_ODOMETER_DATA();
+        public tSIRF_MSG_SSB_ADC_ODOMETER_DATA Data = new tSIRF_MSG_SSB_ADC_ODOMETER_DATA();
 
         public Message_45_0()
             : base(45, 0, Msg.Factory.Instance())
@@ -1035,7 +1035,7 @@ namespace Msg
     [MessageAttribute(46, 0, "SIRF_MSG_SSB_TEST_MODE_DATA_3")]
     public class Message_46_0 : Msg.BaseMessage
     {
-        public Msg.tSIRF_MSG_SSB_TEST_MODE_DATA_3 Data = new Msg.tSIRF_MSG_SSB_TEST_MODE_DATA_3();
+        public tSIRF_MSG_SSB_TEST_MODE_DATA_3 Data = new tSIRF_MSG_SSB_TEST_MODE_DATA_3();
 
         public Message_46_0()
             : base(46, 0, Msg.Factory.Instance())
@@ -1054,7 +1054,7 @@ namespace Msg
     [MessageAttribute(48, 1, "SIRF_MSG_SSB_DR_NAV_STATUS")]
     public class Message_48_1 : Msg.BaseMessage
     {
-        public Msg.tSIRF_MSG_SSB_DR_NAV_STATUS Data = new Msg.tSIRF_MSG_SSB_DR_NAV_STATUS();
+        public tSIRF_MSG_SSB_DR_NAV_STATUS Data = new tSIRF_MSG_SSB_DR_NAV_STATUS();
 
         public Message_48_1()
             : base(48, 1, Msg.Factory.Instance())
@@ -1069,7 +1069,7 @@ namespace Msg
     [MessageAttribute(48, 2, "SIRF_MSG_SSB_DR_NAV_STATE")]
     public class Message_48_2 : Msg.BaseMessage
     {
-        public Msg.tSIRF_MSG_SSB_DR_NAV_STATE Data = new Msg.tSIRF_MSG_SSB_DR_NAV_STATE();
+        public tSIRF_MSG_SSB_DR_NAV_STATE Data = new tSIRF_MSG_SSB_DR_NAV_STATE();
 
         public Message_48_2()
             : base(48, 2, Msg.Factory.Instance())
@@ -1084,7 +1084,7 @@ namespace Msg
     [MessageAttribute(48, 3, "SIRF_MSG_SSB_DR_NAV_SUBSYS")]
     public class Message_48_3 : Msg.BaseMessage
     {
-        public Msg.tSIRF_MSG_SSB_DR_NAV_SUBSYS Data = new Msg.tSIRF_MSG_SSB_DR_NAV_SUBSYS();
+        public tSIRF_MSG_SSB_DR_NAV_SUBSYS Data = new tSIRF_MSG_SSB_DR_NAV_SUBSYS();
 
         public Message_48_3()
             : base(48, 3, Msg.Factory.Instance())
@@ -1099,7 +1099,7 @@ namespace Msg
     [MessageAttribute(48, 5, "SIRF_MSG_SSB_DR_VALID")]
     public class Message_48_5 : Msg.BaseMessage
     {
-        public Msg.tSIRF_MSG_SSB_DR_VALID Data = new Msg.tSIRF_MSG_SSB_DR_VALID();
+        public tSIRF_MSG_SSB_DR_VALID Data = new tSIRF_MSG_SSB_DR_VALID();
 
         public Message_48_5()
             : base(48, 5, Msg.Factory.Instance())

@@ -2,9 +2,6 @@ namespace Msg
 {
 using System;
 using System.Collections.Generic;
-using Common;
-using Common.Msg;
-using Common.Msg.MsgTemplate.Base;
 
 
 /* ====================================================================

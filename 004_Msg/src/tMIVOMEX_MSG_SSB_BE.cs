@@ -3,7 +3,6 @@ namespace Msg
     using System;
     using System.Collections.Generic;
     using System.Runtime.InteropServices;
-    using XmlUtils;
 
     /// <summary>
     /// One satellite's broadcast ephemeris record. The native layout is fixed at 72 bytes: the flag

@@ -3,7 +3,6 @@ namespace Msg
     using System;
     using System.Collections.Generic;
     using System.Runtime.InteropServices;
-    using XmlUtils;
 
     /// <summary>
     /// Broadcast ephemeris response: a header plus up to 32 per-satellite records. The native size

@@ -2,9 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-using Common;
-using DataConverter;
-using TestClass;
 
 namespace Msg
 {

@@ -11,7 +11,7 @@ namespace Msg
   /// methods together, or data shifts into the wrong fields.
   /// </summary>
   [DataItemAttribute("Multi-Constellation Navigation Data", "")]
-  public class tMIVOMEX_MSG_SSB_GNSS_NAV_DATA : BaseDataItem
+  public class tSIRF_MSG_SSB_GNSS_NAV_DATA : BaseDataItem
   {
     [DataItemAttribute("Solution Validity", "")]
     public tMIVOMEX_UINT32 solution_validity;
@@ -156,7 +156,7 @@ namespace Msg
     /// type takes its scale factor in its constructor. Changing a factor changes how existing
     /// stored values are read, so the factor must match the producer of the data.
     /// </summary>
-    public tMIVOMEX_MSG_SSB_GNSS_NAV_DATA()
+    public tSIRF_MSG_SSB_GNSS_NAV_DATA()
     {
       solution_validity = new tMIVOMEX_UINT32();
       solution_info = new tMIVOMEX_UINT32();

@@ -3,7 +3,6 @@ namespace Msg
     using System;
     using System.Collections.Generic;
     using System.Runtime.InteropServices;
-    using XmlUtils;
 
     /// <summary>
     /// Harvesting registration: two 16-bit technology sets packed back to back, 4 bytes in total

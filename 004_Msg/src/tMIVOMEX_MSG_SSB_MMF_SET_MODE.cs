@@ -3,7 +3,6 @@ namespace Msg
     using System;
     using System.Collections.Generic;
     using System.Runtime.InteropServices;
-    using XmlUtils;
 
     /// <summary>
     /// Map-matching mode message: one 32-bit word, 4 native bytes. Bit 0 set to 1 turns map

@@ -1,6 +1,5 @@
 namespace Msg
 {
-    using MessageLib;
     using System;
     using System.Collections.Generic;
     using System.Runtime.InteropServices;

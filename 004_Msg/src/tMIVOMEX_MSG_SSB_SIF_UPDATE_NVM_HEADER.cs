@@ -3,7 +3,6 @@ namespace Msg
     using System;
     using System.Collections.Generic;
     using System.Runtime.InteropServices;
-    using XmlUtils;
 
     /// <summary>
     /// Memory-header update packet: an 8-byte header followed by a 400-byte payload buffer, 408

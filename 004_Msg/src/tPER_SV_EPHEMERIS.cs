@@ -1,8 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using MivomexData.MivomexData;
-using MivomexData.MivomexData.PrimitiveDataTypes;
-using MivomexData.MivomexData.Serialization_base;
 using System.Collections.Generic;
 
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
-using Msg.DataTypes;
 
 namespace Msg {
 	/// SiRF Binary Protocol Message MID=232 sub ID=3 BBRAM_BACKUP_DATA_CONTENT

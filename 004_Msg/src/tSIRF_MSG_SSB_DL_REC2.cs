@@ -44,24 +44,24 @@ namespace Msg
         {
             var i = new IntPtr((void*) native);
             utcYr.FromNative(i, fullNativeSize);
-                var i10 = new IntPtr((void*) ((char*) native + 2));
+                var i10 = new IntPtr((void*) ((byte*) native + 2));
             utcMth.FromNative(i10, fullNativeSize);
-                var i9 = new IntPtr((void*) ((char*) native + 3));
+                var i9 = new IntPtr((void*) ((byte*) native + 3));
             utcDay.FromNative(i9, fullNativeSize);
-                var i8 = new IntPtr((void*) ((char*) native + 4));
+                var i8 = new IntPtr((void*) ((byte*) native + 4));
             utcHr.FromNative(i8, fullNativeSize);
-                var i7 = new IntPtr((void*) ((char*) native + 5));
+                var i7 = new IntPtr((void*) ((byte*) native + 5));
             utcMin.FromNative(i7, fullNativeSize);
-                var i6 = new IntPtr((void*) ((char*) native + 6));
+                var i6 = new IntPtr((void*) ((byte*) native + 6));
             utcSec.FromNative(i6, fullNativeSize);
                 // utcSec occupies offsets 6 to 7, so lat starts at 8.
-                var i5 = new IntPtr((void*) ((char*) native + 8));
+                var i5 = new IntPtr((void*) ((byte*) native + 8));
             lat.FromNative(i5, fullNativeSize);
-                var i4 = new IntPtr((void*) ((char*) native + 12));
+                var i4 = new IntPtr((void*) ((byte*) native + 12));
             lon.FromNative(i4, fullNativeSize);
-                var i3 = new IntPtr((void*) ((char*) native + 16));
+                var i3 = new IntPtr((void*) ((byte*) native + 16));
             altitude.FromNative(i3, fullNativeSize);
-                var i2 = new IntPtr((void*) ((char*) native + 20));
+                var i2 = new IntPtr((void*) ((byte*) native + 20));
             crc32.FromNative(i2, fullNativeSize);
         }
 
@@ -73,23 +73,23 @@ namespace Msg
         {
             var i = new IntPtr((void*) native);
             utcYr.ToNative(i);
-                var i10 = new IntPtr((void*) ((char*)native + 2));
+                var i10 = new IntPtr((void*) ((byte*)native + 2));
             utcMth.ToNative(i10);
-                var i9 = new IntPtr((void*) ((char*)native + 3));
+                var i9 = new IntPtr((void*) ((byte*)native + 3));
             utcDay.ToNative(i9);
-                var i8 = new IntPtr((void*) ((char*)native + 4));
+                var i8 = new IntPtr((void*) ((byte*)native + 4));
             utcHr.ToNative(i8);
-                var i7 = new IntPtr((void*) ((char*)native + 5));
+                var i7 = new IntPtr((void*) ((byte*)native + 5));
             utcMin.ToNative(i7);
-                var i6 = new IntPtr((void*) ((char*)native + 6));
+                var i6 = new IntPtr((void*) ((byte*)native + 6));
             utcSec.ToNative(i6);
-                var i5 = new IntPtr((void*) ((char*)native + 8));
+                var i5 = new IntPtr((void*) ((byte*)native + 8));
             lat.ToNative(i5);
-                var i4 = new IntPtr((void*) ((char*)native + 12));
+                var i4 = new IntPtr((void*) ((byte*)native + 12));
             lon.ToNative(i4);
-                var i3 = new IntPtr((void*) ((char*)native + 16));
+                var i3 = new IntPtr((void*) ((byte*)native + 16));
             altitude.ToNative(i3);
-                var i2 = new IntPtr((void*) ((char*)native + 20));
+                var i2 = new IntPtr((void*) ((byte*)native + 20));
             crc32.ToNative(i2);
         }
 

@@ -38,29 +38,29 @@ namespace Msg
             utcYr.FromNative(i, fullNativeSize);
                 // utcYr is two bytes, so utcMth starts at offset 2. The four single-byte fields
                 // then sit at offsets 2 to 5.
-                var i11 = new IntPtr((void*) ((char*) native + 2));
+                var i11 = new IntPtr((void*) ((byte*) native + 2));
             utcMth.FromNative(i11, fullNativeSize);
-                var i10 = new IntPtr((void*) ((char*) native + 3));
+                var i10 = new IntPtr((void*) ((byte*) native + 3));
             utcDay.FromNative(i10, fullNativeSize);
-                var i9 = new IntPtr((void*) ((char*) native + 4));
+                var i9 = new IntPtr((void*) ((byte*) native + 4));
             utcHr.FromNative(i9, fullNativeSize);
-                var i8 = new IntPtr((void*) ((char*) native + 5));
+                var i8 = new IntPtr((void*) ((byte*) native + 5));
             utcMin.FromNative(i8, fullNativeSize);
                 // utcSec is two bytes at offset 6, so the first four-byte field, lat, starts on
                 // offset 8.
-                var i7 = new IntPtr((void*) ((char*) native + 6));
+                var i7 = new IntPtr((void*) ((byte*) native + 6));
             utcSec.FromNative(i7, fullNativeSize);
-                var i6 = new IntPtr((void*) ((char*) native + 8));
+                var i6 = new IntPtr((void*) ((byte*) native + 8));
             lat.FromNative(i6, fullNativeSize);
-                var i5 = new IntPtr((void*) ((char*) native + 12));
+                var i5 = new IntPtr((void*) ((byte*) native + 12));
             lon.FromNative(i5, fullNativeSize);
-                var i4 = new IntPtr((void*) ((char*) native + 16));
+                var i4 = new IntPtr((void*) ((byte*) native + 16));
             altitude.FromNative(i4, fullNativeSize);
                 // speed is two bytes at offset 20. The two bytes at 22 and 23 are never read or
                 // written, and crc32 starts at 24.
-                var i3 = new IntPtr((void*) ((char*) native + 20));
+                var i3 = new IntPtr((void*) ((byte*) native + 20));
             speed.FromNative(i3, fullNativeSize);
-                var i2 = new IntPtr((void*) ((char*) native + 24));
+                var i2 = new IntPtr((void*) ((byte*) native + 24));
             crc32.FromNative(i2, fullNativeSize);
         }
 
@@ -72,25 +72,25 @@ namespace Msg
         {
             var i = new IntPtr((void*) native);
             utcYr.ToNative(i);
-                var i11 = new IntPtr((void*) ((char*)native + 2));
+                var i11 = new IntPtr((void*) ((byte*)native + 2));
             utcMth.ToNative(i11);
-                var i10 = new IntPtr((void*) ((char*)native + 3));
+                var i10 = new IntPtr((void*) ((byte*)native + 3));
             utcDay.ToNative(i10);
-                var i9 = new IntPtr((void*) ((char*)native + 4));
+                var i9 = new IntPtr((void*) ((byte*)native + 4));
             utcHr.ToNative(i9);
-                var i8 = new IntPtr((void*) ((char*)native + 5));
+                var i8 = new IntPtr((void*) ((byte*)native + 5));
             utcMin.ToNative(i8);
-                var i7 = new IntPtr((void*) ((char*)native + 6));
+                var i7 = new IntPtr((void*) ((byte*)native + 6));
             utcSec.ToNative(i7);
-                var i6 = new IntPtr((void*) ((char*)native + 8));
+                var i6 = new IntPtr((void*) ((byte*)native + 8));
             lat.ToNative(i6);
-                var i5 = new IntPtr((void*) ((char*)native + 12));
+                var i5 = new IntPtr((void*) ((byte*)native + 12));
             lon.ToNative(i5);
-                var i4 = new IntPtr((void*) ((char*)native + 16));
+                var i4 = new IntPtr((void*) ((byte*)native + 16));
             altitude.ToNative(i4);
-                var i3 = new IntPtr((void*) ((char*)native + 20));
+                var i3 = new IntPtr((void*) ((byte*)native + 20));
             speed.ToNative(i3);
-                var i2 = new IntPtr((void*) ((char*)native + 24));
+                var i2 = new IntPtr((void*) ((byte*)native + 24));
             crc32.ToNative(i2);
         }
 

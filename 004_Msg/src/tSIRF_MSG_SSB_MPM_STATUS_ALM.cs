@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
-using Msg.DataTypes;
 
 namespace Msg {
 	/// SiRF Binary Protocol Message MPM Info Collected at Init after Wakeup and after Startup

@@ -8,7 +8,7 @@ namespace Msg
     /// Base for message factories: subclasses map id/subId to messages and own the clean (unframed)
     /// encoding, while this class adds and checks the frame around it.
     /// </summary>
-    public abstract class BaseFactory
+    public abstract partial class BaseFactory
     {
         public short Version;
         public short Reversion;

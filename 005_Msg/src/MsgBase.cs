@@ -90,9 +90,9 @@ namespace Msg
 		}
 	}
 
-	public class tSIRF_UINT16 : UInt16Item
+	public partial class tMIVOMEX_UINT16 : UInt16Item
 	{
-		public static implicit operator ushort(tSIRF_UINT16 arg)
+		public static implicit operator ushort(tMIVOMEX_UINT16 arg)
 		{
 			return arg.Value;
 		}
@@ -173,7 +173,7 @@ namespace Msg
 		}
 	}
 
-	public class tSIRF_INT32 : Int32Item
+	public partial class tSIRF_INT32 : Int32Item
 	{
 		public static implicit operator int(tSIRF_INT32 arg)
 		{
@@ -256,9 +256,9 @@ namespace Msg
 		}
 	}
 
-	public class tSIRF_UINT32 : UInt32Item
+	public partial class tMIVOMEX_UINT32 : UInt32Item
 	{
-		public static implicit operator uint(tSIRF_UINT32 arg)
+		public static implicit operator uint(tMIVOMEX_UINT32 arg)
 		{
 			return arg.Value;
 		}
@@ -339,7 +339,7 @@ namespace Msg
 		}
 	}
 
-	public class tSIRF_FLOAT : FloatItem
+	public partial class tSIRF_FLOAT : FloatItem
 	{
 		public static implicit operator float(tSIRF_FLOAT arg)
 		{
@@ -425,7 +425,7 @@ namespace Msg
 		}
 	}
 
-	public class tSIRF_DOUBLE : DoubleItem
+	public partial class tSIRF_DOUBLE : DoubleItem
 	{
 		public static implicit operator double(tSIRF_DOUBLE arg)
 		{
@@ -442,7 +442,7 @@ namespace Msg
 	/// Only the stream form is 3 bytes; the native form is still the 4-byte int inherited from the
 	/// base type.
 	/// </summary>
-	public class tSIRF_INT24 : tSIRF_INT32
+	public partial class tSIRF_INT24 : tSIRF_INT32
 	{
 		public override bool LoadFromBinary(BinaryReaderWriter stream)
 		{
@@ -457,7 +457,7 @@ namespace Msg
 		}
 	}
 
-	public class tSIRF_UINT24 : tSIRF_UINT32
+	public partial class tSIRF_UINT24 : tMIVOMEX_UINT32
 	{
 		public override bool LoadFromBinary(BinaryReaderWriter stream)
 		{
@@ -850,7 +850,7 @@ namespace Msg
 	/// <summary>
 	/// Only the stream form is 24-bit; the native layout stays 4 bytes, as in the base type.
 	/// </summary>
-	public class tSIRF_INT24_S : tSIRF_INT32_S
+	public partial class tSIRF_INT24_S : tSIRF_INT32_S
 	{
 		public override bool LoadFromBinary(BinaryReaderWriter stream)
 		{
@@ -863,7 +863,7 @@ namespace Msg
 		}
 	}
 
-	public class tSIRF_UINT24_S : tSIRF_UINT32_S
+	public partial class tSIRF_UINT24_S : tSIRF_UINT32_S
 	{
 		public override bool LoadFromBinary(BinaryReaderWriter stream)
 		{
@@ -936,7 +936,7 @@ namespace Msg
 		}
 	}
 
-	public class tSIRF_DOUBLE_S : ScaledDoubleItem
+	public partial class tSIRF_DOUBLE_S : ScaledDoubleItem
 	{
 		public override string ToString()
 		{
@@ -1009,7 +1009,7 @@ namespace Msg
     /// title and comment.
     /// </summary>
     [AttributeUsage(AttributeTargets.Class | AttributeTargets.Field)]
-    public class DataItemAttribute : Attribute
+    public partial class DataItemAttribute : Attribute
     {
         public string Title;
         public string Comment;

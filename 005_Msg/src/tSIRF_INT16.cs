@@ -86,9 +86,9 @@ namespace Msg
         }
     }
 
-    public class tSIRF_INT16 : IntegerItem
+    public partial class tMIVOMEX_INT16 : IntegerItem
     {
-        public static implicit operator System.Int16(tSIRF_INT16 arg)
+        public static implicit operator System.Int16(tMIVOMEX_INT16 arg)
         {
             // arg must not be null.
             return arg.Value;
