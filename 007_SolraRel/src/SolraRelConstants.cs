@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using SolraRel.Ini;
 using SolraRel.General;
 using System.Windows.Forms;
 using System.Management;

@@ -4,7 +4,6 @@ using System.Diagnostics;
 using SolraRel.General;
 using System.IO;
 using CommonClassLibrary;
-using SolraRel.Messages.OSP;
 using SolraRel.Communication;
 using FTD2XX_NET;
 using System.Globalization;

@@ -376,13 +376,13 @@ namespace SolraRel.Classes
 
             private SatelliteId[] GetSatelliteIds(SatelliteFamily family)
             {
-                var prns = Common.GetPrnNumbers(family);
+                var prns = Data.Common.GetPrnNumbers(family);
                 var result = prns.Select(prn => SatelliteId.CreateByPrn(prn));
 
                 // For Glonass the frequency-only rows come before the per-PRN rows.
                 if (family == SatelliteFamily.Glonass)
                 {
-                    var freqOffsets = Common.GetAllFrequencies().Select(freq => SatelliteId.CreateByFrequency(freq));
+                    var freqOffsets = Data.Common.GetAllFrequencies().Select(freq => SatelliteId.CreateByFrequency(freq));
                     result = freqOffsets.Concat(result);
                 }
 

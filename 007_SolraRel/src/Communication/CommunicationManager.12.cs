@@ -15,12 +15,11 @@ using LogManagerClassLibrary;
 using CommonUtilsClassLibrary;
 using SolraRel.Utilities;
 using System.Configuration;
-using PerformanceMonitorClassLibrary;
 using Microsoft.Win32;
 using System.Security;
 using AardvarkI2CClassLibrary;
 using FTD2XX_NET;
-using CommMgrClassLibrary.CommMgrClass;
+using static CommMgrClassLibrary.CommMgrClass;
 using SolraRel.General;
 using SolraRel.Configuration;
 using ProductType = CommonClassLibrary.CommonClass.ProductType;
@@ -49,7 +48,7 @@ namespace SolraRel.Communication
                         RxTransType = TransmissionType.GPS;
                         if (CMC!=null)
                         {
-                            CMC.RxCurrentTransmissionType = CommonClassLibrary.CommonClass.TransmissionType.GPS;
+                            CMC.RxCurrentTransmissionType = TransmissionType.GPS;
                         }                        
                         LogFormat = TransmissionType.GPS;
                         RxTransType = TransmissionType.GPS;
@@ -87,7 +86,7 @@ namespace SolraRel.Communication
                         _rxType = ReceiverType.SLC;
                         if (CMC != null)
                         {
-                            CMC.RxCurrentTransmissionType = CommonClassLibrary.CommonClass.TransmissionType.GPS;
+                            CMC.RxCurrentTransmissionType = TransmissionType.GPS;
                         }
                         LogFormat = TransmissionType.GPS;
                         RxTransType = TransmissionType.GPS;
@@ -124,7 +123,7 @@ namespace SolraRel.Communication
                         _rxType = ReceiverType.SLC;
                         if (CMC != null)
                         {
-                            CMC.RxCurrentTransmissionType = CommonClassLibrary.CommonClass.TransmissionType.GPS;
+                            CMC.RxCurrentTransmissionType = TransmissionType.GPS;
                         }
                         LogFormat = TransmissionType.GPS;
                         RxCtrl = new MessageHandling.OSPReceiver();
@@ -154,7 +153,7 @@ namespace SolraRel.Communication
                         RxTransType = TransmissionType.Text;
                         if (CMC != null)
                         {
-                            CMC.RxCurrentTransmissionType = CommonClassLibrary.CommonClass.TransmissionType.TEXT;
+                            CMC.RxCurrentTransmissionType = TransmissionType.TEXT;
                         }    
                         LogFormat = TransmissionType.Text;
                         _rxType = ReceiverType.NMEA;
@@ -816,11 +815,11 @@ namespace SolraRel.Communication
                     case InputDeviceModes.TCPIP_CLIENT:
                         if (_tcpipDataProcessThread != null)
                             _tcpipDataProcessThread.Abort();
-                        if (CMC.HostAppAardvark != null)
+                        if (CMC.HostAppClient != null)
                         {
-                            if (CMC.HostAppAardvark.IsOpen())
+                            if (CMC.HostAppClient.IsOpen())
                             {
-                                CMC.HostAppAardvark.Close();
+                                CMC.HostAppClient.Close();
                             }
                         }
                         break;

@@ -5,10 +5,8 @@ using System.Media;
 using System.Text;
 using SolraRel.Utilities;
 using SolraRel.General;
-using SolraRel.FileHandling;
 using SolraRel.MessageHandling;
 using SolraRel.Configuration;
-using Logger = LogManager.Logger;
 using Microsoft.Scripting;
 namespace SolraRel.Communication
 {

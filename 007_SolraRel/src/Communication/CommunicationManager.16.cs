@@ -5,28 +5,9 @@ using System.Messaging;
 using System.Management;
 
 using Common;
-using LogManager;
-using PerformanceMonitor;
-using MsgLib;
 using SolraRel.Communication;
 
 using Msg;
-using Msg.AckNack;
-using Msg.CtrlMsgs;
-using Msg.DataMsgs;
-using Msg.I2CProtocol;
-using Msg.IOMsgs;
-using Msg.IPMsgs;
-using Msg.NavMsgs;
-using Msg.QueryMsgs;
-using Msg.RXMsgs;
-using Msg.SensorMsgs;
-using Msg.SidMsgs;
-using Msg.TransMsgs;
-using Msg.TTMsgs;
-using Msg.TTBMsgs;
-using SolraRel.Communication.ComMgr.HLA;
-using SolraRel.Communication.ComMgr.LLA;
 using SolraRel.General;
 using SolraRel.Configuration;
 

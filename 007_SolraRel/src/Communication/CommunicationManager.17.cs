@@ -4,31 +4,10 @@ using System.Net.Sockets;
 using System.Timers;
 using System.Net.Mime;
 using System.Windows.Forms;
-using SolraRel.Messaging.Mivomex;
 using SolraRel.Configuration;
 using System.Xml.Serialization;
-using SolraRel.Decoder;
-using Status = SolraRel.Messaging.Mivomex.AckNackMessage.AckNackMessageAttributeValues.MessageIDStatusAttributeValues;
 using SolraRel.General;
-using SolraRel.DestinationInterface;
-using SolraRel.System;
-using SolraRel.AidingServices;
-using ConvertUtil = SolraRel.Utils.ConvertUtil;
-using CommMgr.P2P;
-using SolraRel.LogManager;
-using CommMgr;
-using utilHDSServer;
-using SolraRel.Messaging;
-using SolraRel.Display;
-using OutputFileFormattingTools.BinaryMessages;
-using SolraRel.CoreFunctionTests;
 using Microsoft.Win32;
-using RfFrontEnd;
-using SolraRel.ExtendedFunctionAid;
-using SolraRelDecoder;
-using SolraRelDecoder.SERVICE_SkyTraq;
-using SolraRel.DeckEng;
-using SolraRel.DeckEng.GPS;
 
 
 namespace SolraRel.Communication

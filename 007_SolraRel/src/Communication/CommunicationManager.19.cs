@@ -15,14 +15,8 @@ using QXDMLib;
 using Microsoft.Win32;
 
 using SolraRel.General;
-using SolraRel.Common;
-using SolraRel.ControlPanel;
-using SolraRel.CustomProperties;
 using SolraRel.GUI;
-using SolraRel.Password;
-using SolraRel.SendCommand;
 using SolraRel.Utilities;
-using SolraRel.Message.MivoMex;
 using Msg;
 
 using CommMgrClassLibrary;
@@ -30,7 +24,6 @@ using CommonClassLibrary;
 using CommonUtilsClassLibrary;
 
 using LogManagerClassLibrary;
-using PerformanceMonitorClassLibrary;
 using SolraRel.Configuration;
 
 namespace SolraRel.Communication

@@ -39,7 +39,9 @@ namespace SolraRel.Communication
             SLC,
             NMEA,
             OSP,
-            TTB
+            TTB,
+            // The loader receivers are the SLC kind.
+            MivoMexLoader = SLC
         }
 
         #region search for protocol and baud rate
@@ -866,16 +868,11 @@ namespace SolraRel.Communication
             Bin,
             GPSNative,
             GPS_AND_BIN,
-            HDLC
-        }
-
-        public enum MessageType
-        {
-            Incoming,
-            Outgoing,
-            Normal,
-            Warning,
-            Error,
+            HDLC,
+            // Text as the sender, the setup and the NMEA receive path name it.
+            TxAscii = Text,
+            TEXT = Text,
+            NMEA = Text
         }
 
         /// <summary>

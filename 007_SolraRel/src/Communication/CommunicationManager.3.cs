@@ -5,20 +5,17 @@ namespace SolraRel.Communication
     using Microsoft.Scripting.Runtime;
     using Microsoft.Scripting.Utils;
     using Msg;
+    // The item types of the message 67/1 fields these casts are applied to.
+    using __n5c7fe054a642bbdd145044d7 = Msg.tMIVOMEX_UINT32;
+    using __ne04affedc7fc28e290b00168 = Msg.tMIVOMEX_UINT8;
+    using __nf92af44c1c98792dd488a214 = Msg.tMIVOMEX_UINT16;
     using QMap;
     using SolraRel;
     using SolraRel.Analysis;
-    using SolraRel.CommandHandling;
-    using SolraRel.Communication.Ethernet;
-    using SolraRel.Communication.SerialCommunication;
     using SolraRel.Data;
-    using SolraRel.GpsSim;
-    using SolraRel.GsaToolForm;
-    using SolraRel.I2CLogging;
     using SolraRel.MessageHandling;
     using SolraRel.Properties;
     using SolraRel.Reporting;
-    using SolraRel.Testing;
     using SolraRel.Utilities;
     using System;
     using System.Drawing.Drawing2D;

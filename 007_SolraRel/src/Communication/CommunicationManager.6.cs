@@ -2,12 +2,8 @@ using System;
 using System.Collections;
 using System.IO.Ports;
 using System.Collections.Generic;
-using GPSTestPlaybackNamespace;
-using GPSTestPlayback;
-using LogManager;
 using SolraRel.Reporting;
 using SolraRel.Utilities;
-using SolraRel.NMEAHandling;
 using SolraRel.MessageHandling;
 using SolraRel.General;
 using SolraRel.GUI;
@@ -15,7 +11,6 @@ using System.Media;
 using System.Windows.Forms;
 using System.Speech.Synthesis;
 using System.Text.RegularExpressions;
-using SolraRel.SCPI;
 
 namespace SolraRel.Communication
 {

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Text;
 using System.Windows.Forms;
 using Common;
-using Common.File;
 using GPSUtils;
 using SolraRel.Analysis;
 using SolraRel.Data;

@@ -4,21 +4,13 @@ using System.IO.Ports;
 using System.Linq;
 using System.Text;
 using System.Threading;
-using NsqMsgNav;
-using SolraRel.CommunicationMedia;
 using SolraRel.General;
 using SolraRel.MessageHandling;
-using SolraRel.Msg.BinMessage;
-using SolraRel.Msg.BinMessage.PDR;
-using SolraRel.UI;
 using SolraRel.Utilities;
-using StatusMessages;
 using CommonClassLibrary;
 using CommonUtilsClassLibrary;
 using CommMgrClassLibrary;
 using LogManagerClassLibrary;
-using NsqMsgLearning;
-using NsqMsgConfigure;
 
 namespace SolraRel.Communication
 {

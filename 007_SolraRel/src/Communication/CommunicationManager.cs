@@ -5,23 +5,23 @@ using System.Net.Sockets;
 using System.Windows.Forms;
 using System.Collections;
 using System.Collections.Generic;
-using CommMgrClassLibrary.CommMgrClass;
+using static CommMgrClassLibrary.CommMgrClass;
 using CommonUtilsClassLibrary;
 using CommonClassLibrary;
-using CommonClassLibrary.CommonClass;
+using static CommonClassLibrary.CommonClass;
 
-using SolraRel.Displays;
 using SolraRel.Data;
 using MessageHandling = SolraRel.MessageHandling;
 using GeneralData = SolraRel.General.clsGlobal;
-using QXDMCommunication;
 using FTD2XX_NET;
 using System.Windows.Forms.DataVisualization.Charting;
-using SolraRel.Messaging;
 using System.Threading;
 
 namespace SolraRel.Communication
 {
+    // The GLONASS slot helpers of SolraRel.Data, not the namespace Common.
+    using Common = SolraRel.Data.Common;
+
     public partial class CommunicationManager : IDisposable
     {
         public void WriteData()

@@ -1,4 +1,3 @@
-using Communication.CommMgr;
 
 namespace SolraRel.Communication
 {

@@ -2,7 +2,6 @@ using System;
 using SolraRel.Data;
 using System.Windows.Forms;
 using SolraRel.Utilities;
-using Logger = LogManager.Logging;
 using SolraRel.DeviceControl;
 
 namespace SolraRel.Communication

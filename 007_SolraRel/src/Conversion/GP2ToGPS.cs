@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using SolraRel.Messages;
 using System.Windows.Forms;
 using SolraRel.Communication;
 using SolraRel.Utilities;

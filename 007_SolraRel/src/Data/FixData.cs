@@ -3,9 +3,7 @@ using System.Collections;
 using SolraRel.MessageHandling;
 using SolraRel.General;
 
-using Common = SolraRel.General.Common;
 using Array = System.Array;
-using SolraRel.MessageHandling.PositionInfo;
 
 namespace SolraRel.Data
 {
@@ -149,9 +147,9 @@ namespace SolraRel.Data
         /// Time and position are read only when the fix type is nonzero. An invalid fix keeps the
         /// sentinel position and the zero UTCTime.
         /// </summary>
-        public static FixData CreateFromMessage67_1(SolraRel.Messages.Msg.BaseMessage msgBase)
+        public static FixData CreateFromMessage67_1(Msg.BaseMessage msgBase)
         {
-            SolraRel.Messages.Msg.Message_67_1 msg = msgBase as SolraRel.Messages.Msg.Message_67_1;
+            Msg.Message_67_1 msg = msgBase as Msg.Message_67_1;
             if (msg == null)
             {
                 throw new WrongMessageError("Wrong message: " + msgBase);

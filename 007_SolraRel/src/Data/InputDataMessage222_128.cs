@@ -1,5 +1,4 @@
 using System;
-using SolraRel.Messaging;
 using SolraRel.General;
 using Common;
 
@@ -17,9 +16,9 @@ namespace SolraRel.Data
         public class WIFI_AST_REF_POS
         {
             public uint TimeOfFix;
-            public double Latitude = clsGlobal.ErrorValueD;
-            public double Longitude = clsGlobal.ErrorValueD;
-            public double Altitude = clsGlobal.ErrorValueD;
+            public double Latitude = clsGlobal.INVALID_NUMBER;
+            public double Longitude = clsGlobal.INVALID_NUMBER;
+            public double Altitude = clsGlobal.INVALID_NUMBER;
             public ushort ScaleUnit;
             public ushort UncertaintyMajorLength;
             public ushort UncertaintyMinorLength;

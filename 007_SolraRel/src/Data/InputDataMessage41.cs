@@ -99,8 +99,8 @@ namespace SolraRel.Data
 			msg41.Altitude = (string)values[14];
 			msg41.Heading = (string)values[18];
 			msg41.EHPE = (string)values[22];
-			msg41.HDOP = (string)values[33];
-			msg41.NumSVsInFix = (string)values[34];
+			msg41.HDOP = (string)values[34];
+			msg41.NumSVsInFix = (string)values[33];
 			// Speed comes from field 17, before heading at 18.
 			msg41.SOG = (string)values[17];
 			return( msg41 );

@@ -1,5 +1,3 @@
-using SnUtility = SolraRel.Utilities.SatelliteUtilities;
-using Gps.Utilities;
 
 namespace SolraRel.Data
 {

@@ -46,7 +46,7 @@ namespace SolraRel.Data
                 if (clsGlobal.IsPrnGlonassFrequency((byte)prn))
                 {
                     int freqOffset = clsGlobal.GlonassPrnToFrequency((byte)prn);
-                    var channels = global::Common.Common.GetGlonassSlotFromFreqOffset(freqOffset);
+                    var channels = Common.GetGlonassSlotFromFreqOffset(freqOffset);
                     // A frequency offset can map to up to two slots; a slot value of 0 means none.
                     // The frequency counts as used if either slot is set.
                     if (channels.First != 0 && _satellites[clsGlobal.GlonassSlotToPrn(channels.First)]) return true;
@@ -120,7 +120,7 @@ namespace SolraRel.Data
         /// show up in the others.
         /// </summary>
         private bool[] _Satellites = new bool[MAX_PRN];
-        public double TOW = clsGlobal.ErrorValueD;
+        public double TOW = clsGlobal.INVALID_NUMBER;
         public string TimeSource = string.Empty;
         /// <summary>
         /// Order of the constellations updated from GSA since the last clear. Used to detect when a
@@ -193,7 +193,7 @@ namespace SolraRel.Data
             int count = 0;
             for (int i = 0; i < Satellites.Length; i++)
             {
-                if (Satellites[i] && global::Common.Common.GetSatelliteType(i) == type)
+                if (Satellites[i] && Common.GetSatelliteType(i) == type)
                 {
                     count += 1;
                 }
@@ -206,7 +206,7 @@ namespace SolraRel.Data
             int count = 0;
             for (int i = 0; i < Satellites.Length; i++)
             {
-                if (Satellites[i] && global::Common.Common.GetSatelliteFamily(i) == type)
+                if (Satellites[i] && Common.GetSatelliteFamily(i) == type)
                 {
                     count += 1;
                 }
@@ -280,9 +280,9 @@ namespace SolraRel.Data
 
                 if (outPrn)
                 {
-                    if (forAll || global::Common.Common.GetSatelliteFamily(i) == family)
+                    if (forAll || Common.GetSatelliteFamily(i) == family)
                     {
-                        rsSVList.Append(global::Common.Common.GetPrnForGUI(i, forNMEA).ToString() + separator);
+                        rsSVList.Append(Common.GetPrnForGUI((byte)i, forNMEA).ToString() + separator);
                     }
                 }
             }
@@ -438,7 +438,7 @@ namespace SolraRel.Data
         /// </summary>
         public bool UpdateFromNMEA_GSA(string lineNMEA)
         {
-            string[] items = lineNMEA.SplitNmeaMessage();
+            string[] items = Common.SplitNmeaMessage(lineNMEA);
             byte systemId = 0;
             string nmeaType = items[0];
             if (nmeaType != "$GPGSA" && nmeaType != "$GLGSA" && nmeaType != "$GBGSA" && nmeaType != "$GNGSA" && nmeaType != "$GAGSA")
@@ -449,14 +449,14 @@ namespace SolraRel.Data
             {
                 throw new ArgumentException("Invalid messge: " + lineNMEA);
             }
-            NmeaMessageType nmeaSatType = Common.Common.GetNmeaMessageType(nmeaType);
+            NmeaMessageType nmeaSatType = Common.GetNmeaMessageType(nmeaType);
             // Field 18, the system id, is only present in 19-field sentences. Otherwise it is 0.
             if (items.Length == 19)
             {
-                systemId = (byte) items[18].ToDefaultInt32(0);
+                systemId = (byte) global::Common.Utils.ToDefaultInt32(items[18], 0);
             }
             // For Glonass note: Only 12 first channels are added, regardless of fix mode
-            int fixMode = items[2].ToDefaultInt32(0);
+            int fixMode = global::Common.Utils.ToDefaultInt32(items[2], 0);
             // Fix mode below 2 clears every flag and the update queue.
             if (fixMode < 2)
             {
@@ -473,8 +473,8 @@ namespace SolraRel.Data
 
             for (int i = 0; i < 12; ++i)
             {
-                byte prn = (byte)items[3 + i].ToDefaultInt32(0);    // GSA format: 12 PRNs of used SVs
-                prn = Common.Common.NmeaToSirfPrn(prn, nmeaSatType, systemId);
+                byte prn = (byte)global::Common.Utils.ToDefaultInt32(items[3 + i], 0);    // GSA format: 12 PRNs of used SVs
+                prn = Common.NmeaToMivomexPrn(prn, nmeaSatType, systemId);
                 if (prn != 0)        // Not empty field
                 {
                     CurrSVList.Add(prn);
@@ -485,12 +485,12 @@ namespace SolraRel.Data
             if (nmeaSatType == NmeaMessageType.GN && CurrSVList.Count != 0)
             {
                 // Mixed talker ID in one GSA message, one constellation per message, we define the constellation type by first satellite
-                nmeaSatType = global::Common.Common.GetSatelliteNmeaType(CurrSVList[0]);
+                nmeaSatType = Common.GetSatelliteNmeaType(CurrSVList[0]);
             }
             foreach (var i in CurrSVList)
             {
                 byte prn = (byte)i;
-                if (nmeaSatType != global::Common.Common.GetSatelliteNmeaType(prn))
+                if (nmeaSatType != Common.GetSatelliteNmeaType(prn))
                 {
                     throw new ArgumentException("Unexpected NMEA satellite prn " + prn +
                                                 " for " + nmeaSatType + " in " + lineNMEA);
@@ -509,7 +509,7 @@ namespace SolraRel.Data
             // sentences survive.
             for (int prn = 0; prn < Satellites.Length; prn++)
             {
-                if (Satellites[prn] && !_NMEAUpdates.Contains(global::Common.Common.GetSatelliteNmeaType(prn)))
+                if (Satellites[prn] && !_NMEAUpdates.Contains(Common.GetSatelliteNmeaType(prn)))
                 {
                     Satellites[prn] = false;
                 }

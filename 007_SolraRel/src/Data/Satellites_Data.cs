@@ -4,10 +4,8 @@ using System.Collections.Generic;
 
 using Msg;
 using SolraRel.Utilities;
-using SolraRel.BasePackets;
 using SolraRel.General;
 using SolraRel.MessageHandling;
-using SolraRel.CommManager;
 
 namespace SolraRel.Data
 {

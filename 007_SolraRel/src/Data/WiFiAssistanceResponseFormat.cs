@@ -1,4 +1,3 @@
-using Gps.Utilities;
 
 namespace SolraRel.Data
 {

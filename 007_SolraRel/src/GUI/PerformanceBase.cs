@@ -1,7 +1,6 @@
 using SolraRel.Communication;
 using SolraRel.MessageHandling;
 using SolraRel.Reporting;
-using SolraRel.Common;
 using SolraRel.Data;
 using System.Windows.Forms;
 

@@ -255,7 +255,7 @@ namespace SolraRel.GUI
 
             // Only the first call creates the form. Later calls return that instance and ignore
             // their parentComm.
-            if (m_SChildform == null)
+            if (m_SChildform == null || m_SChildform.IsDisposed)
             {
                 m_SChildform = new frmChipPowerOnOffPatch(parentComm);
             }

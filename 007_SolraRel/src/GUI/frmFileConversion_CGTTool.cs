@@ -6,9 +6,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using SolraRel.Classes;
-using SolraRel.Utils;
-using SolraRel.GUI.SendTestCmdClasses;
-using SolraRel.Message.MivoMex;
 
 namespace SolraRel.GUI
 {

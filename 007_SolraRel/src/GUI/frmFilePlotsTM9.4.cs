@@ -6,7 +6,6 @@ using FTD2XX_NET;
 
 using System.Speech.Synthesis;
 using System.Windows.Forms.DataVisualization.Charting;
-using SolraRel.Tools;
 using System.Diagnostics;
 using SolraRel.General;
 

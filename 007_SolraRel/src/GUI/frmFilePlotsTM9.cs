@@ -8,14 +8,12 @@ using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using System.Windows.Forms.DataVisualization.Charting;
 using SolraRel.General;
-using SolraRel.Message;
 using SolraRel.Communication;
 
 namespace SolraRel.GUI
 {
     public partial class frmFilePlotsTM9 : System.Windows.Forms.Form
     {
-        private enum FreqPlans { GPS, GLONASS_5T, GLONASS_5XP, BDS, NoSpectrumShift };
 
         //variables for FFT computation
         private const int FFT_FORWARD = -1;

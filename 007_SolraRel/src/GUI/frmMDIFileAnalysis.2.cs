@@ -8,7 +8,6 @@ using System.Windows.Forms.DataVisualization.Charting;
 using SolraRel.Analysis;
 using SolraRel.General;
 using SolraRel.MessageHandling;
-using SolraRel.Plotting;
 using SolraRel.Utilities;
 namespace SolraRel.GUI
 {

@@ -7,8 +7,6 @@ using SolraRel.Analysis;
 using SolraRel.Communication;
 using SolraRel.Classes;
 using SolraRel.Data;
-using SolraRel.Message;
-using SolraRel.GUI.Dialogs;
 using System.Windows.Forms.DataVisualization.Charting;
 using SolraRel.General;
 
@@ -179,18 +177,6 @@ namespace SolraRel.GUI
             return 1;
         }
 
-        /// <summary>
-        /// The member order must match the items of listBox_OverlayType, because
-        /// updateOverlaystatus maps by index.
-        /// </summary>
-        public enum OverLayType
-        {
-            TTFF,
-            SVINFIX,
-            SV_FIX_TRACK,
-            NAV_MODE,
-            SV_CNO
-        }
 
 
         /// <summary>

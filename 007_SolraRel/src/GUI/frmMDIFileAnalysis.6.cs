@@ -8,7 +8,6 @@ namespace SolraRel.GUI
 
     using SolraRel.General;
     using SolraRel.Communication;
-    using SolraRel.GUI.Plots;
     using SolraRel.MessageHandling;
     using SolraRel.Data;
 

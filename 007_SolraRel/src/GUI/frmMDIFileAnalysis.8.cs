@@ -7,7 +7,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms.DataVisualization.Charting;
 
-using SolraRel.Message;
 using SolraRel.General;
 using SolraRel.Reporting;
 
@@ -162,7 +161,6 @@ namespace SolraRel.GUI
             PowerMeasurement,
         }
         
-        PlotClass _plotting1 = null;
         private displayMode _dspMode;
 
         #region Visibility of SV, SBAS, GLONASS buttons
@@ -599,11 +597,6 @@ namespace SolraRel.GUI
             }
         }
 
-        /// <summary>
-        /// Stays 0 until the user sets a radius through the location map menu.
-        /// </summary>
-        private double _LocationMapRadius = 0;
-        
         #endregion
 
         private void checkBox_PlotWithSeqNum_CheckedChanged(object sender, EventArgs e)

@@ -60,9 +60,7 @@ namespace SolraRel.GUI
         private MsgToPlot _msgtoPlot = MsgToPlot.Msg2;
 
         private XmlDocument m_XMLDocument;
-        private string m_XmlFile = "colors.xml";
 
-        private PlotClass _plotting1;
 
         private void getMsg225_7DataFromHash(Hashtable msgH, ref PlotClass myplotclass)
         {

@@ -192,7 +192,7 @@ namespace SolraRel.GUI
         {
             // The summary sits next to the log, and its name is derived by replacing ".gps" in the
             // path.
-            string fileSummaryPath = filepath.Replace(".gps", "_summary.txt");
+            string fileSummaryPath = filepath.Replace(".gps", "_Summary.txt");
 
             if (!File.Exists(fileSummaryPath))
             {   // Summary file doesn't exist
@@ -403,9 +403,7 @@ namespace SolraRel.GUI
                     // CheckState.Unchecked is an enum value, not a bool. Value.Equals(true) in the
                     // click handlers stays false until the user ticks the box.
                     dataGridView_Files["selectfile", i].Value = CheckState.Unchecked;
-                    // Column lookup by name ignores case, so "navOverlay" reaches the NavOverlay
-                    // column.
-                    dataGridView_Files["navOverlay", i].Value = CheckState.Unchecked;
+                    dataGridView_Files["NavOverlay", i].Value = CheckState.Unchecked;
 
                 }
                 catch (Exception err)
@@ -3373,6 +3371,7 @@ namespace SolraRel.GUI
             // 
             // dataGridView_Files
             // 
+            this.dataGridView_Files.AllowUserToAddRows = false;
             this.dataGridView_Files.BackgroundColor = System.Drawing.SystemColors.ControlDark;
             this.dataGridView_Files.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dataGridView_Files.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {

@@ -3,7 +3,7 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using CommonClassLibrary.CommonClass;
+using static CommonClassLibrary.CommonClass;
 using SolraRel.General;
 
 namespace SolraRel.GUI
@@ -45,7 +45,7 @@ namespace SolraRel.GUI
         public static frmMainTCPIPView GetChildInstance()
         {
             // Created on the first call; every later call returns that same instance.
-            if (m_SChildform == null)
+            if (m_SChildform == null || m_SChildform.IsDisposed)
             {
                 m_SChildform = new frmMainTCPIPView();
             }

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Resources;
-using SolraRel.Message;
 using SolraRel.Communication;
 
 namespace SolraRel.GUI

@@ -98,17 +98,17 @@ namespace SolraRel.GUI
 
             string commStr = command.ToString().TrimEnd(',');
             // Encoded once and reused for every port in the broadcast.
-            string rawbuf = General.clsGlobal.g_Protocols.ConvertFieldsToRaw(commStr, header, origin);
+            string rawbuf = clsGlobal.g_Protocols.ConvertFieldsToRaw(commStr, header, origin);
 
-            if (General.clsGlobal.PerformOnAll)
+            if (clsGlobal.PerformOnAll)
             {
-                foreach (string port in General.clsGlobal.g_objfrmMDIMain.PortManagerHash.Keys)
+                foreach (string port in clsGlobal.g_objfrmMDIMain.PortManagerHash.Keys)
                 {
                     // The file playback port is skipped, so only the other ports receive the poll.
-                    if (port == General.clsGlobal.FilePlayBackPortName)
+                    if (port == clsGlobal.FilePlayBackPortName)
                         continue;
 
-                    PortManager pm = (PortManager) General.clsGlobal.g_objfrmMDIMain.PortManagerHash[port];
+                    PortManager pm = (PortManager) clsGlobal.g_objfrmMDIMain.PortManagerHash[port];
 
                     if (pm != null)
                     {
@@ -117,7 +117,7 @@ namespace SolraRel.GUI
                 }
                 // Reset after the broadcast so that the next poll goes to one port unless the flag
                 // is set again.
-                General.clsGlobal.PerformOnAll = false;
+                clsGlobal.PerformOnAll = false;
             }
             else
                 comm.WriteData(rawbuf);

@@ -31,7 +31,7 @@ namespace SolraRel.GUI
         public static frmSetWiFiAssistData GetChildInstance()
         {
 
-            if (m_SChildform == null)
+            if (m_SChildform == null || m_SChildform.IsDisposed)
             {
                 m_SChildform = new frmSetWiFiAssistData();
             }

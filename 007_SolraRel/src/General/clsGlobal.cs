@@ -10,12 +10,28 @@ using SolraRel.Utilities;
 using System.IO;
 using System.Collections.Generic;
 using System.Globalization;
-using SolraRel.Protocol;
 
 namespace SolraRel.General
 {
     public sealed class clsGlobal
     {
+        /// <summary>
+        /// The report's TTFF column: TTFFReportType (default 3) indexes the TTFF columns of a reset CSV row.
+        /// </summary>
+        public enum TTFFReportTypeEnum
+        {
+            TTFFReport = 3,
+            TTFFSolraRel = 4,
+            TTFFReset = 6,
+            TTFFAided = 7,
+            TTFFFirstNav = 8
+        }
+
+        /// <summary>
+        /// Entries kept in a port's signal history queues.
+        /// </summary>
+        public const int MAX_BUFFER = 300;
+
         #region GPS/GLONASS/GALILEO/SBAS/QZSS/BDS Parameters
         public const int MIN_SVID_GPS = 1;
         public const int MAX_SVID_GPS = 32;

@@ -3,7 +3,6 @@ using System.Text;
 
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
-using SolraRel.GeneralUtils;
 
 
 namespace SolraRel.Reporting

@@ -484,7 +484,7 @@ namespace SolraRel.Reporting
                         }
                         catch (Exception ex)
                         {
-                            MessageBox.Show("Exception during Score Specs..." + ex.Message);
+                            ShowError("Exception during Score Specs..." + ex.Message);
                         }
                     }
                     if (IsSmokeTest)
@@ -899,7 +899,7 @@ namespace SolraRel.Reporting
                         }
                         catch (Exception except)
                         {
-                            MessageBox.Show("Exception after scoring section..." + except.Message);
+                            ShowError("Exception after scoring section..." + except.Message);
                         }
                     }
 
@@ -944,7 +944,7 @@ namespace SolraRel.Reporting
                 catch (Exception ex)
                 {
                     swScore.Close();
-                    MessageBox.Show("Exception when generating PDR_CSV file..." + ex.Message);
+                    ShowError("Exception when generating PDR_CSV file..." + ex.Message);
                 }
 
                 //For specs pass.. 

@@ -11,9 +11,6 @@ using Microsoft.CSharp.RuntimeBinder;
 using Microsoft.Office.Interop.Excel;
 using System.Text.RegularExpressions;
 
-using LogInfo = SolraRel.General.SolraRelReportGenerator.LogInfo;
-using ReportConfigParser = SolraRel.General.SolraRelReportGenerator.ReportConfigParser;
-using ReportConfigParseException = SolraRel.General.SolraRelReportGenerator.ReportConfigParseException;
 
 namespace SolraRel.Reporting
 {

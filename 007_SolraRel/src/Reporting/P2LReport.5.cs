@@ -4,11 +4,10 @@ using System.Data;                          //for DataTable
 using System.Collections;                   //for Hashtable
 using System.Windows.Forms;                 //for listBox
 
-using SolraRel.Message;
 
 namespace SolraRel.Reporting
 {
-    public class P2LReport : Report
+    public partial class P2LReport : Report
     {
         /// <summary>
         /// Holds one set of values for the related positioning report. Every value has a matching

@@ -4,11 +4,7 @@ namespace SolraRel.Reporting
     using Analysis;
     using Common;
     using MessageHandling;
-    using SharedProgramClasses;
     using Utilities;
-    using Msg.McpPeekMsg;
-    using Msg.McpSetSifSifLoadMsg;
-    using PerformanceMonitor;
 
     public partial class P2LReport : Report
     {

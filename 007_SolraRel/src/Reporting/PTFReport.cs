@@ -8,9 +8,7 @@ using System.Globalization;
 using System.Configuration;
 
 using SolraRel.Data;
-using SolraRel.Statistics;
 using SolraRel.General;
-using SolraRel.Message;
 
 using SolraRel.MessageHandling;
 using System.Windows.Forms;
@@ -24,7 +22,7 @@ namespace SolraRel.Reporting
         #region constructors
         private string m_LogsDirectory = null;
         private string m_Level = "Default";
-        private PositionInLatLonAlt m_RefPosition = null;
+        private PositionInLatLonAlt m_RefPosition = PositionInLatLonAlt.GetInvalid();
         public PTFReport(string dir) : this(dir, -9999.0, -9999.0, -9999.0, "Unknown") { }
         public PTFReport(string logsDir, double refLat, double refLon, double refAlt, string level)
         {

@@ -11,7 +11,6 @@ using System.Text.RegularExpressions;
 using SolraRel.Utilities;
 using SolraRel.GUI;
 using System.Xml.Serialization;
-using SolraRel.Utilities.Logging;
 using System.Diagnostics;
 
 namespace SolraRel.Reporting

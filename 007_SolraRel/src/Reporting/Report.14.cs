@@ -6,7 +6,6 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using Message = System.Messaging.Message;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
@@ -18,9 +17,7 @@ using SolraRel.GUI;
 using SolraRel.General;
 
 
-using GSD4eFunctionCollection;
 
-using cmn = SolraRel.Common;
 
 namespace SolraRel.Reporting
 {

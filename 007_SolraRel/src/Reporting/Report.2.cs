@@ -5,9 +5,7 @@ using System.Collections.Generic;
 using System.Configuration;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using TimeSystem;
 
-using SolraRel.Message;
 using SolraRel.MessageHandling;
 using SolraRel.General;
 

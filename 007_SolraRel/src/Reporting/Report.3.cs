@@ -488,9 +488,8 @@ namespace SolraRel.Reporting
                     {
 
                         // Yield is the share of rows that are not misses. Example: 2 misses in 40
-                        // rows gives 100 - 5 = 95.00, provided the division is not done in
-                        // integers.
-                        double yieldPct = 100 - (allResetTypesData.NumberOfMisses / allResetTypesData.TTFFSamples.Samples) * 100;
+                        // rows gives 100 - 5 = 95.00.
+                        double yieldPct = 100 - ((double)allResetTypesData.NumberOfMisses / allResetTypesData.TTFFSamples.Samples) * 100;
                         // The summary name is the input name with "_sum.csv" in place of ".csv",
                         // e.g. "x_ttff.csv" becomes "x_ttff_sum.csv". An existing file of that
                         // name is overwritten.

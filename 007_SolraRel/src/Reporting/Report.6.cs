@@ -9,10 +9,7 @@ using System.Collections.Generic;
 using SolraRel.Utilities;
 using SolraRel.Analysis;
 using SolraRel.MessageHandling;
-using SolraRel.Plotter;
 using SolraRel.General;
-using SolraRel.OSP;
-using SolraRel.NMEA;
 
 namespace SolraRel.Reporting
 {

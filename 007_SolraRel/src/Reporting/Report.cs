@@ -12,8 +12,6 @@ using SolraRel.General;
 using SolraRel.Utilities;
 using SolraRel.Classes;
 using SolraRel.GUI.PythonInterface;
-using SolraRel.Messaging.GSW;
-using SolraRel.Messaging.GSD;
 
 namespace SolraRel.Reporting
 {

@@ -1,7 +1,6 @@
 namespace SolraRel.Reporting
 {
     using Microsoft.Scripting.Hosting;
-    using SolraRel.CommonLogger;
     using SolraRel.Communication;
     using SolraRel.General;
     using SolraRel.MessageHandling;

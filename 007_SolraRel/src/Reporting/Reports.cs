@@ -3,17 +3,7 @@ using System.Collections;
 using System.Windows.Forms;
 using CommonClassLibrary;
 using SolraRel.Analysis;
-using SolraRel.Analysis.Performance.SvRpt;
-using SolraRel.Analysis.Support;
-using SolraRel.Message;
-using LogManager;
-using CommonUtils;
-using SolraRel.SystemAbstraction;
-using GpsUtils;
-using SolraRel.FileManagement;
 
-using CustInfo;
-using AppProgress = CommonUtils.AppProgress;
 
 namespace SolraRel.Reporting
 {

@@ -9,17 +9,15 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Common;
 using Msg;
-using Msg.NAV_DataNS;
 using SolraRel.Analysis;
 using SolraRel.Data;
 using SolraRel.General;
 using SolraRel.MessageHandling;
 using SolraRel.Utilities;
-using Utilities;
 
 namespace SolraRel.Reporting
 {
-    public class TTFFReport : Report
+    public partial class TTFFReport : Report
     {
         string m_Dir;
         protected class TTFFFields : ReportFields
@@ -1998,7 +1996,7 @@ namespace SolraRel.Reporting
         /// </summary>
         public override void DoReport()
         {
-            TTFFReport ttffRpt = new TTFFReport(m_Dir);
+            TTFFReport ttffRpt = new TTFFReport(m_Dir, RefPosition);
             DirectoryInfo mydir = new DirectoryInfo(m_Dir);
             FileInfo[] resetFilesText = mydir.GetFiles("*.txt");
             bool hasTextFilesAvailable = false;

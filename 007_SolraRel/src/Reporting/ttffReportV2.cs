@@ -37,7 +37,7 @@ namespace SolraRel.Reporting
             string pattern;
             // "X_com3_resetHot_-130.csv" gives testName "Hot" and cno "-130". Without a match both
             // stay "Unknown" and may be filled from the header below.
-            pattern = @"_(com|COM|tcp|TCP|i2c|I2C|SPI)\d+_(reset)*(?<testName>\w+\s*[-]*\s*[a-zA-Z\s]*)_(?<cno>-?\d+\.*\d?)";
+            pattern = @"_(com|COM|tcp|TCP|i2c|I2C|SPI)\d+_(reset)*(?<testName>\w+\s*[-]*\s*[a-zA-Z\s]*)_(?<cno>-?\d+(\.\d)?)";
             Regex reFileName = new Regex(pattern, RegexOptions.Compiled);
             bool isMatched = reFileName.IsMatch(fname);
             string cno = "Unknown";

@@ -1,5 +1,3 @@
-using Gps;
-using Gps.Utilities;
 using SolraRel.Reporting;
 
 namespace SolraRel.Utilities

@@ -6,7 +6,6 @@ using System.Threading;
 using System.Configuration;
 using SolraRel.General;
 using SolraRel.Communication;
-using SolraRel.Message;
 
 namespace SolraRel.Utilities
 {

@@ -1,5 +1,3 @@
-using Communication.CommMgr;
-using LogManager;
 
 namespace SolraRel.Utilities
 {

@@ -138,7 +138,7 @@ namespace SolraRel.GUI.DlgsInputMsg
                                     int IReadval = -1;
                                     // Requires comm to be set; the button handlers check this
                                     // before calling.
-                                    bool IsActiveFrame = comm.ReadNVSetting(NVPram, out IReadval);
+                                    bool IsActiveFrame = comm.ReadNVSetting(NVPram, ref IReadval);
 
                                     // The result is true only if the first row matched and no
                                     // later row failed; a later match never clears an earlier

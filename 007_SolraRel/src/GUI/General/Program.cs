@@ -48,7 +48,7 @@ namespace SolraRel.GUI.General
                 return;
             }
             // The GUI runs without a console; the -scripts path allocates a new one below.
-            NativeMethods.FreeConsole(); 	    
+            try { NativeMethods.FreeConsole(); } catch (EntryPointNotFoundException) { } // Mono has no kernel32 console calls
             try
             {
                 clsGlobal.g_objfrmMDIMain = new SolraRel.GUI.General.frmMDIMain();
@@ -63,7 +63,7 @@ namespace SolraRel.GUI.General
                     {
                         // With -scripts, the form is shown and the scripts run on a worker thread
                         // while the console waits for Enter.
-                        NativeMethods.AllocConsole();
+                        try { NativeMethods.AllocConsole(); } catch (EntryPointNotFoundException) { }
                         runApp();
                         Console.WriteLine("Hello World");
                         Console.ReadLine();

@@ -1,0 +1,304 @@
+// Stand-in for the GPS receiver (a device that can't be had here). The program reaches it in its
+// TCP client mode: this listens on 127.0.0.1 and a port, plays the receiver output lines of a
+// recorded .gp2 log ("MM/dd/yyyy HH:mm:ss.fff\t(0)\tA0 A2 ...") at the pace of their time stamps,
+// and answers every command frame it reads with the protocol's acknowledgement: MID 11 (Command
+// Acknowledgment: acked MID, acked sub ID) or, for the OSP session and aiding inputs 0xD2-0xD7,
+// MID 75 sub ID 1 (ACK/NACK/ERROR: echo MID, echo SID, 0 = ACK, reserved). A frame whose checksum
+// is wrong gets MID 12 (Command NAcknowledgment) instead. A reset (MID 128, or the factory reset
+// MID 236) restarts the receiver: its output starts again from the log's first line.
+//
+//   mono Receiver.exe [--port 7000] [--log sample.gp2] [--loop]
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+
+namespace Stubs.Receiver
+{
+    class Program
+    {
+        static int Main(string[] args)
+        {
+            int port = 7000;
+            string logFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sample.gp2");
+            bool loop = false;
+            for (int i = 0; i < args.Length; i++)
+            {
+                if (args[i] == "--port" && i + 1 < args.Length)
+                    port = int.Parse(args[++i], CultureInfo.InvariantCulture);
+                else if (args[i] == "--log" && i + 1 < args.Length)
+                    logFile = args[++i];
+                else if (args[i] == "--loop")
+                    loop = true;
+                else
+                {
+                    Console.Error.WriteLine("usage: Receiver.exe [--port 7000] [--log file.gp2] [--loop]");
+                    return 2;
+                }
+            }
+
+            List<LogLine> lines = LogLine.Load(logFile);
+            if (lines.Count == 0)
+            {
+                Console.Error.WriteLine("No receiver output lines in " + logFile);
+                return 1;
+            }
+
+            TcpListener listener = new TcpListener(IPAddress.Loopback, port);
+            listener.Start();
+            Console.WriteLine("Receiver stand-in listening on 127.0.0.1:{0}, playing {1} ({2} lines)",
+                ((IPEndPoint)listener.LocalEndpoint).Port, logFile, lines.Count);
+            while (true)
+            {
+                TcpClient client = listener.AcceptTcpClient();
+                Console.WriteLine("Connected: " + client.Client.RemoteEndPoint);
+                Session session = new Session(client, lines, loop);
+                new Thread(session.Run) { IsBackground = true }.Start();
+            }
+        }
+    }
+
+    /// <summary>One receiver output line of a .gp2 log: its offset from the first line and its bytes.</summary>
+    class LogLine
+    {
+        public TimeSpan Offset;
+        public byte[] Data;
+
+        public static List<LogLine> Load(string path)
+        {
+            List<LogLine> result = new List<LogLine>();
+            DateTime first = DateTime.MinValue;
+            foreach (string line in File.ReadAllLines(path))
+            {
+                string[] parts = line.Split('\t');
+                DateTime time;
+                // Only the receiver's own output, source (0), is played; commands sent to it are not.
+                if (parts.Length < 3 || parts[1].Trim() != "(0)" ||
+                    !DateTime.TryParseExact(parts[0].Trim(), "MM/dd/yyyy HH:mm:ss.fff", CultureInfo.InvariantCulture, DateTimeStyles.None, out time))
+                    continue;
+
+                string text = parts[2].Trim();
+                byte[] data;
+                if (text.StartsWith("$"))
+                    data = Encoding.ASCII.GetBytes(text + "\r\n");
+                else
+                {
+                    string[] hex = text.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                    data = new byte[hex.Length];
+                    for (int i = 0; i < hex.Length; i++)
+                        data[i] = byte.Parse(hex[i], NumberStyles.HexNumber, CultureInfo.InvariantCulture);
+                }
+                if (result.Count == 0)
+                    first = time;
+                result.Add(new LogLine { Offset = time - first, Data = data });
+            }
+            return result;
+        }
+    }
+
+    /// <summary>One connection: plays the log to the program and answers the frames it sends.</summary>
+    class Session
+    {
+        const int MID_ACK = 0x0B, MID_NAK = 0x0C, OSP_MID_ACKNAK = 0x4B, OSP_SID_ACK = 0x01;
+
+        // Input messages that carry a sub ID after the MID, as the Msg library (004_Msg) declares them.
+        static readonly HashSet<int> MidsWithSubId = new HashSet<int> {
+            161, 172, 177, 178, 205, 211, 212, 213, 215, 216, 218, 220, 221, 222, 225, 232, 234, 235, 236 };
+
+        readonly TcpClient _client;
+        readonly NetworkStream _stream;
+        readonly List<LogLine> _lines;
+        readonly bool _loop;
+        readonly object _writeLock = new object();
+        readonly AutoResetEvent _restart = new AutoResetEvent(false);
+        volatile bool _closed;
+
+        public Session(TcpClient client, List<LogLine> lines, bool loop)
+        {
+            _client = client;
+            _stream = client.GetStream();
+            _lines = lines;
+            _loop = loop;
+        }
+
+        public void Run()
+        {
+            new Thread(Play) { IsBackground = true }.Start();
+            try
+            {
+                FrameReader reader = new FrameReader();
+                byte[] buffer = new byte[4096];
+                int n;
+                while ((n = _stream.Read(buffer, 0, buffer.Length)) > 0)
+                {
+                    for (int i = 0; i < n; i++)
+                    {
+                        if (reader.Add(buffer[i]))
+                            Answer(reader.Payload, reader.ChecksumOk);
+                    }
+                }
+            }
+            catch (IOException)
+            {
+            }
+            _closed = true;
+            _restart.Set();
+            _client.Close();
+            Console.WriteLine("Disconnected");
+        }
+
+        void Play()
+        {
+            do
+            {
+                DateTime start = DateTime.Now;
+                bool restarted = false;
+                foreach (LogLine line in _lines)
+                {
+                    TimeSpan wait = start + line.Offset - DateTime.Now;
+                    if (wait > TimeSpan.Zero && _restart.WaitOne(wait))
+                    {
+                        restarted = true;
+                        break;
+                    }
+                    if (_closed)
+                        return;
+                    if (!Send(line.Data))
+                        return;
+                }
+                if (restarted)
+                    continue;
+                if (!_loop)
+                {
+                    // Log played out: the receiver stays connected and silent until a reset.
+                    _restart.WaitOne();
+                }
+            } while (!_closed);
+        }
+
+        bool Send(byte[] data)
+        {
+            try
+            {
+                lock (_writeLock)
+                    _stream.Write(data, 0, data.Length);
+                return true;
+            }
+            catch (Exception)
+            {
+                _closed = true;
+                return false;
+            }
+        }
+
+        void Answer(byte[] payload, bool checksumOk)
+        {
+            int mid = payload[0];
+            int sid = MidsWithSubId.Contains(mid) && payload.Length > 1 ? payload[1] : 0;
+            Console.WriteLine("<- MID {0} SID {1}: {2}{3}", mid, sid, Hex(payload), checksumOk ? "" : " (bad checksum)");
+
+            byte[] answer;
+            if (!checksumOk)
+                answer = new byte[] { MID_NAK, (byte)mid, (byte)sid };
+            else if (mid == 216)
+                return; // the host's own ACK/NACK of a receiver message is not a command
+            else if (mid >= 0xD2 && mid <= 0xD7)
+                answer = new byte[] { OSP_MID_ACKNAK, OSP_SID_ACK, (byte)mid, (byte)sid, 0x00, 0x00, 0x00 };
+            else
+                answer = new byte[] { MID_ACK, (byte)mid, (byte)sid };
+
+            Console.WriteLine("-> " + Hex(answer));
+            Send(FrameReader.Frame(answer));
+
+            if (checksumOk && (mid == 128 || mid == 236))
+            {
+                Console.WriteLine("Reset: output restarts from the log's first line");
+                _restart.Set();
+            }
+        }
+
+        static string Hex(byte[] data)
+        {
+            return BitConverter.ToString(data).Replace('-', ' ');
+        }
+    }
+
+    /// <summary>
+    /// Gathers the frames A0 A2 &lt;length, 2 bytes&gt; &lt;payload&gt; &lt;checksum, 2 bytes&gt; B0 B3 out of a byte
+    /// stream. The checksum is the sum of the payload bytes, kept to 15 bits.
+    /// </summary>
+    class FrameReader
+    {
+        const int MaxLength = 2047;
+        readonly List<byte> _frame = new List<byte>();
+        int _length;
+
+        public byte[] Payload;
+        public bool ChecksumOk;
+
+        /// <summary>Takes one byte; true when it completed a frame (Payload and ChecksumOk are then set).</summary>
+        public bool Add(byte b)
+        {
+            _frame.Add(b);
+            int count = _frame.Count;
+            if ((count == 1 && b != 0xA0) || (count == 2 && b != 0xA2))
+            {
+                Restart(b);
+                return false;
+            }
+            if (count == 4)
+            {
+                _length = (_frame[2] << 8) | _frame[3];
+                if (_length == 0 || _length > MaxLength)
+                {
+                    Restart(b);
+                    return false;
+                }
+            }
+            if (count < 4 || count < _length + 8)
+                return false;
+
+            bool trailerOk = _frame[count - 2] == 0xB0 && _frame[count - 1] == 0xB3;
+            Payload = _frame.GetRange(4, _length).ToArray();
+            int checksum = (_frame[4 + _length] << 8) | _frame[5 + _length];
+            ChecksumOk = Checksum(Payload) == checksum;
+            _frame.Clear();
+            return trailerOk;
+        }
+
+        void Restart(byte b)
+        {
+            _frame.Clear();
+            if (b == 0xA0)
+                _frame.Add(b);
+        }
+
+        public static int Checksum(byte[] payload)
+        {
+            int sum = 0;
+            foreach (byte p in payload)
+                sum += p;
+            return sum & 0x7FFF;
+        }
+
+        public static byte[] Frame(byte[] payload)
+        {
+            int checksum = Checksum(payload);
+            byte[] frame = new byte[payload.Length + 8];
+            frame[0] = 0xA0;
+            frame[1] = 0xA2;
+            frame[2] = (byte)(payload.Length >> 8);
+            frame[3] = (byte)payload.Length;
+            Array.Copy(payload, 0, frame, 4, payload.Length);
+            frame[4 + payload.Length] = (byte)(checksum >> 8);
+            frame[5 + payload.Length] = (byte)checksum;
+            frame[6 + payload.Length] = 0xB0;
+            frame[7 + payload.Length] = 0xB3;
+            return frame;
+        }
+    }
+}

@@ -1,0 +1,55 @@
+// Stand-in for the receiver maker's navigation library (NavLib) and its .NET interface, which
+// compute a position fix from a receiver's measurement response and the ephemeris it was aided
+// with. The library can't be had here. Only the members CommunicationManager.20
+// (GetPositionFormMeasureCSV) calls are declared. Without the library no fix can be computed, so
+// GetPositionFromCSV reports failure, as the library does when it has no solution, and the
+// result values stay zero.
+namespace SolraRel.Communication
+{
+    public class NavLibInterface
+    {
+        /// <summary>A fix in the aiding interface's units: degrees x 2^31/90 and /180, height 0.1 m + 500 m.</summary>
+        public class Ai3Result
+        {
+            public uint lat;
+            public uint lon;
+            public uint height;
+        }
+
+        /// <summary>The measurement response (CSV) the fix is computed from.</summary>
+        public string MeasRespMsg = string.Empty;
+        /// <summary>The ephemeris and clock aiding message (hex) the receiver was given.</summary>
+        public string EphClkMsg = string.Empty;
+        public Ai3Result Ai3ResultValues = new Ai3Result();
+
+        private int _timeUncertainty;
+        private int _freqUncertainty;
+        private double _aprLat;
+        private double _aprLon;
+        private int _aprAlt;
+        private int _aprHorErr;
+
+        /// <summary>Time and frequency uncertainty of the solution.</summary>
+        public void SetUncertValues(int timeUncertainty, int freqUncertainty)
+        {
+            _timeUncertainty = timeUncertainty;
+            _freqUncertainty = freqUncertainty;
+        }
+
+        /// <summary>Approximate position (degrees, meters) and its horizontal error the solution starts from.</summary>
+        public void SetAPRValues(double lat, double lon, int alt, int horErr)
+        {
+            _aprLat = lat;
+            _aprLon = lon;
+            _aprAlt = alt;
+            _aprHorErr = horErr;
+        }
+
+        /// <summary>Computes the fix into Ai3ResultValues; false when no fix could be computed.</summary>
+        public bool GetPositionFromCSV(string measurementCsv)
+        {
+            MeasRespMsg = measurementCsv;
+            return false;
+        }
+    }
+}

@@ -1,0 +1,140 @@
+using System.Collections.Generic;
+using System.Linq;
+using SolraRel.Communication;
+using SolraRel.General;
+using SolraRel.MessageHandling;
+using SolraRel.Tests.App.Analysis;
+using SolraRel.Utilities;
+using Xunit;
+
+namespace SolraRel.Tests.App.RxCtrl
+{
+    /// <summary>
+    /// The receiver controls as a port sets them up (SetupRxCtrl) and uses them: what they send
+    /// goes through WriteData and shows in the port's display queue.
+    /// </summary>
+    public class ReceiverControlTests
+    {
+        /// <summary>A 71 (hardware configuration request) frame from an OSP receiver.</summary>
+        private const string HwCfgRequest = "A0 A2 00 01 47 00 47 B0 B3";
+        /// <summary>An 11 (ack of 132) frame.</summary>
+        private const string Ack = "A0 A2 00 02 0B 84 00 8F B0 B3";
+
+        private static CommunicationManager Port(string protocol)
+        {
+            if (clsGlobal.g_Protocols == null)
+                clsGlobal.g_Protocols = new MsgFactory(MsgFactoryTests.ProtocolFile());
+            var comm = new CommunicationManager(false);
+            comm.MessageProtocol = protocol;
+            Assert.True(comm.SetupRxCtrl());
+            return comm;
+        }
+
+        /// <summary>
+        /// A port playing back a log: its receiver controls are set up by the first line.
+        /// </summary>
+        private static CommunicationManager PlaybackPort()
+        {
+            CommunicationManager comm = Port("OSP");
+            Feed(comm, Ack);
+            return comm;
+        }
+
+        private static void Feed(CommunicationManager comm, string frame)
+        {
+            comm.File_DataReceived(CommonClassLibrary.CommonClass.MessageType.Rx, frame, false, string.Empty, HelperFunctions.GetTimeStampInString());
+        }
+
+        private static List<string> Sent(CommunicationManager comm)
+        {
+            return comm.DisplayQueue.Where(q => q.MessageSource == CommonClassLibrary.CommonClass.MessageSource.Download).Select(q => q.MessageText).ToList();
+        }
+
+        [Fact]
+        public void ColdReset_SendsInitializeDataSourceAndStartsANewTTFF()
+        {
+            var comm = Port("OSP");
+            comm.RxCtrl.ResetCtrl.ResetPositionAvailable = true;
+
+            comm.RxCtrl.ResetCtrl.Reset("cold");
+
+            Assert.Contains(Sent(comm), s => s.EndsWith("A0 A2 00 19 80 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 0C 34 00 C0 B0 B3"));
+            Assert.Equal("COLD", comm.RxCtrl.ResetCtrl.ResetType);
+            Assert.Equal(1, comm.RxCtrl.ResetCtrl.ResetCount);
+            Assert.False(comm.RxCtrl.ResetCtrl.ResetPositionAvailable);
+        }
+
+        [Fact]
+        public void Reset_OfUnknownTypeSendsNothing()
+        {
+            var comm = Port("OSP");
+
+            comm.RxCtrl.ResetCtrl.Reset("LUKEWARM");
+
+            Assert.Empty(Sent(comm));
+            Assert.Equal(0, comm.RxCtrl.ResetCtrl.ResetCount);
+        }
+
+        [Fact]
+        public void NmeaReset_IsPSRF101WithChecksum()
+        {
+            var comm = Port("NMEA");
+
+            comm.RxCtrl.ResetCtrl.Reset("WARM");
+
+            Assert.Contains(Sent(comm), s => s.EndsWith("$PSRF101,0,0,0,0,0,0,12,2*16"));
+        }
+
+        [Fact]
+        public void HwConfigRequest_IsAnsweredWithTheConfiguredResponse()
+        {
+            var comm = PlaybackPort();
+            comm.AutoReplyCtrl.AutoReplyParams.AutoReplyHWCfg = true;
+            comm.AutoReplyCtrl.HWCfgCtrl.PreciseTimeEnabled = 1;
+            comm.AutoReplyCtrl.HWCfgCtrl.FreqAidEnabled = 1;
+            comm.AutoReplyCtrl.HWCfgCtrl.CoarseTimeEnabled = 1;
+            comm.AutoReplyCtrl.HWCfgCtrl.NorminalFreqHz = 16369000;
+            comm.AutoReplyCtrl.AutoReplyHWCfgResp();
+
+            Feed(comm, HwCfgRequest);
+
+            List<string> sent = Sent(comm);
+            Assert.Contains(sent, s => s.EndsWith("A0 A2 00 08 D6 45 03 CF AB 1E 40 00 02 F6 B0 B3"));
+            // The session is closed after the answer, so the position request may open a new one.
+            Assert.Contains(sent, s => s.EndsWith("A0 A2 00 03 D5 02 00 00 D7 B0 B3"));
+            Assert.True(comm.RxCtrl.AllowSessOpen);
+        }
+
+        [Fact]
+        public void HwConfigRequest_AfterFactoryResetIsNotAnsweredUnlessAidingOnFactory()
+        {
+            var comm = PlaybackPort();
+            comm.AutoReplyCtrl.AutoReplyParams.AutoReplyHWCfg = true;
+            comm.AutoReplyCtrl.AutoReplyHWCfgResp();
+            comm.RxCtrl.ResetCtrl.Reset("FACTORY");
+            int before = Sent(comm).Count;
+
+            Feed(comm, HwCfgRequest);
+
+            Assert.Equal(before, Sent(comm).Count);
+        }
+
+        [Fact]
+        public void Listener_QueuesOnlyTheMessagesItListensFor()
+        {
+            var comm = PlaybackPort();
+            var hwCfg = new ListenerContent { MsgId = 71, Source = (int)CommonClassLibrary.CommonClass.MessageSource.Rx, State = true };
+            var other = new ListenerContent { MsgId = 72, Source = (int)CommonClassLibrary.CommonClass.MessageSource.Rx, State = true };
+            var stopped = new ListenerContent { MsgId = 71, Source = (int)CommonClassLibrary.CommonClass.MessageSource.Rx, State = false };
+            comm.ListenersCtrl.ListenerList.Add("hwcfg", hwCfg);
+            comm.ListenersCtrl.ListenerList.Add("other", other);
+            comm.ListenersCtrl.ListenerList.Add("stopped", stopped);
+
+            Feed(comm, HwCfgRequest);
+
+            Assert.Single(hwCfg.QueueData);
+            Assert.Empty(other.QueueData);
+            Assert.Empty(stopped.QueueData);
+        }
+    }
+}

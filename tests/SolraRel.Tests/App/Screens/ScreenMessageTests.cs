@@ -1,0 +1,199 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using SolraRel.General;
+using SolraRel.GUI;
+using SolraRel.GUI.DlgsInputMsg;
+using SolraRel.Tests.App.Communication;
+using Xunit;
+
+namespace SolraRel.Tests.App.Screens
+{
+    /// <summary>
+    /// The commands the receiver screens build and send to the port, read back at the receiver's
+    /// end of the link. clsGlobal is static, so these run one at a time.
+    /// </summary>
+    [Collection("clsGlobal")]
+    public class ScreenMessageTests
+    {
+        private static string InstalledFile(string folder, string name)
+        {
+            return Path.Combine(Path.Combine(clsGlobal.InstalledDirectory, folder), name);
+        }
+
+        [Fact]
+        public void SnifferTraceSendsTheCheckedBitsAsModuleMasksAndKeepsThemForNextTime()
+        {
+            using (ScreenRig rig = new ScreenRig("OSP"))
+            {
+                string restore = CommTestData.TempFile(".xml");
+                File.Copy(InstalledFile("Config", "SnifferTraceControlDefault.xml"), restore);
+                frmCommSnifferTrace form = new frmCommSnifferTrace(rig.Comm);
+                form.SnifferTraceCtrlRestoredFilePath = restore;
+                form.Show();
+                DataGridView grid = ScreenRig.Field<DataGridView>(form, "dataGridView1");
+                // Row 1 is the first module (ATX); "Bit 1" and "Bit 3" are columns 2 and 4.
+                grid.Rows[1].Cells[2].Value = true;
+                grid.Rows[1].Cells[4].Value = true;
+                ScreenRig.Click(form, "SetButton_Click");
+
+                // DE A2 00, payload size, 46, the default payload with its enable byte set to 1 and
+                // one little-endian mask a module: Bit k is bit k of the mask.
+                byte[] payload = new byte[5 + 37];
+                new byte[] { 0xDE, 0xA2, 0x00, 0x00, 0x25, 0x46, 0x01, 0x00, 0x01, 0x00, 0x0A }.CopyTo(payload, 0);
+                Assert.Equal(CommTestData.Frame(payload), rig.ReadFrame());
+
+                // Closing keeps the mask sent; the next window starts from it.
+                form.Close();
+                frmCommSnifferTrace again = new frmCommSnifferTrace(rig.Comm);
+                again.SnifferTraceCtrlRestoredFilePath = restore;
+                again.Show();
+                DataGridView grid2 = ScreenRig.Field<DataGridView>(again, "dataGridView1");
+                Assert.Equal(true, grid2.Rows[1].Cells[2].Value);
+                Assert.Equal(false, grid2.Rows[1].Cells[3].Value);
+                Assert.Equal(true, grid2.Rows[1].Cells[4].Value);
+                Assert.Equal(false, grid2.Rows[2].Cells[2].Value);
+                again.Close();
+            }
+        }
+
+        [Fact]
+        public void FlashLogCommandsGoOutAsDataLoggingMessages()
+        {
+            using (ScreenRig rig = new ScreenRig("OSP"))
+            {
+                frmFlashLog form = new frmFlashLog(rig.Comm);
+                // The interval typed is sent on its own and is the one the next start carries.
+                ScreenRig.Field<TextBox>(form, "textBox_LogInterval").Text = "30";
+                ScreenRig.Click(form, "button_Interval_Click");
+                Assert.Equal(CommTestData.Frame(new byte[] { 177, 65, 0, 30 }), rig.ReadFrame());
+                ScreenRig.Click(form, "btn_StartDataLog_Click");
+                Assert.Equal(CommTestData.Frame(new byte[] { 177, 64, 0, 0, 30 }), rig.ReadFrame());
+                ScreenRig.Click(form, "btn_StopDataLog_Click");
+                Assert.Equal(CommTestData.Frame(new byte[] { 177, 64, 1, 0, 0 }), rig.ReadFrame());
+                ScreenRig.Click(form, "flashLogStatusBtn_Click");
+                Assert.Equal(CommTestData.Frame(new byte[] { 177, 64, 4, 0, 0 }), rig.ReadFrame());
+
+                // An interval of 0 is refused and nothing is sent.
+                ScreenRig.Field<TextBox>(form, "textBox_LogInterval").Text = "0";
+                using (new ModalCloser())
+                {
+                    ScreenRig.Click(form, "button_Interval_Click");
+                }
+                Assert.True(rig.Silent(300));
+                form.Dispose();
+            }
+        }
+
+        [Fact]
+        public void FlashLogSendsNMEASentencesToAnNMEAReceiver()
+        {
+            using (ScreenRig rig = new ScreenRig("NMEA"))
+            {
+                frmFlashLog form = new frmFlashLog(rig.Comm);
+                ScreenRig.Click(form, "btn_ClearDataLog_Click");
+                // $PSRF121,2,0 with its checksum (XOR of the characters between $ and *).
+                Assert.Equal("$PSRF121,2,0*27", rig.ReadLine());
+                form.Dispose();
+            }
+        }
+
+        [Fact]
+        public void PowerModeSendsTheUpdateRateAndReductionLevelChosen()
+        {
+            using (ScreenRig rig = new ScreenRig("OSP"))
+            {
+                frmLowPowerManage form = new frmLowPowerManage(rig.Comm);
+                form.Show();
+                // Update rate entry 1 (5 Hz) is an interval of 2 (tenths of a second); reduction level
+                // "None" (0) is sent as 1.
+                ScreenRig.Field<ComboBox>(form, "updateRateCboBox").SelectedIndex = 1;
+                ScreenRig.Field<ComboBox>(form, "qualityOfPosCboBox").SelectedIndex = 0;
+                ScreenRig.Click(form, "frmLowPowerOkBtn_Click");
+                Assert.Equal(CommTestData.Frame(new byte[] { 0xDA, 8, 0, 2, 1, 0 }), rig.ReadFrame());
+                Assert.Equal(2, rig.Comm.LowPowerParams.Msg218Sid8Interval);
+            }
+        }
+
+        [Fact]
+        public void SatelliteSettingsAskTheReceiverAndSendItsSettingsBackWithTheConstellationChosen()
+        {
+            using (ScreenRig rig = new ScreenRig("OSP"))
+            {
+                Exception failure = null;
+                Timer answer = new Timer();
+                answer.Interval = 50;
+                answer.Tick += delegate
+                {
+                    answer.Stop();
+                    Form dialog = null;
+                    foreach (Form open in Application.OpenForms)
+                    {
+                        if (open is frmCommSetSatelliteSettings)
+                            dialog = open;
+                    }
+                    try
+                    {
+                        // The dialog asks for the location technology usage status (222,17).
+                        byte[] request = rig.ReadFrame();
+                        Assert.Equal(222, request[4]);
+                        Assert.Equal(17, request[5]);
+                        // The receiver answers (78,17: request id, week, seconds, set 1, set 2)
+                        // with GPS and SBAS in set 1.
+                        rig.Answer(CommTestData.Frame(new byte[] { 78, 17, 0, 0, 0, 0, 0, 0, 0, 0x00, 0x11, 0x00, 0x00 }));
+                        Assert.True(ScreenRig.WaitFor(() => ScreenRig.Field<Button>(dialog, "button_Send").Enabled));
+                        Assert.True(ScreenRig.Field<RadioButton>(dialog, "radioButton_GPS").Checked);
+                        Assert.True(ScreenRig.Field<CheckBox>(dialog, "checkBox_SBAS").Checked);
+                        ScreenRig.Field<RadioButton>(dialog, "radioButton_GPS_GLONASS").Checked = true;
+                        ScreenRig.Click(dialog, "button_Send_Click");
+                    }
+                    catch (Exception ex)
+                    {
+                        failure = ex;
+                        dialog.Close();
+                    }
+                };
+                answer.Start();
+                frmCommSetSatelliteSettings.ShowForm(rig.Main, rig.Comm);
+                if (failure != null)
+                    throw failure;
+
+                // 222,16: scoping mode, request id, default override, set 1 = GPS, GLONASS and SBAS.
+                byte[] sent = rig.ReadFrame();
+                Assert.Equal(222, sent[4]);
+                Assert.Equal(16, sent[5]);
+                Assert.Equal(0x00, sent[10]);
+                Assert.Equal(0x13, sent[11]);
+            }
+        }
+
+        /// <summary>Closes the message boxes a screen shows while it is alive.</summary>
+        private sealed class ModalCloser : IDisposable
+        {
+            private readonly Timer _timer = new Timer();
+
+            public ModalCloser()
+            {
+                _timer.Interval = 100;
+                _timer.Tick += delegate
+                {
+                    foreach (Form form in Application.OpenForms)
+                    {
+                        if (form.Modal)
+                        {
+                            form.Close();
+                            break;
+                        }
+                    }
+                };
+                _timer.Start();
+            }
+
+            public void Dispose()
+            {
+                _timer.Stop();
+                _timer.Dispose();
+            }
+        }
+    }
+}
