@@ -16,6 +16,7 @@ try:
         comm.BaudRate = scriptGlobals.BaudRates[i]
         comm.MessageProtocol = scriptGlobals.Protocols[i]
         comm.RxName = scriptGlobals.RxNames[i]
+        comm.SetupRxCtrl()
         comm.ReadAutoReplyData(scriptGlobals.AutoReplySetupFile, i)
         port = PortManager()
         port.comm = comm

@@ -717,7 +717,7 @@ namespace SolraRel.Classes
 
                 // Releases a caller still blocked in Connect if the failure happened while
                 // connecting.
-                if (message.CmdMessage == CommandType.CONNECT)
+                if (message != null && message.CmdMessage == CommandType.CONNECT)
                 {
                     OvenConnectEvent.Complete();
                 }

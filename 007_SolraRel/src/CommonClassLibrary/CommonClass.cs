@@ -109,26 +109,6 @@ namespace CommonClassLibrary
             UNDEFINED = AppError
         }
 
-        /// <summary>
-        /// How bytes on a link are shown, logged and sent. The first nine values are in the order of
-        /// CommunicationManager.TransmissionType.
-        /// </summary>
-        public enum TransmissionType
-        {
-            Text = 0,
-            TEXT = Text,
-            TxAscii = Text,
-            Hex,
-            SSB,
-            GP2,
-            GPS,
-            Bin,
-            GPSNative,
-            GPS_AND_BIN,
-            HDLC,
-            NMEA
-        }
-
         /// <summary>The receiver chip family.</summary>
         public enum ProductType
         {

@@ -96,6 +96,8 @@ namespace SolraRel.Communication
         
         private void msgQDisplay(String str)
         {
+            if (DebugViewRTBDisplay != null)
+                DebugViewRTBDisplay.DisplayData(CommonClass.MessageType.Incoming, str.TrimEnd('\r', '\n'));
         }
 
 		/// <summary>

@@ -154,7 +154,8 @@ namespace SolraRel.GUI
             }
             // The grid needs ModuleNames.Length + 1 rows, the "All Modules" row plus one per
             // module; every row loop indexes up to that.
-            dgv.Rows.AddCopies(0, MAX_PRG_MODULE);
+            dgv.AllowUserToAddRows = false;
+            dgv.Rows.Add(MAX_PRG_MODULE + 1);
         }
 
         private void AddRowNamesToSnifferTraceControl(DataGridView dgv)

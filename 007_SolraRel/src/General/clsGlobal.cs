@@ -759,7 +759,7 @@ namespace SolraRel.General
             // Modified mode writes only the changed settings back to the executable's config file,
             // and this requires write access to that file.
             SolraRelAppConfig.Save(ConfigurationSaveMode.Modified);
-            ConfigurationManager.RefreshSection("appSettings");
+            ConfigurationRefresh.RefreshSection("appSettings");
             // The protocol path is read back through ConfigurationManager rather than taken from
             // InstalledDirectory. It therefore depends on the Save and RefreshSection calls above
             // running first; without the refresh, the cached appSettings value could be returned.

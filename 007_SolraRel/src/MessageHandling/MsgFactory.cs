@@ -14,8 +14,10 @@ namespace SolraRel.MessageHandling
     /// host) list the fields after the message ID and sub ID; input messages (host to receiver)
     /// list every payload field, the message ID and sub ID first. Each field gives its name,
     /// datatype, size in bytes and scale (decoded value = raw value x scale); an input field also
-    /// gives its default value. A message with a "prefix" attribute is text and decodes to the
-    /// prefix followed by its text.
+    /// gives its default value. A text field with a "lengthField" attribute holds as many bytes as
+    /// the field it names; any other text field takes the rest of the payload. A Repeat element
+    /// stands for its fields "count" times, the names of the n-th copy ending in "_n". A message
+    /// with a "prefix" attribute is text and decodes to the prefix followed by its text fields.
     /// Binary frames are A0 A2, the 15-bit payload length, the payload, the 15-bit checksum (sum
     /// of the payload bytes) and B0 B3, with every number big-endian. A decoded message is a
     /// "MID[,SID],field,field,..." line, as in .gps files.
@@ -85,45 +87,72 @@ namespace SolraRel.MessageHandling
             message.Name = node.GetAttribute("name");
             message.Prefix = node.HasAttribute("prefix") ? node.GetAttribute("prefix") : null;
             int fieldNumber = 0;
-            foreach (XmlElement fieldNode in node.GetElementsByTagName("Field"))
+            foreach (XmlNode child in node.ChildNodes)
             {
-                fieldNumber++;
-                string datatype = fieldNode.GetAttribute("datatype");
-                int bytes = fieldNode.HasAttribute("bytes") ? Convert.ToInt32(fieldNode.GetAttribute("bytes"), CultureInfo.InvariantCulture) : GetSize(datatype);
-                double scale = fieldNode.HasAttribute("scale") ? Convert.ToDouble(fieldNode.GetAttribute("scale"), CultureInfo.InvariantCulture) : 1;
-                if (isInput)
+                XmlElement element = child as XmlElement;
+                if (element == null)
                 {
-                    InputMsg field = new InputMsg();
-                    field.messageID = message.Id;
-                    field.messageID_STR = message.Id.ToString();
-                    field.subID = message.SubId;
-                    field.messageName = message.Name;
-                    field.fieldNumber = fieldNumber;
-                    field.fieldName = fieldNode.GetAttribute("name");
-                    field.bytes = bytes;
-                    field.datatype = datatype;
-                    field.units = fieldNode.GetAttribute("units");
-                    field.scale = scale;
-                    field.defaultValue = fieldNode.GetAttribute("default");
-                    field.savedValue = field.defaultValue;
-                    message.InputFields.Add(field);
+                    continue;
                 }
-                else
+                if (element.Name == "Field")
                 {
-                    OutputMsg field = new OutputMsg();
-                    field.messageID = message.Id;
-                    field.messageID_STR = message.Id.ToString();
-                    field.fieldNumber = fieldNumber;
-                    field.fieldName = fieldNode.GetAttribute("name");
-                    field.bytes = bytes;
-                    field.datatype = datatype;
-                    field.units = fieldNode.GetAttribute("units");
-                    field.scale = scale;
-                    field.order = fieldNumber;
-                    message.OutputFields.Add(field);
+                    AddField(message, element, string.Empty, isInput, ref fieldNumber);
+                }
+                else if (element.Name == "Repeat")
+                {
+                    // A group of fields that stands count times in a row; each copy's field names
+                    // end in "_" and its number, from 1.
+                    int count = Convert.ToInt32(element.GetAttribute("count"), CultureInfo.InvariantCulture);
+                    for (int i = 1; i <= count; i++)
+                    {
+                        foreach (XmlElement fieldNode in element.GetElementsByTagName("Field"))
+                        {
+                            AddField(message, fieldNode, "_" + i.ToString(CultureInfo.InvariantCulture), isInput, ref fieldNumber);
+                        }
+                    }
                 }
             }
             return message;
+        }
+
+        private static void AddField(MessageDef message, XmlElement fieldNode, string suffix, bool isInput, ref int fieldNumber)
+        {
+            fieldNumber++;
+            string datatype = fieldNode.GetAttribute("datatype");
+            int bytes = fieldNode.HasAttribute("bytes") ? Convert.ToInt32(fieldNode.GetAttribute("bytes"), CultureInfo.InvariantCulture) : GetSize(datatype);
+            double scale = fieldNode.HasAttribute("scale") ? Convert.ToDouble(fieldNode.GetAttribute("scale"), CultureInfo.InvariantCulture) : 1;
+            if (isInput)
+            {
+                InputMsg field = new InputMsg();
+                field.messageID = message.Id;
+                field.messageID_STR = message.Id.ToString();
+                field.subID = message.SubId;
+                field.messageName = message.Name;
+                field.fieldNumber = fieldNumber;
+                field.fieldName = fieldNode.GetAttribute("name") + suffix;
+                field.bytes = bytes;
+                field.datatype = datatype;
+                field.units = fieldNode.GetAttribute("units");
+                field.scale = scale;
+                field.defaultValue = fieldNode.GetAttribute("default");
+                field.savedValue = field.defaultValue;
+                message.InputFields.Add(field);
+            }
+            else
+            {
+                OutputMsg field = new OutputMsg();
+                field.messageID = message.Id;
+                field.messageID_STR = message.Id.ToString();
+                field.fieldNumber = fieldNumber;
+                field.fieldName = fieldNode.GetAttribute("name") + suffix;
+                field.bytes = bytes;
+                field.datatype = datatype;
+                field.units = fieldNode.GetAttribute("units");
+                field.scale = scale;
+                field.order = fieldNumber;
+                field.referenceField = fieldNode.HasAttribute("lengthField") ? fieldNode.GetAttribute("lengthField") : null;
+                message.OutputFields.Add(field);
+            }
         }
 
         #region Lookup
@@ -444,12 +473,15 @@ namespace SolraRel.MessageHandling
             StringBuilder line = new StringBuilder();
             if (message.Prefix != null)
             {
-                line.Append(message.Prefix);
+                List<string> texts = new List<string>();
                 foreach (OutputMsg field in fields)
                 {
-                    line.Append(field.decodeValue);
+                    if (IsText(field.datatype) && field.decodeValue != string.Empty)
+                    {
+                        texts.Add(field.decodeValue);
+                    }
                 }
-                return line.ToString();
+                return message.Prefix + string.Join(" ", texts.ToArray());
             }
             line.Append(message.Id);
             if (message.SubId >= 0)
@@ -491,7 +523,8 @@ namespace SolraRel.MessageHandling
         /// <summary>
         /// Decodes the fields from offset on. Decoding stops at the end of the payload, so a
         /// message that carries fewer entries than the definition lists (e.g. fewer channels)
-        /// gives only the fields present. A text field takes the rest of the payload.
+        /// gives only the fields present. A text field takes as many bytes as its length field
+        /// says, or the rest of the payload.
         /// </summary>
         private static List<OutputMsg> DecodeFields(List<OutputMsg> definitions, byte[] payload, int offset)
         {
@@ -505,11 +538,17 @@ namespace SolraRel.MessageHandling
                     {
                         break;
                     }
+                    int count = payload.Length - offset;
+                    if (field.referenceField != null)
+                    {
+                        OutputMsg length = fields.Find(f => f.fieldName == field.referenceField);
+                        count = Math.Min(count, Convert.ToInt32(length.decodeValue, CultureInfo.InvariantCulture));
+                    }
                     field.startByte = offset;
-                    field.endByte = payload.Length - 1;
-                    field.rawValue = ToHex(Sub(payload, offset, payload.Length - offset));
-                    field.decodeValue = DecodeText(payload, offset, payload.Length - offset);
-                    offset = payload.Length;
+                    field.endByte = offset + count - 1;
+                    field.rawValue = ToHex(Sub(payload, offset, count));
+                    field.decodeValue = DecodeText(payload, offset, count);
+                    offset += count;
                     fields.Add(field);
                     continue;
                 }

@@ -124,12 +124,26 @@ namespace SolraRel.Reporting
             Hashtable myH = new Hashtable();
             List<PositionInfo.PositionStruct> positions = new List<PositionInfo.PositionStruct>();
             List<FixData> fixes = new List<FixData>();
+            List<SatellitesInFixData> fixSVs = new List<SatellitesInFixData>();
+            SatellitesInFixData last6701 = null;
 
             using (StreamReader sr = new StreamReader(dataFile))
             {
                 string line;
                 while ((line = sr.ReadLine()) != null)
                 {
+                    if (line.StartsWith("67,1,"))
+                    {
+                        try
+                        {
+                            last6701 = SatellitesInFixData.GetDataFromMsg6701(line.Replace(" ", string.Empty));
+                        }
+                        catch
+                        {
+                            last6701 = null;
+                        }
+                        continue;
+                    }
                     if (line.StartsWith("SW Version"))
                     {
                         int i = line.IndexOfAny(new char[] { ':', '=' });
@@ -157,6 +171,25 @@ namespace SolraRel.Reporting
                         continue;
                     }
                     fixes.Add(fix);
+                    // The SVs in the fix per constellation: from the 67,1 of the same epoch when
+                    // the log has one, else from the fix's own SV list (GPS only).
+                    SatellitesInFixData svs = null;
+                    if (last6701 != null && Math.Abs(last6701.TOW - fix.TOW) < 0.5)
+                    {
+                        svs = last6701;
+                    }
+                    else
+                    {
+                        try
+                        {
+                            svs = SatellitesInFixData.GetDataFromMsg41(line.Replace(" ", string.Empty));
+                        }
+                        catch
+                        {
+                            svs = new SatellitesInFixData();
+                        }
+                    }
+                    fixSVs.Add(svs);
                     PositionInfo.PositionStruct pos = new PositionInfo.PositionStruct();
                     pos.TOW = fix.TOW;
                     pos.Latitude = fix.MeasPosition.latitude;
@@ -177,9 +210,12 @@ namespace SolraRel.Reporting
             Stats altError = new Stats();
             Stats epe = new Stats();
             Stats svNumber = new Stats();
+            Stats svNumberGPS = new Stats();
+            Stats svNumberGLO = new Stats();
             List<string> reportStrings = new List<string>();
             ExceedCounter[] exceed = { new ExceedCounter(50), new ExceedCounter(25), new ExceedCounter(10) };
             int nSolGPS = 0;
+            int nSolGLO = 0;
 
             for (int j = 0; j < positions.Count; j++)
             {
@@ -195,10 +231,17 @@ namespace SolraRel.Reporting
                 double length = PositionErrorCalc.Get2DPositionErrorInMeters(ls2.P1.Lat, ls2.P1.Lon, ls2.P2.Lat, ls2.P2.Lon);
                 double frac = length > 0 ? Math.Max(0, Math.Min(1, along / length)) : 0;
 
-                // The truth position moves along the line by the scaled speeds of the fixes before
-                // this one, so it reaches P2 with the segment's last fix.
+                // The truth position moves along the line by the scaled speeds of the segment's
+                // fixes before this one (a fix on a shared boundary counts in both segments, as
+                // in the scaling).
                 double truthDist = Math.Min(length, velScaling[s] * speedSum[s]);
-                speedSum[s] += pos.Speed;
+                for (int k = 0; k < segments.Count; k++)
+                {
+                    if (pos.TOW >= segments[k].StartTimeStamp && pos.TOW <= segments[k].StopTimeStamp)
+                    {
+                        speedSum[k] += pos.Speed;
+                    }
+                }
                 double truthFrac = length > 0 ? truthDist / length : 0;
                 double truthLat = ls2.P1.Lat + truthFrac * (ls2.P2.Lat - ls2.P1.Lat);
                 double truthLon = ls2.P1.Lon + truthFrac * (ls2.P2.Lon - ls2.P1.Lon);
@@ -211,7 +254,11 @@ namespace SolraRel.Reporting
                 altError.InsertSample(altErr);
                 epe.InsertSample(fixes[j].EHPE);
                 svNumber.InsertSample(fixes[j].NumSVsInFix);
-                nSolGPS++;
+                int nGPS = fixSVs[j].GpsCount(), nGLO = fixSVs[j].GlonassCount();
+                svNumberGPS.InsertSample(nGPS);
+                svNumberGLO.InsertSample(nGLO);
+                nSolGPS += nGPS > 0 ? 1 : 0;
+                nSolGLO += nGLO > 0 ? 1 : 0;
 
                 P2LFields row = new P2LFields();
                 row.TOW.Value = pos.TOW;
@@ -224,7 +271,8 @@ namespace SolraRel.Reporting
                 row.NavType.Value = fixes[j].SolutionInfo;
                 row.Speed.Value = pos.Speed;
                 row.NumSVInFix.Value = fixes[j].NumSVsInFix;
-                row.NumSVInFix_GPS.Value = fixes[j].NumSVsInFix;
+                row.NumSVInFix_GPS.Value = nGPS;
+                row.NumSVInFix_GLO.Value = nGLO;
                 foreach (ExceedCounter ec in exceed)
                 {
                     ec.Add(pos.TOW, cross);
@@ -273,6 +321,8 @@ namespace SolraRel.Reporting
             myH["Msg 41 Altitude Error"] = altError;
             myH["EPE"] = epe;
             myH["SV Number"] = svNumber;
+            myH["SV Number GPS"] = svNumberGPS;
+            myH["SV Number GLO"] = svNumberGLO;
             myH["Msg 41 Exceed 50"] = exceed[0].Exceed;
             myH["Msg 41 Exceed 25"] = exceed[1].Exceed;
             myH["Msg 41 Exceed 10"] = exceed[2].Exceed;
@@ -283,7 +333,7 @@ namespace SolraRel.Reporting
             myH["Msg 41 In Time 25"] = exceed[1].PulledIn;
             myH["Msg 41 In Time 10"] = exceed[2].PulledIn;
             myH["Num SolUsed GPS"] = nSolGPS;
-            myH["Num SolUsed GLO"] = 0;
+            myH["Num SolUsed GLO"] = nSolGLO;
             myH[Keys.P2LData] = new P2LData()
             {
                 DataMsg69Sid133 = m_context.Data.Where(d => d.Message.Value == P2LFields.DataSourceTag.Msg69Sid133).ToList(),

@@ -21,8 +21,7 @@ namespace SolraRel.Reporting
         /// </summary>
         public void WriteSumMsg46ReportXML(string dir, Hashtable data, List<string> flags, string filename, List<string> EachFileKey, ArrayList FilesData)
         {
-            // Plain concatenation, so dir must already end with a separator.
-            string fileName = dir + string.Format("{0}.xml", "SummaryReportTestModePerSW");
+            string fileName = dir + string.Format("\\{0}.xml", "SummaryReportTestModePerSW");
             StreamWriter sw = new StreamWriter(fileName);
             try
             {
@@ -333,7 +332,7 @@ namespace SolraRel.Reporting
         /// </summary>
         private void WriteSumMsg46ReportXML(string dir, Hashtable data, string filename, List<string> EachFileKey, ArrayList FilesData)
         {
-            string fileName = dir + string.Format("{0}.xml", "SummaryReportTestModePerSW");
+            string fileName = dir + string.Format("\\{0}.xml", "SummaryReportTestModePerSW");
             StreamWriter sw = new StreamWriter(fileName);
             try
             {

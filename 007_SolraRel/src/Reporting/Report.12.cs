@@ -653,7 +653,7 @@ namespace SolraRel.Reporting
 
             // Example: "run_COM4_flash-5-10-0-1-3.gps" gives mem "flash", inter 5, dist 10, speed
             // 0, optMem 1, rec 3. Numeric fields other than rec may be negative.
-            string configPattern = @"_(com|COM|tcp|TCP|i2c|I2C)\d+_(?<mem>\w+)-(?<inter>-?\d+)-(?<dist>-?\d+)-(?<speed>-?\d+)-(?<optMem>-?\d+)-(?<rec>\d+\.*\d?)";
+            string configPattern = @"_(com|COM|tcp|TCP|i2c|I2C)\d+_(?<mem>\w+)-(?<inter>-?\d+)-(?<dist>-?\d+)-(?<speed>-?\d+)-(?<optMem>-?\d+)-(?<rec>\d+(\.\d)?)";
             Regex configReg = new Regex(configPattern, RegexOptions.Compiled);
             bool match;
 
@@ -926,7 +926,7 @@ namespace SolraRel.Reporting
             string settingRecType = "N/A";
             string storage = "N/A";
 
-            string configPattern = @"_(com|COM|tcp|TCP|i2c|I2C)\d+_(?<mem>\w+)-(?<inter>-?\d+)-(?<dist>-?\d+)-(?<speed>-?\d+)-(?<optMem>-?\d+)-(?<rec>\d+\.*\d?)";
+            string configPattern = @"_(com|COM|tcp|TCP|i2c|I2C)\d+_(?<mem>\w+)-(?<inter>-?\d+)-(?<dist>-?\d+)-(?<speed>-?\d+)-(?<optMem>-?\d+)-(?<rec>\d+(\.\d)?)";
             Regex configReg = new Regex(configPattern, RegexOptions.Compiled);
             bool match;
 

@@ -281,28 +281,37 @@ namespace SolraRel.Reporting
         #region Protocol coverage
         /// <summary>
         /// Loads the OSP master list (Protocols\Protocol_Coverage\OSPMasterList.xml, elements with
-        /// mid, subid and name attributes) into MsgCounts with zero counts.
+        /// mid, subid and name attributes) into MsgCounts with zero counts. Without that list,
+        /// the OSP output messages of Protocols\Protocols.xml (id, subID, name) are the list.
         /// </summary>
         private static void ReadOSPMasterListIntoMsgCounts()
         {
             MsgCounts = new List<messageCounts>();
             string file = InstalledDirectory + "\\Protocols\\Protocol_Coverage\\OSPMasterList.xml";
+            string xpath = "//*[@mid]", midAttr = "mid", sidAttr = "subid";
+            if (!File.Exists(file))
+            {
+                file = InstalledDirectory + "\\Protocols\\Protocols.xml";
+                xpath = "//Protocol[@name='OSP']/Output/Message";
+                midAttr = "id";
+                sidAttr = "subID";
+            }
             if (!File.Exists(file))
             {
                 return;
             }
             System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
             doc.Load(file);
-            foreach (System.Xml.XmlElement e in doc.SelectNodes("//*[@mid]"))
+            foreach (System.Xml.XmlElement e in doc.SelectNodes(xpath))
             {
                 uint mid;
-                if (!uint.TryParse(e.GetAttribute("mid"), out mid))
+                if (!uint.TryParse(e.GetAttribute(midAttr), out mid))
                 {
                     continue;
                 }
                 messageCounts mc = new messageCounts(mid);
                 uint sid;
-                mc.subIDFlag = uint.TryParse(e.GetAttribute("subid"), out sid);
+                mc.subIDFlag = uint.TryParse(e.GetAttribute(sidAttr), out sid);
                 mc.subID = sid;
                 mc.name = e.GetAttribute("name");
                 MsgCounts.Add(mc);
@@ -339,7 +348,7 @@ namespace SolraRel.Reporting
                 try
                 {
                     Hashtable h = clsGlobal.g_Protocols == null ? null : clsGlobal.g_Protocols.ConvertCSVToHash((int)mid, hasSid ? (int)sid : -1, "SSB", line);
-                    bad = h == null || h.Count == 0;
+                    bad = h == null || h.Count <= (hasSid ? 2 : 1);
                 }
                 catch
                 {
@@ -402,7 +411,7 @@ namespace SolraRel.Reporting
 
         /// <summary>
         /// ProtocolCoverage_&lt;log&gt;.xml beside the log, in the layout UpdateMsgCountTotals
-        /// reads: a midID_subID line followed by its count and decode error lines.
+        /// reads: a midID_subID number="mid,sid" line followed by its count and decode error lines.
         /// </summary>
         private static string WriteCountXML(string fp, SortedDictionary<string, int[]> counts)
         {
@@ -413,10 +422,10 @@ namespace SolraRel.Reporting
                 sw.WriteLine("<ProtocolCoverage file=\"{0}\">", XmlEscape(Path.GetFileName(fp)));
                 foreach (KeyValuePair<string, int[]> item in counts)
                 {
-                    sw.WriteLine("\t<message midID_subID number=\"{0}\">", item.Key);
+                    sw.WriteLine("\t<midID_subID number=\"{0}\">", item.Key);
                     sw.WriteLine("\t\t<count value=\"{0}\"/>", item.Value[0]);
                     sw.WriteLine("\t\t<decodeErrors value=\"{0}\"/>", item.Value[1]);
-                    sw.WriteLine("\t</message>");
+                    sw.WriteLine("\t</midID_subID>");
                 }
                 sw.WriteLine("</ProtocolCoverage>");
             }
@@ -424,20 +433,21 @@ namespace SolraRel.Reporting
         }
 
         /// <summary>
-        /// The totals of MsgCounts: every master list message with its count and decode errors.
+        /// The totals of MsgCounts: every master list message with its count and decode errors,
+        /// under the root AddLogFileListToPrtclCoverageXMLFile puts the log file list into.
         /// </summary>
         private static void CreatePrtclCoverageXMLFile(string smXmlPath)
         {
             using (StreamWriter sw = new StreamWriter(smXmlPath))
             {
                 sw.WriteLine("<?xml version=\"1.0\" encoding=\"UTF-8\"?>");
-                sw.WriteLine("<ProtocolCoverageSummary>");
+                sw.WriteLine("<OSPProtocolCoverageTest>");
                 foreach (messageCounts mc in MsgCounts)
                 {
                     sw.WriteLine("\t<field name=\"{0} {1} {2}\" value=\"{3}\" criteria=\"{4}\" direction=\"\" units=\"decode errors\"/>",
                         mc.mid, mc.subIDFlag ? mc.subID.ToString() : "-", XmlEscape(mc.name), mc.count, mc.BadCount);
                 }
-                sw.WriteLine("</ProtocolCoverageSummary>");
+                sw.WriteLine("</OSPProtocolCoverageTest>");
             }
         }
         #endregion

@@ -230,10 +230,8 @@ namespace SolraRel.Reporting
             }
             if (nNumExpectedFix > 0)
             {
-                // Both operands are int, so the result is truncated before it becomes a double.
-                // For example, 37 collected of 50 gives 3700/50 = 74, and 7 of 9 gives 77, not
-                // 77.78.
-                dYield = (nCollectedSamples * 100) / nNumExpectedFix;
+                // For example, 37 collected of 50 gives 74.00, and 7 of 9 gives 77.78.
+                dYield = (nCollectedSamples * 100.0) / nNumExpectedFix;
             }
             StreamWriter output = new StreamWriter(outputFile);
             output.WriteLine("FileName= {0}", f.Name);
@@ -440,12 +438,11 @@ namespace SolraRel.Reporting
                             Int32.TryParse(expectedFixesArray[nCnt], out nTestcaseCnt);
                         }
                         // For example, entries "10" and "5" for this case give 50 expected
-                        // samples. The yield below uses integer division, so 37 collected gives
-                        // 74.
+                        // samples, and 37 collected give a yield of 74.
                         nNumExpectedFix = nTestcaseCnt * nFixes;
                         if (nNumExpectedFix > 0)
                         {
-                            dYield = (nCollectedSamples * 100) / nNumExpectedFix;
+                            dYield = (nCollectedSamples * 100.0) / nNumExpectedFix;
                         }
                         // With several cases, each CSV is named from the path prefix plus this
                         // case's name, build, config and counts. Otherwise every case writes to
@@ -695,7 +692,7 @@ namespace SolraRel.Reporting
             }
             if (nNumExpectedFix > 0)
             {
-                dYield = (nCollectedSamples * 100) / nNumExpectedFix;
+                dYield = (nCollectedSamples * 100.0) / nNumExpectedFix;
             }
             StreamWriter output = new StreamWriter(outputFile);
             output.WriteLine("FileName= {0}", f.Name);

@@ -25,21 +25,21 @@ namespace SolraRel.Reporting
 
     /// <summary>
     /// One statistic of the SDO result file: its value and, when it has a limit, the target, the
-    /// comparison and its result.
+    /// comparison and its result ("N/A" when there is no limit).
     /// </summary>
     public class SDOStatsElememt
     {
         public string Value = string.Empty;
-        public string Target = string.Empty;
-        public string Comparison = string.Empty;
-        public string ComparisonResult = string.Empty;
+        public string Target = "N/A";
+        public string Comparison = "N/A";
+        public string ComparisonResult = "N/A";
 
         public void Init()
         {
             Value = string.Empty;
-            Target = string.Empty;
-            Comparison = string.Empty;
-            ComparisonResult = string.Empty;
+            Target = "N/A";
+            Comparison = "N/A";
+            ComparisonResult = "N/A";
         }
     }
 

@@ -525,7 +525,6 @@ namespace SolraRel.Reporting
                 if (clsGlobal.ShowExceptionErr)
                 {
                     MessageBox.Show("Exception in creating csv file: " + ex.ToString() + "\n\nStack Trace: " + ex.StackTrace);
-                }Console.WriteLine("DBG " + ex);{ //DBGTMP
                 }
 
                 if (streamWriter != null)

@@ -606,7 +606,7 @@ namespace SolraRel.MessageHandling
         }
 
         /// <summary>
-        /// Clock status (7) CSV: week, TOW (1/100 s), SVs, clock drift (Hz), bias (ns), estimated
+        /// Clock status (7) CSV: week, TOW (s, decoded), SVs, clock drift (Hz), bias (ns), estimated
         /// GPS time (ms), with the drift also in ppm of L1.
         /// </summary>
         public string FormatClkStatusMsg7FromCSV(string csv)
@@ -616,7 +616,7 @@ namespace SolraRel.MessageHandling
                 return "Clock Status: invalid";
             double drift = ToDouble(f[4]);
             return string.Format(Inv, "Clock Status: Week:{0} TOW:{1:F2} SVs:{2} Drift:{3} Hz ({4:F3} ppm) Bias:{5} ns Est GPS Time:{6} ms",
-                ToInt(f[1]), ToDouble(f[2]) / 100.0, ToInt(f[3]), drift, drift / 1575.42, f[5].Trim(), f[6].Trim());
+                ToInt(f[1]), ToDouble(f[2]), ToInt(f[3]), drift, drift / 1575.42, f[5].Trim(), f[6].Trim());
         }
 
         /// <summary>

@@ -1,9 +1,9 @@
 // Stand-in for the receiver maker's navigation library (NavLib) and its .NET interface, which
 // compute a position fix from a receiver's measurement response and the ephemeris it was aided
 // with. The library can't be had here. Only the members CommunicationManager.20
-// (GetPositionFormMeasureCSV) calls are declared. Without the library no fix can be computed, so
-// GetPositionFromCSV reports failure, as the library does when it has no solution, and the
-// result values stay zero.
+// (GetPositionFormMeasureCSV, which no job of the program calls) names are declared, so that file
+// compiles. Without the library no fix can be computed: GetPositionFromCSV reports "no fix"
+// (false) and Ai3ResultValues stays zero.
 namespace SolraRel.Communication
 {
     public class NavLibInterface
@@ -22,33 +22,19 @@ namespace SolraRel.Communication
         public string EphClkMsg = string.Empty;
         public Ai3Result Ai3ResultValues = new Ai3Result();
 
-        private int _timeUncertainty;
-        private int _freqUncertainty;
-        private double _aprLat;
-        private double _aprLon;
-        private int _aprAlt;
-        private int _aprHorErr;
-
         /// <summary>Time and frequency uncertainty of the solution.</summary>
         public void SetUncertValues(int timeUncertainty, int freqUncertainty)
         {
-            _timeUncertainty = timeUncertainty;
-            _freqUncertainty = freqUncertainty;
         }
 
         /// <summary>Approximate position (degrees, meters) and its horizontal error the solution starts from.</summary>
         public void SetAPRValues(double lat, double lon, int alt, int horErr)
         {
-            _aprLat = lat;
-            _aprLon = lon;
-            _aprAlt = alt;
-            _aprHorErr = horErr;
         }
 
         /// <summary>Computes the fix into Ai3ResultValues; false when no fix could be computed.</summary>
         public bool GetPositionFromCSV(string measurementCsv)
         {
-            MeasRespMsg = measurementCsv;
             return false;
         }
     }

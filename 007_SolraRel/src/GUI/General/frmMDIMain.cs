@@ -46,8 +46,6 @@ namespace SolraRel.GUI.General
 
         public frmMDIMain()
         {
-            InitializeComponent();
-
             // Program.cs starts the GUI paths without the set-up the -p2l path does.
             clsGlobal.Initialize();
             clsGlobal.RefreshSolraRelVersion();
@@ -56,6 +54,8 @@ namespace SolraRel.GUI.General
                 clsGlobal.InitDefaultContrlForBDS();
             }
             clsGlobal.TestsStatus = new Hashtable();
+
+            InitializeComponent();
             this.Text = clsGlobal.SolraRelVersion;
 
             AddViewMenuItems();

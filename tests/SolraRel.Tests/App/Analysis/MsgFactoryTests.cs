@@ -150,6 +150,19 @@ namespace SolraRel.Tests.App.Analysis
         }
 
         [Fact]
+        public void VersionStringShowsItsTextsWithoutTheirLengthBytes()
+        {
+            // 6: two length bytes (35 = '#', 3), then the two strings they count.
+            List<byte> payload = new List<byte> { 6, 35, 3 };
+            payload.AddRange(System.Text.Encoding.ASCII.GetBytes("MIVOMEX_STANDIN_1.0.0 test receiverABC"));
+            bool checksumOK = false;
+
+            string line = Factory().ConvertRawToFields(payload.ToArray(), ref checksumOK);
+
+            Assert.Equal("SW Version: MIVOMEX_STANDIN_1.0.0 test receiver ABC", line);
+        }
+
+        [Fact]
         public void UnknownMessageCannotBeConverted()
         {
             bool checksumOK = false;

@@ -2,8 +2,7 @@ using System;
 using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Text;
-using SolraRel.General;
+using System.Reflection;
 using SolraRel.GUI;
 using SolraRel.Reporting;
 using Xunit;
@@ -11,68 +10,88 @@ using Xunit;
 namespace SolraRel.Tests.App.Reporting
 {
     /// <summary>
-    /// The -p2l job on a folder built here: one .gps log of 61 fixes walking an L-shaped route at
-    /// 1.5 m/s, and the route's three points.
+    /// The point-to-line job on a folder built here: one .gps log of 61 fixes walking an L-shaped
+    /// route at 1.5 m/s, and the route's three points.
     /// </summary>
+    [Collection("clsGlobal")]
     public class P2LReportTests : IDisposable
     {
-        private readonly string _dir;
+        private readonly ReportRig _rig = new ReportRig();
         private readonly string _points;
 
         public P2LReportTests()
         {
-            _dir = Path.Combine(Path.GetTempPath(), "p2l_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(_dir);
-            clsGlobal.ShowExceptionErr = false;
-            clsGlobal.InstalledDirectory = _dir;
-
-            StringBuilder gps = new StringBuilder("SW Version: GSD5xp_5.5.2_TEST\n");
+            string[] gps = new string[62];
+            gps[0] = "SW Version: GSD5xp_5.5.2_TEST";
             for (int s = 0; s <= 60; s++)
             {
-                long lat = 374219800 + 135 * Math.Min(s, 30);
-                long lon = -1220841000 + 170 * Math.Max(0, s - 30);
-                gps.AppendFormat(CultureInfo.InvariantCulture,
-                    "41,0,6,2190,{0},2021,12,15,23,59,{1},0,{2},{3},1500,1200,21,150,{4},0,0,0,500,800,0,0,0,0,0,0,0,0,0,8,8,0\n",
-                    (345600 + s) * 1000L, (s % 60) * 1000, lat, lon, s <= 30 ? 0 : 9000);
+                gps[s + 1] = ReportRig.Line41((345600 + s) * 1000L, 374219800 + 135 * Math.Min(s, 30), -1220841000 + 170 * Math.Max(0, s - 30));
             }
-            File.WriteAllText(Path.Combine(_dir, "run1.gps"), gps.ToString());
-            _points = Path.Combine(_dir, "points.csv");
-            File.WriteAllText(_points, "TOW_s,lat_deg,lon_deg,alt_m\n345600,37.4219800,-122.0841000,15.0\n345630,37.4260300,-122.0841000,15.0\n345660,37.4260300,-122.0790000,15.0\n");
+            _rig.Write("run1.gps", gps);
+            _points = _rig.Write("points.csv", "TOW_s,lat_deg,lon_deg,alt_m", "345600,37.4219800,-122.0841000,15.0",
+                "345630,37.4223850,-122.0841000,15.0", "345660,37.4223850,-122.0835900,15.0");
         }
 
         public void Dispose()
         {
-            try { Directory.Delete(_dir, true); } catch { }
+            _rig.Dispose();
         }
 
-        private string[] RunP2L(P2LReport report)
+        private string[] RunP2L()
         {
-            string[] gpsFiles = Directory.GetFiles(_dir, "*.gps");
-            Assert.Equal(1, frmCompareWithRef.DoCreateP2LReport(report, _dir, gpsFiles, _points, 0, 0, 0, null, null));
-            string csv = Path.Combine(_dir, "PDR_CSV", "run1_PointToLineAnalysis.csv");
-            Assert.True(File.Exists(csv));
-            return File.ReadAllLines(csv);
+            string[] gpsFiles = Directory.GetFiles(_rig.Dir, "*.gps");
+            Assert.Equal(1, frmCompareWithRef.DoCreateP2LReport(new P2LReport(), _rig.Dir, gpsFiles, _points, 0, 0, 0, null, null));
+            return _rig.Read("PDR_CSV/run1_PointToLineAnalysis.csv");
         }
 
         [Fact]
         public void FolderOfGpsLogsGivesPointToLineCsvWithOneRowPerFix()
         {
-            string[] lines = RunP2L(new P2LReport());
+            string[] lines = RunP2L();
 
             Assert.Contains("SW Version= GSD5xp_5.5.2_TEST", lines);
-            int end = Array.IndexOf(lines, "End Summary");
-            Assert.True(end > 0);
-            string[] rows = lines.Skip(end + 2).Where(l => l.Length > 0).ToArray();
+            Assert.Contains("Tracking Availability GPS %= 100.0", lines);
+            Assert.Contains("Hz Error vs. PosAlongLine Max |m= 1.5", lines);
+            Assert.DoesNotContain(lines, l => l.StartsWith("Score Specs"));
+            string[][] rows = _rig.Rows("PDR_CSV/run1_PointToLineAnalysis.csv");
             Assert.Equal(61, rows.Length);
             // The fixes walk the route itself, so the cross-track error stays below a metre.
-            string[] captions = lines[end + 1].Split(',');
-            int xTrack = Array.IndexOf(captions, "xTrackError");
-            Assert.All(rows, r => Assert.True(double.Parse(r.Split(',')[xTrack], CultureInfo.InvariantCulture) < 1.0));
-            Assert.True(File.Exists(Path.Combine(_dir, "PointtoLineSummary.xml")));
+            int xTrack = Array.IndexOf(lines[Array.IndexOf(lines, "End Summary") + 1].Split(','), "xTrackError");
+            Assert.All(rows, r => Assert.True(double.Parse(r[xTrack], CultureInfo.InvariantCulture) < 1.0));
+            Assert.True(_rig.Has("PointtoLineSummary.html"));
         }
 
         [Fact]
-        public void PointsFileGivesOneTimedSegmentPerPairOfPoints()
+        public void CommandLineP2LPrintsSuccessOrWhatIsMissing()
+        {
+            Assert.Contains("Success", RunMain("-p2l", "-w=" + _rig.Dir, "-d=" + _points));
+            Assert.True(_rig.Has("PDR_CSV/run1_PointToLineAnalysis.csv"));
+            Assert.Contains("Usage: SolraRel -p2l", RunMain("-p2l", "-w=" + _rig.Dir));
+            Assert.Contains("Cannot find directory", RunMain("-p2l", "-w=" + _rig.Dir + "_none", "-d=" + _points));
+            Assert.Contains("Cannot find file", RunMain("-p2l", "-w=" + _rig.Dir, "-d=" + _points + ".none"));
+            File.Delete(Path.Combine(_rig.Dir, "run1.gps"));
+            Assert.Contains("Cannot find any .gps files", RunMain("-p2l", "-w=" + _rig.Dir, "-d=" + _points));
+        }
+
+        private static string RunMain(params string[] args)
+        {
+            MethodInfo main = typeof(frmCompareWithRef).Assembly.GetType("SolraRel.GUI.General.clsMain").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
+            TextWriter console = Console.Out;
+            StringWriter output = new StringWriter();
+            Console.SetOut(output);
+            try
+            {
+                main.Invoke(null, new object[] { args });
+            }
+            finally
+            {
+                Console.SetOut(console);
+            }
+            return output.ToString();
+        }
+
+        [Fact]
+        public void PointsFileGivesOneTimedSegmentPerPairOfPointsShiftedByTheUtcOffset()
         {
             var segments = P2LReport.ReadPointsFile(_points, 18);
 
@@ -89,36 +108,26 @@ namespace SolraRel.Tests.App.Reporting
             double along, cross;
 
             // 0.0001 degree of longitude east of the northbound line, half way along it.
-            P2LReport.ProjectOnLine(segment, 37.4240050, -122.0840000, out along, out cross);
+            P2LReport.ProjectOnLine(segment, 37.4221825, -122.0840000, out along, out cross);
 
             Assert.InRange(cross, 8.7, 8.9);
-            Assert.InRange(along, 224, 226);
+            Assert.InRange(along, 22, 23);
         }
 
         [Fact]
         public void ScoreSpecsGradeTheRunAndShortSpecListsAreIgnored()
         {
-            Directory.CreateDirectory(Path.Combine(_dir, "scripts"));
-            File.WriteAllText(Path.Combine(_dir, "scripts", "TestSpecs.xml"),
+            File.WriteAllText(Path.Combine(_rig.Installed, "scripts", "TestSpecs.xml"),
                 "<TestSpecs>" +
                 "<ScoreSpec element=\"XTrackPosAccuracy\" item=\"Percentile_50\" values=\"1,0,5,10,20\"/>" +
                 "<ScoreSpec element=\"XTrackPosAccuracy\" item=\"Max\" values=\"1,0,5\"/>" +
                 "<PassFailCriteria values=\"1,2,3\"/></TestSpecs>");
 
-            string[] lines = RunP2L(new P2LReport());
+            string[] lines = RunP2L();
 
             Assert.Contains(lines, l => l.StartsWith("Score Specs(1.00,2.00,3.00) = "));
             Assert.Contains(lines, l => l.StartsWith("Cross Track Error 50% |m (5.0,10.0,20.0)= "));
             Assert.Contains(lines, l => l.StartsWith("Cross Track Max |m= "));
-        }
-
-        [Fact]
-        public void WithoutSpecFileNoScoreIsWritten()
-        {
-            string[] lines = RunP2L(new P2LReport());
-
-            Assert.DoesNotContain(lines, l => l.StartsWith("Score Specs"));
-            Assert.Contains(lines, l => l.StartsWith("Cross Track Error 50% |m= "));
         }
     }
 }

@@ -9,8 +9,8 @@ using SolraRel.MessageHandling;
 namespace SolraRel.Tests.App.Reporting
 {
     /// <summary>
-    /// A temp folder that is both the installed folder (scripts\*.xsl, Protocols) and the log
-    /// folder of a report test, and the log lines the reports read.
+    /// A temp log folder for a report test, the installed folder given what the reports read
+    /// from it (scripts\*.xsl, Protocols.xml, the SDO config), and the log lines they parse.
     /// </summary>
     internal sealed class ReportRig : IDisposable
     {
@@ -45,6 +45,8 @@ namespace SolraRel.Tests.App.Reporting
                 File.Copy(xsl, Path.Combine(Installed, "scripts", Path.GetFileName(xsl)), true);
             }
             File.Copy(Path.Combine(repo, "Protocols", "Protocols.xml"), Path.Combine(Installed, "Protocols", "Protocols.xml"), true);
+            Directory.CreateDirectory(Path.Combine(Installed, "Config"));
+            File.Copy(Path.Combine(repo, "Config", "sdoHeaderName.cfg"), Path.Combine(Installed, "Config", "sdoHeaderName.cfg"), true);
             clsGlobal.g_Protocols = new MsgFactory(Path.Combine(Installed, "Protocols", "Protocols.xml"));
             clsGlobal.ShowExceptionErr = false;
             Directory.CreateDirectory(Dir);
@@ -53,7 +55,11 @@ namespace SolraRel.Tests.App.Reporting
         public void Dispose()
         {
             File.Delete(Path.Combine(Installed, "scripts", "TestSpecs.xml"));
-            if (Environment.GetEnvironmentVariable("RPT_KEEP") == null) try { Directory.Delete(Dir, true); } catch { } //TMPKEEP
+            if (Directory.Exists(Path.Combine(Installed, "Protocols", "Protocol_Coverage")))
+            {
+                Directory.Delete(Path.Combine(Installed, "Protocols", "Protocol_Coverage"), true);
+            }
+            try { Directory.Delete(Dir, true); } catch { }
         }
 
         public string Write(string name, params string[] lines)
@@ -125,6 +131,20 @@ namespace SolraRel.Tests.App.Reporting
             for (int i = 0; i < 15; i++)
             {
                 sb.Append(2 * i < prnCno.Length ? string.Format(",{0},180.0,45.0,{1}.0,1", prnCno[2 * i], prnCno[2 * i + 1]) : ",0,0,0,0,0");
+            }
+            return sb.ToString();
+        }
+
+        /// <summary>
+        /// Message 4 with one channel per PRN/C/N0 pair (ten equal C/N0 samples each).
+        /// </summary>
+        public static string Line4(long tow, params int[] prnCno)
+        {
+            StringBuilder sb = new StringBuilder(string.Format("4,2190,{0},{1}", tow, prnCno.Length / 2));
+            for (int i = 0; i + 1 < prnCno.Length; i += 2)
+            {
+                sb.AppendFormat(",{0},180,45,63", prnCno[i]);
+                sb.Append(string.Concat(Enumerable.Repeat("," + prnCno[i + 1], 10)));
             }
             return sb.ToString();
         }

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Xml.Linq;
-using SolraRel.General;
 using SolraRel.Reporting;
 using Xunit;
 
@@ -12,6 +11,7 @@ namespace SolraRel.Tests.App.Reporting
     /// The TTFF summary rules on reset CSVs built here, read by column the way TTFFReport.DoReport
     /// asks for them (reference 14-16, position 11-13, TTFF 3, C/N0 from 22).
     /// </summary>
+    [Collection("clsGlobal")]
     public class TTFFSummaryTests : IDisposable
     {
         private class SummaryReport : TTFFReport
@@ -20,18 +20,11 @@ namespace SolraRel.Tests.App.Reporting
             public void Summarise(string dir, bool bias) { Summary_Reset_Automotive(dir, 14, 15, 16, 11, 12, 13, 3, 22, bias); }
         }
 
-        private readonly string _dir = Path.Combine(Path.GetTempPath(), "ttff_" + Guid.NewGuid().ToString("N"));
-
-        public TTFFSummaryTests()
-        {
-            Directory.CreateDirectory(_dir);
-            clsGlobal.ShowExceptionErr = false;
-            clsGlobal.InstalledDirectory = _dir;
-        }
+        private readonly ReportRig _rig = new ReportRig();
 
         public void Dispose()
         {
-            try { Directory.Delete(_dir, true); } catch { }
+            _rig.Dispose();
         }
 
         private static string Row(int reset, double ttff, double lat)
@@ -46,7 +39,7 @@ namespace SolraRel.Tests.App.Reporting
 
         private XElement Site(string file)
         {
-            return XDocument.Load(Path.Combine(_dir, file)).Descendants("site").Single();
+            return XDocument.Load(Path.Combine(_rig.Dir, file)).Descendants("site").Single();
         }
 
         private static string Field(XElement site, string name)
@@ -57,12 +50,12 @@ namespace SolraRel.Tests.App.Reporting
         [Fact]
         public void TtffAtOrAboveTheLimitOrNotPositiveIsAMiss()
         {
-            File.WriteAllLines(Path.Combine(_dir, "rx1.csv"), new[] {
+            File.WriteAllLines(Path.Combine(_rig.Dir, "rx1.csv"), new[] {
                 "SW Version= GSD5t_1.0", "DUT ID = DUT7", "End Summary", "captions",
                 Row(1, 10, 37.42198), Row(2, 60, 37.42198), Row(3, 0, -9999), Row(4, 59.9, 37.42208) });
-            SummaryReport report = new SummaryReport(_dir) { TTFFLimit = "60", LimitVal = "60", TimeoutVal = "120", Percentile = "50,95" };
+            SummaryReport report = new SummaryReport(_rig.Dir) { TTFFLimit = "60", LimitVal = "60", TimeoutVal = "120", Percentile = "50,95" };
 
-            report.Summarise(_dir, false);
+            report.Summarise(_rig.Dir, false);
 
             XElement site = Site("summary_reset.xml");
             Assert.Equal("4", Field(site, "Number of Resets"));
@@ -76,14 +69,14 @@ namespace SolraRel.Tests.App.Reporting
         public void PositionBiasSummaryReadsOnlyTheBiasFiles()
         {
             string[] header = { "SW Version= GSD5t_1.0", "End Summary", "captions" };
-            File.WriteAllLines(Path.Combine(_dir, "rx1.csv"), header.Concat(new[] { Row(1, 10, 37.42198) }));
-            File.WriteAllLines(Path.Combine(_dir, "rx1_PositionBias.csv"), header.Concat(new[] { Row(1, 20, 37.42198), Row(2, 30, 37.42198) }));
-            SummaryReport report = new SummaryReport(_dir) { TimeoutVal = "120", Percentile = "50" };
+            File.WriteAllLines(Path.Combine(_rig.Dir, "rx1.csv"), header.Concat(new[] { Row(1, 10, 37.42198) }));
+            File.WriteAllLines(Path.Combine(_rig.Dir, "rx1_PositionBias.csv"), header.Concat(new[] { Row(1, 20, 37.42198), Row(2, 30, 37.42198) }));
+            SummaryReport report = new SummaryReport(_rig.Dir) { TimeoutVal = "120", Percentile = "50" };
 
-            report.Summarise(_dir, true);
+            report.Summarise(_rig.Dir, true);
 
             Assert.Equal("2", Field(Site("summary_reset_PositionBias.xml"), "Number of Resets"));
-            Assert.False(File.Exists(Path.Combine(_dir, "summary_reset.xml")));
+            Assert.False(File.Exists(Path.Combine(_rig.Dir, "summary_reset.xml")));
         }
     }
 }

@@ -51,6 +51,19 @@ namespace SolraRel.Tests.App.RxCtrl
         }
 
         [Fact]
+        public void ClockStatusLine_ShowsTheDecodedTimeOfWeekInSeconds()
+        {
+            var comm = Port("OSP");
+            // 7: week 2190, TOW 34560025 (1/100 s), 8 SVs, drift 94000 Hz, bias 120000 ns, GPS time 345600250 ms
+            byte[] payload = { 7, 0x08, 0x8E, 0x02, 0x0F, 0x58, 0x19, 8, 0x00, 0x01, 0x6F, 0x30, 0x00, 0x01, 0xD4, 0xC0, 0x14, 0x99, 0x70, 0xFA };
+            bool checksumOK = false;
+
+            string line = clsGlobal.g_Protocols.ConvertRawToFields(payload, ref checksumOK);
+
+            Assert.StartsWith("Clock Status: Week:2190 TOW:345600.25 SVs:8 Drift:94000 Hz", comm.RxCtrl.FormatClkStatusMsg7FromCSV(line));
+        }
+
+        [Fact]
         public void ColdReset_SendsInitializeDataSourceAndStartsANewTTFF()
         {
             var comm = Port("OSP");
