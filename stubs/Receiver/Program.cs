@@ -6,6 +6,14 @@
 // MID 75 sub ID 1 (ACK/NACK/ERROR: echo MID, echo SID, 0 = ACK, reserved). A frame whose checksum
 // is wrong gets MID 12 (Command NAcknowledgment) instead. A reset (MID 128, or the factory reset
 // MID 236) restarts the receiver: its output starts again from the log's first line.
+// After the acknowledgement, the polls the screens wait on get the receiver's answer, from the
+// settings the program last sent (ReceiverState): navigation parameters (poll MID 152 -> MID 19,
+// set by mode control MID 136), location technology usage (222,17 -> 78,17, set by the
+// constraints request 222,16) and the software version (poll MID 132 -> the log's MID 6).
+//
+// The shipped sample.gp2 holds ten seconds of a receiver's output (MID 6, 7, 2, 4, 41), with MID
+// 67,1 positions moving north-east at 6 m/s (the map views draw moving fixes only) and Wi-Fi
+// solution (69,132) and observed access point (78,134) messages, encoded with the Msg library.
 //
 //   mono Receiver.exe [--port 7000] [--log sample.gp2] [--loop]
 using System;
@@ -115,6 +123,7 @@ namespace Stubs.Receiver
         readonly bool _loop;
         readonly object _writeLock = new object();
         readonly AutoResetEvent _restart = new AutoResetEvent(false);
+        readonly ReceiverState _state = new ReceiverState();
         volatile bool _closed;
 
         public Session(TcpClient client, List<LogLine> lines, bool loop)
@@ -214,6 +223,13 @@ namespace Stubs.Receiver
             Console.WriteLine("-> " + Hex(answer));
             Send(FrameReader.Frame(answer));
 
+            byte[] response = checksumOk ? _state.Take(payload, _lines) : null;
+            if (response != null)
+            {
+                Console.WriteLine("-> " + Hex(response));
+                Send(FrameReader.Frame(response));
+            }
+
             if (checksumOk && (mid == 128 || mid == 236))
             {
                 Console.WriteLine("Reset: output restarts from the log's first line");
@@ -224,6 +240,58 @@ namespace Stubs.Receiver
         static string Hex(byte[] data)
         {
             return BitConverter.ToString(data).Replace('-', ' ');
+        }
+    }
+
+    /// <summary>
+    /// The receiver settings the program sets and polls, with the answer to each poll. The byte
+    /// layouts are those of the Msg library (004_Msg): mode control 136 and navigation parameters
+    /// 19 (tMIVOMEX_MSG_SSB_RECEIVER_PARAMS), location technology constraints 222,16
+    /// (tMIVOMEX_MSG_SSB_LOC_TECH_CONST_REQ) and usage status 78,17.
+    /// </summary>
+    class ReceiverState
+    {
+        // MID 19 from pos_mode_enable on: position calc mode, altitude hold mode and source,
+        // altitude (2), degraded mode, degraded timeout, DR timeout, track smoothing.
+        readonly byte[] _navParams = new byte[9];
+        // 78,17 set 1 and set 2; GPS (bit 0) and SBAS (bit 4) in set 1 until the program sets them.
+        readonly byte[] _locTech = new byte[] { 0x00, 0x11, 0x00, 0x00 };
+
+        /// <summary>Takes a command the receiver acknowledged; returns its answer, or null.</summary>
+        public byte[] Take(byte[] p, List<LogLine> lines)
+        {
+            int mid = p[0];
+            int sid = p.Length > 1 ? p[1] : -1;
+            if (mid == 136 && p.Length >= 14)
+            {
+                byte[] n = { p[4], p[8], p[9], p[6], p[7], p[3], p[11], p[12], p[13] };
+                n.CopyTo(_navParams, 0);
+            }
+            else if (mid == 152)
+            {
+                byte[] r = new byte[65];
+                r[0] = 19;
+                _navParams.CopyTo(r, 4);
+                return r;
+            }
+            else if (mid == 222 && sid == 16 && p.Length >= 10)
+                Array.Copy(p, 6, _locTech, 0, 4);
+            else if (mid == 222 && sid == 17 && p.Length >= 9)
+            {
+                byte[] r = new byte[17];
+                r[0] = 78;
+                r[1] = 17;
+                Array.Copy(p, 2, r, 2, 7);
+                _locTech.CopyTo(r, 9);
+                return r;
+            }
+            else if (mid == 132)
+            {
+                foreach (LogLine line in lines)
+                    if (line.Data.Length > 8 && line.Data[0] == 0xA0 && line.Data[4] == 6)
+                        return new List<byte>(line.Data).GetRange(4, line.Data.Length - 8).ToArray();
+            }
+            return null;
         }
     }
 

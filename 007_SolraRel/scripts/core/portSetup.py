@@ -4,14 +4,25 @@ import scriptGlobals
 import scriptUtilities
 from SolraRel.General import clsGlobal, PortManager
 from SolraRel.Communication import CommunicationManager
+from CommonClassLibrary import CommonClass
 
 mainFrame.SetScriptDone(False)
 try:
     for i in range(len(scriptGlobals.ActivePorts)):
-        portName = "COM" + scriptGlobals.ActivePorts[i]
-        if mainFrame.PortManagerHash.ContainsKey(portName):
-            continue
+        entry = scriptGlobals.ActivePorts[i]
         comm = CommunicationManager()
+        if ":" in entry:
+            # host:port, a receiver reached in TCP client mode
+            host, tcpPort = entry.rsplit(":", 1)
+            comm.InputDeviceMode = CommonClass.InputDeviceModes.TCPIP_CLIENT
+            comm.CMC.HostAppClient.TCPClientHostName = host
+            comm.CMC.HostAppClient.TCPClientPortNum = int(tcpPort)
+            portName = "TCP" + tcpPort
+        else:
+            portName = "COM" + entry
+        if mainFrame.PortManagerHash.ContainsKey(portName):
+            comm.Dispose()
+            continue
         comm.PortName = portName
         comm.BaudRate = scriptGlobals.BaudRates[i]
         comm.MessageProtocol = scriptGlobals.Protocols[i]

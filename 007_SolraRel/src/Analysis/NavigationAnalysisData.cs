@@ -188,7 +188,9 @@ namespace SolraRel.Reporting
             SVIDUsedInFix = SVIDUsedInFixGPS = SVIDUsedInFixGLONASS = SVIDUsedInFixSBAS = string.Empty;
             SVIDUsedInFixBDSGEO = SVIDUsedInFixQZSS = SVIDUsedInFixGALILEO = string.Empty;
             SVInfoHash.Clear();
-            CNoValueString = CNoValueStringMsg67 = string.Empty;
+            // -9999 (not measured): the readers of the analysis window's files take it as a number.
+            CNoValueString = "-9999";
+            CNoValueStringMsg67 = string.Empty;
             AvgCNoValue = AvgCNoValueMsg67 = 0;
             CnoValues_GPS = CnoValues_Glonass = CnoValues_BDS = CnoValues_GAL = NOT_MEASURED;
             TTFFData = new TTFFDataClass();

@@ -4,6 +4,7 @@ using System.Diagnostics;
 using SolraRel.General;
 using System.IO;
 using CommonClassLibrary;
+using SolraRel.Messages.OSP;
 using SolraRel.Communication;
 using FTD2XX_NET;
 using System.Globalization;

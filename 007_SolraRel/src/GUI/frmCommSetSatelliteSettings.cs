@@ -18,7 +18,7 @@ namespace SolraRel.GUI
             frmCommSetSatelliteSettings activeForm = new frmCommSetSatelliteSettings(comm);
             // The constructor has already subscribed, so a response to this request reaches
             // OnDataUpdated.
-            activeForm.SendRequestOnCurrentSettings();
+            activeForm.Load += delegate { activeForm.SendRequestOnCurrentSettings(); };
 
             ((Form)activeForm).ShowDialog();
         }

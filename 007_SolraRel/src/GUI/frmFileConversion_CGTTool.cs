@@ -49,12 +49,12 @@ namespace SolraRel.GUI
         }
 
         /// <summary>
-        /// Returns one shared instance, created on the first call and reused by every later call.
+        /// Returns one shared instance, created on the first call and reused by every later call while it is open.
         /// </summary>
         public static frmFileConversion_CGTTool GetChildInstance()
         {
             // This will allow creation only one instance of the form
-            if (m_SChildform == null)
+            if (m_SChildform == null || m_SChildform.IsDisposed)
             {
                 m_SChildform = new frmFileConversion_CGTTool();
                 return m_SChildform;

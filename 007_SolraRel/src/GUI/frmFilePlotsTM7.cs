@@ -68,8 +68,8 @@ namespace SolraRel.GUI
 		//#######################################################################
         public static frmFilePlotsTM7 GetChildInstance()
         {
-            // Returns the same instance on every call once one exists.
-            if (m_SChildform == null)
+            // Returns the same instance on every call while it is open.
+            if (m_SChildform == null || m_SChildform.IsDisposed)
             {
                 m_SChildform = new frmFilePlotsTM7();
             }

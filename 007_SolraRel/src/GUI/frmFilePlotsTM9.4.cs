@@ -855,12 +855,12 @@ namespace SolraRel.GUI
         #endregion  
 
         /// <summary>
-        /// Single shared instance. Once it exists, later calls with any overload return it and
+        /// Single shared instance. While it is open, later calls with any overload return it and
         /// ignore their arguments.
         /// </summary>
         public static frmFilePlotsTM9 GetChildInstance()
         {
-            if (m_SChildform == null)
+            if (m_SChildform == null || m_SChildform.IsDisposed)
             {
                 m_SChildform = new frmFilePlotsTM9();
             }
@@ -869,7 +869,7 @@ namespace SolraRel.GUI
 
         public static frmFilePlotsTM9 GetChildInstance(string fname, string[] paramValues)
         {
-            if (m_SChildform == null)
+            if (m_SChildform == null || m_SChildform.IsDisposed)
             {
                 m_SChildform = new frmFilePlotsTM9(fname, paramValues);
             }
@@ -878,7 +878,7 @@ namespace SolraRel.GUI
 
         public static frmFilePlotsTM9 GetChildInstance(bool auto)
         {
-            if (m_SChildform == null)
+            if (m_SChildform == null || m_SChildform.IsDisposed)
             {
                 m_SChildform = new frmFilePlotsTM9(auto);
             }

@@ -16,8 +16,9 @@ namespace SolraRel.MessageHandling
     /// datatype, size in bytes and scale (decoded value = raw value x scale); an input field also
     /// gives its default value. A text field with a "lengthField" attribute holds as many bytes as
     /// the field it names; any other text field takes the rest of the payload. A Repeat element
-    /// stands for its fields "count" times, the names of the n-th copy ending in "_n". A message
-    /// with a "prefix" attribute is text and decodes to the prefix followed by its text fields.
+    /// stands for its fields "count" times, the names of the n-th copy ending in "_n" (numbered from
+    /// 1, or from its "first" attribute). A message with a "prefix" attribute is text and decodes
+    /// to the prefix followed by its text fields.
     /// Binary frames are A0 A2, the 15-bit payload length, the payload, the 15-bit checksum (sum
     /// of the payload bytes) and B0 B3, with every number big-endian. A decoded message is a
     /// "MID[,SID],field,field,..." line, as in .gps files.
@@ -101,9 +102,10 @@ namespace SolraRel.MessageHandling
                 else if (element.Name == "Repeat")
                 {
                     // A group of fields that stands count times in a row; each copy's field names
-                    // end in "_" and its number, from 1.
+                    // end in "_" and its number, from 1 or from the "first" attribute.
                     int count = Convert.ToInt32(element.GetAttribute("count"), CultureInfo.InvariantCulture);
-                    for (int i = 1; i <= count; i++)
+                    int first = element.HasAttribute("first") ? Convert.ToInt32(element.GetAttribute("first"), CultureInfo.InvariantCulture) : 1;
+                    for (int i = first; i < first + count; i++)
                     {
                         foreach (XmlElement fieldNode in element.GetElementsByTagName("Field"))
                         {

@@ -22,7 +22,7 @@ namespace SolraRel.GUI.General
             AddMenuItem(toolsToolStripMenuItem, "File Analysis", delegate { ShowPortWindow(new frmMDIFileAnalysis(), null); });
             AddMenuItem(toolsToolStripMenuItem, "Test Mode 7 Plots", delegate { ShowPortWindow(frmFilePlotsTM7.GetChildInstance(), null); });
             AddMenuItem(toolsToolStripMenuItem, "Test Mode 8 Plots", delegate { OpenForPort(delegate(PortManager p) { return frmFilePlotsTM8.GetChildInstance(p.comm, false); }); });
-            AddMenuItem(toolsToolStripMenuItem, "Test Mode 9 Plots", delegate { ShowPortWindow(frmFilePlotsTM9.GetChildInstance(), null); });
+            AddMenuItem(toolsToolStripMenuItem, "Test Mode 9 Plots", delegate { OpenForPort(delegate(PortManager p) { return new frmFilePlotsTM9(p.comm); }); });
             AddMenuItem(toolsToolStripMenuItem, "Offline Scoring Report", delegate { ShowPortWindow(new frmProcessQDR(), null); });
             AddMenuItem(toolsToolStripMenuItem, "CGT Tool", delegate { ShowPortWindow(frmFileConversion_CGTTool.GetChildInstance(), null); });
 
@@ -89,6 +89,9 @@ namespace SolraRel.GUI.General
         private static void ConvertGP2ToGPS(string file, ProgressBar progress)
         {
             CommunicationManager comm = new CommunicationManager(false);
+            // 69,1 and 7 lines are formatted by the receiver object SetupRxCtrl makes.
+            comm.MessageProtocol = "OSP";
+            comm.SetupRxCtrl();
             using (StreamReader reader = new StreamReader(file))
             using (StreamWriter gps = new StreamWriter(Beside(file, ".gps")))
             {

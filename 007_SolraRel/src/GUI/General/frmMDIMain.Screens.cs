@@ -111,11 +111,13 @@ namespace SolraRel.GUI.General
             frmCommSettingMKTG settings = new frmCommSettingMKTG(ref comm);
             if (settings.ShowDialog(this) != DialogResult.OK)
             {
+                comm.Dispose();
                 return;
             }
             if (PortManagerHash.ContainsKey(comm.PortName))
             {
                 MessageBox.Show(comm.PortName + " is already connected.", "Connect", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                comm.Dispose();
                 return;
             }
             // The manager finds its PortManager by port name while it opens.
@@ -125,6 +127,7 @@ namespace SolraRel.GUI.General
             {
                 PortManagerHash.Remove(comm.PortName);
                 MessageBox.Show("Cannot open " + comm.PortName + "\n" + comm.ConnectErrorString, "Connect", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                comm.Dispose();
                 return;
             }
             RefreshPortList(comm.PortName);
@@ -149,6 +152,8 @@ namespace SolraRel.GUI.General
                 }
             }
             port.comm.ClosePort();
+            // The manager's receive thread runs until it is disposed.
+            port.comm.Dispose();
             PortManagerHash.Remove(key);
             RefreshPortList(null);
         }
@@ -171,6 +176,7 @@ namespace SolraRel.GUI.General
             AddMenuItem(receiverToolStripMenuItem, "ROM Version Selection", delegate { OpenForPort(delegate(PortManager p) { frmRomVersionSelection f = new frmRomVersionSelection(); f.CommWindow = p.comm; return f; }); });
             AddMenuItem(receiverToolStripMenuItem, "Data Logging", delegate { OpenForPort(delegate(PortManager p) { return new frmFlashLog(p.comm); }); });
             AddMenuItem(receiverToolStripMenuItem, "Update Firmware...", delegate { PortManager p = ConnectedPortOrNull(); frmMivomexFlash.ShowForm(this, p != null ? p.comm.PortName : null, p != null ? p.comm.BaudRate : "115200"); });
+            AddMenuItem(receiverToolStripMenuItem, "Apply Patch...", delegate { WithPort(applyPatch); });
             AddMenuItem(receiverToolStripMenuItem, "Update Receiver Settings...", delegate { PortManager p = ConnectedPortOrNull(); frmReceiverUpdateSettings.ShowForm(this, p != null ? p.comm.PortName : null, p != null ? p.comm.BaudRate : "115200", p != null ? p.comm.RxName : null, true); });
             AddMenuItem(receiverToolStripMenuItem, "GPS Time x UTC", delegate { ShowPortWindow(GPSTimeXUTC.GetChildInstance(), null); });
 

@@ -218,6 +218,10 @@ namespace SolraRel.GUI.General
         /// </summary>
         public void UpdateGUIFromScript()
         {
+            if (!IsHandleCreated)
+            {
+                return; // no window yet: the port selector fills when it is next refreshed
+            }
             if (InvokeRequired)
             {
                 BeginInvoke(new Action(UpdateGUIFromScript));

@@ -1,9 +1,15 @@
 using System;
+using System.ComponentModel;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using IronPython.Runtime.Exceptions;
 using Microsoft.Scripting;
+using SolraRel.Classes;
+using SolraRel.Communication;
 using SolraRel.General;
 using SolraRel.GUI.General;
 using SolraRel.GUI.PythonInterface;
@@ -132,6 +138,106 @@ namespace SolraRel.Tests.App.Gui
 
             // Program.cs's fixed test-script path does not exist here: the run goes on.
             Assert.Null(python.ExecuteFile(Path.Combine(Path.GetTempPath(), "no_such_script.py"), new string[] { "" }, false));
+        }
+
+        /// <summary>
+        /// Runs the patch as Receiver > Apply Patch does and pumps the window until the status bar
+        /// shows the result; returns the status bar's text.
+        /// </summary>
+        private string RunPatch(CommunicationManager comm, string patchFile)
+        {
+            MivoMexPatchShell shell = _main.NewPatchShell(comm, patchFile);
+            try
+            {
+                shell.RunToolAsync();
+            }
+            catch (Win32Exception)
+            {
+                // The shell looks for the tool beside the running exe, here the test host's: the
+                // process is started from the SupportApps the build fills, with the input written.
+                Process process = (Process)typeof(MivoMexPatchShell).GetField("_process", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(shell);
+                process.StartInfo.FileName = SolraRel.Tests.App.Stubs.StandIns.SupportApp("PatchMgr.exe");
+                process.StartInfo.WorkingDirectory = Path.Combine(clsGlobal.InstalledDirectory, "SupportApps");
+                process.StartInfo.Arguments = Path.Combine(process.StartInfo.WorkingDirectory, "inputConfig.txt");
+                process.Start();
+                process.BeginOutputReadLine();
+            }
+            ToolStripStatusLabel status = _main.Controls.OfType<StatusStrip>().Single().Items.OfType<ToolStripStatusLabel>().Last();
+            DateTime end = DateTime.Now.AddSeconds(20);
+            while (!status.Text.Contains(": Success") && !status.Text.Contains(": Failure"))
+            {
+                Assert.True(DateTime.Now < end, status.Text);
+                Application.DoEvents();
+                Thread.Sleep(5);
+            }
+            shell.Dispose();
+            return status.Text;
+        }
+
+        [Fact]
+        public void PatchRunsThePatchManagerAndTheStatusBarShowsItsResult()
+        {
+            _main.Show();
+            Directory.CreateDirectory(Path.Combine(clsGlobal.InstalledDirectory, "SupportApps"));
+            CommunicationManager comm = new CommunicationManager(false);
+            comm.PortName = "COM3";
+            comm.BaudRate = "115200";
+            string patch = Path.Combine(Path.GetTempPath(), "solrarel_gui_patch.pd2");
+
+            File.WriteAllBytes(patch, new byte[3000]);
+            Assert.Equal("Patch COM3: Success", RunPatch(comm, patch));
+
+            File.WriteAllBytes(patch, new byte[0]);
+            Assert.Equal("Patch COM3: Failure (FAILURE - patch file " + patch + " is empty)", RunPatch(comm, patch));
+        }
+
+        [Fact]
+        public void Gp2ConversionWritesTheReceiversClockStatusLine()
+        {
+            string gp2 = Path.Combine(Path.GetTempPath(), "solrarel_gui_clock.gp2");
+            byte[] payload = { 7, 0x08, 0x8E, 0x02, 0x0F, 0x58, 0x00, 9, 0x00, 0x01, 0x77, 0xFA, 0x00, 0x01, 0x86, 0xA0, 0x14, 0x99, 0x70, 0x00 };
+            byte[] frame = SolraRel.Tests.App.Communication.CommTestData.Frame(payload);
+            File.WriteAllLines(gp2, new[] { "12/15/2021 10:00:31.250\t(0)\t" + SolraRel.Tests.App.Communication.CommTestData.Hex(frame, 0, frame.Length) });
+            ProgressBar bar = new ProgressBar();
+            IntPtr handle = bar.Handle;
+
+            typeof(frmMDIMain).GetMethod("ConvertGP2ToGPS", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { gp2, bar });
+
+            Assert.Contains(File.ReadAllLines(Path.ChangeExtension(gp2, ".gps")), line => line.StartsWith("Clock Status: Week:2190 TOW:345600.00 SVs:9 Drift:96250 Hz"));
+        }
+
+        [Fact]
+        public void SingleInstanceWindowsOpenAgainFromTheMenuOnceClosed()
+        {
+            _main.Show();
+            foreach (string entry in new[] { "Test Mode 7 Plots", "CGT Tool" })
+            {
+                FindMenuItem(_main.MainMenuStrip.Items, entry).PerformClick();
+                Form first = _main.MdiChildren.Last();
+                first.Close();
+
+                FindMenuItem(_main.MainMenuStrip.Items, entry).PerformClick();
+
+                Form second = _main.MdiChildren.Single(child => child.GetType() == first.GetType());
+                Assert.NotSame(first, second);
+                Assert.False(second.IsDisposed);
+                second.Close();
+            }
+        }
+
+        [Fact]
+        public void DisconnectEndsThePortsReceiveThread()
+        {
+            CommunicationManager comm = new CommunicationManager();
+            comm.PortName = "COM3";
+            _main.PortManagerHash.Add("COM3", new PortManager(comm));
+            _main.RefreshPortList("COM3");
+            Thread receive = (Thread)typeof(CommunicationManager).GetField("_dataProcessThread", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(comm);
+
+            FindMenuItem(_main.MainMenuStrip.Items, "Disconnect").PerformClick();
+
+            Assert.Empty(_main.PortManagerHash.Keys.Cast<object>());
+            Assert.True(receive.Join(2000));
         }
     }
 }
