@@ -13,7 +13,9 @@
 //
 // The shipped sample.gp2 holds ten seconds of a receiver's output (MID 6, 7, 2, 4, 41), with MID
 // 67,1 positions moving north-east at 6 m/s (the map views draw moving fixes only) and Wi-Fi
-// solution (69,132) and observed access point (78,134) messages, encoded with the Msg library.
+// solution (69,132) and observed access point (78,134) messages, and each second the DR output of
+// a car heading north-east (DR sensor data 172,19, car bus data 172,9, DR navigation status,
+// state and subsystem 48,1/2/3), encoded with the Msg library.
 //
 //   mono Receiver.exe [--port 7000] [--log sample.gp2] [--loop]
 using System;
