@@ -100,7 +100,9 @@ namespace System.Windows.Forms.DataVisualization.Charting
             {
                 using (Graphics g = Graphics.FromImage(bitmap))
                     Render(g, new Rectangle(Point.Empty, size), false);
-                bitmap.Save(imageFileName, format);
+                // Through a managed stream, so that MONO_IOMAP maps the path's backslashes.
+                using (IO.Stream stream = IO.File.Create(imageFileName))
+                    bitmap.Save(stream, format);
             }
         }
 

@@ -433,7 +433,7 @@ namespace SolraRel.GUI
             int snr_highest_peak_index = (int)(temp_captureSize_ref_Sig_High + (snr_highest_peak_notch));
 
             // to above computed values, add +/- of frequency error to get best match between DUT and detected signals
-            double _detected_ref_tone_freq_Hz = _arr_freq_axis_Hz[snr_highest_peak_index];
+            _detected_ref_tone_freq_Hz = _arr_freq_axis_Hz[snr_highest_peak_index];
             // The frequency error is the detected minus the expected tone frequency, so a positive
             // value means the tone came out high.
             _frequency_error_Hz = _detected_ref_tone_freq_Hz - _reference_tone_offset_Hz;

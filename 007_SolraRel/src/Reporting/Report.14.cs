@@ -361,6 +361,7 @@ namespace SolraRel.Reporting
 			StreamWriter file_ttff = null;
 
 			CommunicationManager comMgr = new CommunicationManager(false);
+			comMgr.RxCtrl = new OSPReceiver();
 
 			//General MPM messages
 			List<string> alloutMessages = null;

@@ -497,16 +497,36 @@ namespace SolraRel.MessageHandling
             return "DR Status: " + string.Join(",", CsvFields(csv).ToArray());
         }
 
+        /// <summary>
+        /// DR navigation state (48,2). The text has every field; the list has, at the positions the
+        /// DR view reads, DR Heading, DR Heading Rate, DR Speed, Reverse (P-R-N-D-L), Odometer Speed
+        /// Scale Factor, Odometer Speed, DR Gyro Bias and DR Gyro Scale Factor.
+        /// </summary>
         public void FormatDRStateString(string csv, out string text, out List<string> values)
         {
-            values = CsvFields(csv);
-            text = "DR Nav State: " + string.Join(",", values.ToArray());
+            List<string> f = CsvFields(csv);
+            values = PickFields(f, 14, 4, 0, 13, 17, 16, 6, 8);
+            text = "DR Nav State: " + string.Join(",", f.ToArray());
         }
 
+        /// <summary>
+        /// DR navigation subsystem (48,3). The list has DR Calibration Percent, GPS Speed, DR Speed,
+        /// GPS Heading and GPS Heading Rate.
+        /// </summary>
         public string FormatNavSubSysString(string csv, out List<string> values)
         {
-            values = CsvFields(csv);
-            return "DR Nav Subsystem: " + string.Join(",", values.ToArray());
+            List<string> f = CsvFields(csv);
+            values = PickFields(f, 14, 4, 11, 2, 0);
+            return "DR Nav Subsystem: " + string.Join(",", f.ToArray());
+        }
+
+        /// <summary>The fields at these positions, null for a position past the end of the line.</summary>
+        private static List<string> PickFields(List<string> f, params int[] positions)
+        {
+            List<string> l = new List<string>();
+            foreach (int i in positions)
+                l.Add(i < f.Count ? f[i] : null);
+            return l;
         }
 
         public void FormatDRState_1_String(string csv, out List<string> values)
@@ -521,16 +541,16 @@ namespace SolraRel.MessageHandling
 
         /// <summary>
         /// Car bus data (172,9): sensor data type, number of data sets, reverse bitmap, then per set
-        /// validity, time tag, odometer speed and four sensor values. The list gives the number of
-        /// sets, the sensor type and the average odometer speed and first sensor value; reverse has
-        /// "1" for each set marked reverse.
+        /// validity, time tag, odometer speed, four sensor values and a reserved byte. The list gives
+        /// the number of sets, the sensor type and the average odometer speed and first sensor value;
+        /// reverse has "1" for each set marked reverse.
         /// </summary>
         public void FormatInputCarBusDataString(string csv, out string text, out List<string> values, out int sensorDataType,
             out ArrayList dataSets, out List<string> reverse)
         {
             List<string> f = CsvFields(csv);
             reverse = new List<string>();
-            ReadSensorSets(f, 3, 7, out sensorDataType, out dataSets, out values);
+            ReadSensorSets(f, 3, 8, out sensorDataType, out dataSets, out values);
             int bitmap = f.Count > 2 ? ToInt(f[2]) : 0;
             for (int i = 0; i < dataSets.Count; i++)
                 reverse.Add(((bitmap >> i) & 1) == 1 ? "1" : "0");
@@ -538,15 +558,14 @@ namespace SolraRel.MessageHandling
         }
 
         /// <summary>
-        /// DR sensor data (172,19): sensor data type, number of data sets, then the sets (equal
-        /// size). The list is as for the car bus data.
+        /// DR sensor data (172,19): sensor data type, number of data sets, a reserved field, then per
+        /// set validity, time tag and nine sensor values. The list is as for the car bus data, with
+        /// the first two sensor values in place of odometer speed and first sensor value.
         /// </summary>
         public void FormatDRSensorDataString(string csv, out string text, out List<string> values, out int sensorDataType, out ArrayList dataSets)
         {
             List<string> f = CsvFields(csv);
-            int n = f.Count > 1 ? ToInt(f[1]) : 0;
-            int size = n > 0 ? (f.Count - 2) / n : 0;
-            ReadSensorSets(f, 2, size, out sensorDataType, out dataSets, out values);
+            ReadSensorSets(f, 3, 11, out sensorDataType, out dataSets, out values);
             text = "DR Sensor Data: " + string.Join(",", f.ToArray());
         }
 
@@ -556,12 +575,12 @@ namespace SolraRel.MessageHandling
             int n = f.Count > 1 ? ToInt(f[1]) : 0;
             dataSets = new ArrayList();
             double speed = 0, rate = 0;
-            for (int i = 0; size > 2 && i < n && first + (i + 1) * size <= f.Count; i++)
+            for (int i = 0; i < n && first + (i + 1) * size <= f.Count; i++)
             {
                 string[] set = f.GetRange(first + i * size, size).ToArray();
                 dataSets.Add(set);
-                speed += ToDouble(set[size == 7 ? 2 : 1]);
-                rate += ToDouble(set[size == 7 ? 3 : 2]);
+                speed += ToDouble(set[2]);
+                rate += ToDouble(set[3]);
             }
             values = new List<string>();
             values.Add(dataSets.Count.ToString(Inv));
