@@ -639,8 +639,9 @@ namespace SolraRel.MessageHandling
         }
 
         /// <summary>
-        /// MPM statistics (77,x) fields as decoded: TOW, update type, time in full power and the SVs
-        /// measured with broadcast and extended ephemeris. Null when nothing is found.
+        /// MPM statistics (77,x) fields as decoded: TOW (TOW_ms, kept in seconds), update type (the
+        /// sub ID), time in full power (TimeInFullPwrSec) and the SVs measured with broadcast and
+        /// extended ephemeris (BE_SVS, EE_SVS). Null when nothing is found.
         /// </summary>
         public SiRFawareStatsParams DecodeMPMStats(Hashtable statsData)
         {
@@ -656,24 +657,24 @@ namespace SolraRel.MessageHandling
                     continue;
                 if (key.Contains("TOW"))
                 {
-                    p.TOW = (uint)Math.Max(0, v);
+                    p.TOW = (uint)Math.Max(0, v / 1000);
                     p.isValid_TOW = true;
                 }
-                else if (key.Contains("UPDATE") && key.Contains("TYPE"))
+                else if (key == "SID")
                 {
                     p.UpdateType = (int)v;
                 }
-                else if (key.Contains("FULL") && key.Contains("POWER"))
+                else if (key.Contains("FULL") && key.Contains("PWR"))
                 {
                     p.TimeSpentInFullPowerSec = v;
                     p.isValid_TimeSpentInFullPowerSec = true;
                 }
-                else if (key.Contains("BE"))
+                else if (key.StartsWith("BE_"))
                 {
                     p.TotalSVMeasureWithBE = v;
                     p.isValid_TotalSVMeasureWithBE = true;
                 }
-                else if (key.Contains("EE"))
+                else if (key.StartsWith("EE_"))
                 {
                     p.TotalSVMeasureWithEE = v;
                     p.isValid_TotalSVMeasureWithEE = true;

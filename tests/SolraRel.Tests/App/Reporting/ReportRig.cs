@@ -123,6 +123,21 @@ namespace SolraRel.Tests.App.Reporting
         }
 
         /// <summary>
+        /// The .gps line the program logs for the frame the Msg library builds from this text,
+        /// decoded through the protocol file; a sub ID given relabels the frame.
+        /// </summary>
+        public static string Gps(string msgLine, int subId = -1)
+        {
+            byte[] payload = Msg.Factory.Instance().MessageToCleanBinary(Msg.Factory.Instance().CreateFromString(msgLine));
+            if (subId >= 0)
+            {
+                payload[1] = (byte)subId;
+            }
+            bool checksumOK = false;
+            return clsGlobal.g_Protocols.ConvertRawToFields(payload, ref checksumOK);
+        }
+
+        /// <summary>
         /// Message 67,16 (one page of 15 SV slots) with the given PRN/C/N0 pairs, all in the fix.
         /// </summary>
         public static string Line67_16(double tow, params int[] prnCno)
