@@ -45,8 +45,8 @@ namespace Stubs.EEServer
             HttpListener listener = new HttpListener();
             listener.Prefixes.Add(string.Format(CultureInfo.InvariantCulture, "http://127.0.0.1:{0}/", port));
             listener.Start();
-            Console.WriteLine("EE server stand-in listening on 127.0.0.1:{0}, root {1}{2}", port, root,
-                file == null ? "" : ", other paths: " + file);
+            Console.WriteLine("EE server stand-in listening on 127.0.0.1:{0}", port);
+            Console.WriteLine("root {0}{1}", root, file == null ? "" : ", other paths: " + file);
             Console.Out.Flush();
             while (true)
             {
