@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using CommonClassLibrary;
 using SolraRel.Communication;
 using SolraRel.Tests.App.Communication;
 using Xunit;
@@ -15,17 +14,6 @@ namespace SolraRel.Tests.App.Analysis
     /// </summary>
     public class MessagesReadByNameTests
     {
-        private static CommunicationManager PlaybackPort()
-        {
-            CommTestData.UseShippedProtocols();
-            CommunicationManager comm = new CommunicationManager(false);
-            comm.InputDeviceMode = CommonClass.InputDeviceModes.FILEPLAYBACK;
-            comm.MessageProtocol = "OSP";
-            comm.Log.OpenFile(CommTestData.TempFile(".gps"));
-            Assert.True(comm.OpenPort());
-            return comm;
-        }
-
         private static string RecordedLog(params byte[][] payloads)
         {
             string path = CommTestData.TempFile(".gp2");
@@ -47,7 +35,7 @@ namespace SolraRel.Tests.App.Analysis
             // 78,129: 1 AP: BSSID (6), serving AP, TX power, RSSI, 802.11v location format.
             byte[] scanned = { 78, 129, 1, 0x66, 0x77, 0x88, 0x99, 0xAA, 0xBB, 1, 0xEC, 0xB5, 0 };
 
-            using (CommunicationManager comm = PlaybackPort())
+            using (CommunicationManager comm = CommTestData.PlaybackPort())
             using (DataGridView solutionView = new DataGridView())
             using (DataGridView scanView = new DataGridView())
             {
@@ -81,7 +69,7 @@ namespace SolraRel.Tests.App.Analysis
             // mode/timeout, DR timeout, track smooth mode.
             byte[] parameters = { 19, 0, 0, 0, 0x25, 0, 0, 0, 0, 0, 30, 15, 1 };
 
-            using (CommunicationManager comm = PlaybackPort())
+            using (CommunicationManager comm = CommTestData.PlaybackPort())
             {
                 comm.PlayBackFile(RecordedLog(parameters));
 

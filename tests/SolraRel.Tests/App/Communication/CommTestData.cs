@@ -2,8 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
+using CommonClassLibrary;
+using SolraRel.Communication;
 using SolraRel.General;
 using SolraRel.MessageHandling;
+using Xunit;
 
 namespace SolraRel.Tests.App.Communication
 {
@@ -17,6 +20,18 @@ namespace SolraRel.Tests.App.Communication
         internal static void UseShippedProtocols()
         {
             clsGlobal.g_Protocols = new MsgFactory(SolraRel.Tests.App.Analysis.MsgFactoryTests.ProtocolFile());
+        }
+
+        /// <summary>An OSP port in file playback mode, logging to a temp .gps file, opened.</summary>
+        internal static CommunicationManager PlaybackPort()
+        {
+            UseShippedProtocols();
+            CommunicationManager comm = new CommunicationManager(false);
+            comm.InputDeviceMode = CommonClass.InputDeviceModes.FILEPLAYBACK;
+            comm.MessageProtocol = "OSP";
+            comm.Log.OpenFile(TempFile(".gps"));
+            Assert.True(comm.OpenPort());
+            return comm;
         }
 
         internal static byte[] Payload41()
@@ -69,7 +84,7 @@ namespace SolraRel.Tests.App.Communication
         }
 
         /// <summary>The lines of a closed log file.</summary>
-        internal static string[] LogLines(SolraRel.Communication.CommunicationManager comm)
+        internal static string[] LogLines(CommunicationManager comm)
         {
             comm.Log.CloseFile();
             return File.ReadAllLines(comm.Log.filename);

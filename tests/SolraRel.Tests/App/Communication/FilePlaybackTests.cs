@@ -9,17 +9,6 @@ namespace SolraRel.Tests.App.Communication
 {
     public class FilePlaybackTests
     {
-        private static CommunicationManager PlaybackPort()
-        {
-            CommTestData.UseShippedProtocols();
-            CommunicationManager comm = new CommunicationManager(false);
-            comm.InputDeviceMode = CommonClass.InputDeviceModes.FILEPLAYBACK;
-            comm.MessageProtocol = "OSP";
-            comm.Log.OpenFile(CommTestData.TempFile(".gps"));
-            Assert.True(comm.OpenPort());
-            return comm;
-        }
-
         private static string RecordedLog(params string[] hexLines)
         {
             string path = CommTestData.TempFile(".gp2");
@@ -35,7 +24,7 @@ namespace SolraRel.Tests.App.Communication
             // The frame is split over two recorded lines, as a read can split it.
             string log = RecordedLog(CommTestData.Hex(frame, 0, 20), CommTestData.Hex(frame, 20, frame.Length - 20));
 
-            using (CommunicationManager comm = PlaybackPort())
+            using (CommunicationManager comm = CommTestData.PlaybackPort())
             {
                 Assert.Equal(3, comm.PlayBackFile(log));
 
@@ -51,7 +40,7 @@ namespace SolraRel.Tests.App.Communication
             byte[] frame = CommTestData.Frame(CommTestData.Payload41());
             string log = RecordedLog(CommTestData.Hex(frame, 0, frame.Length));
 
-            using (CommunicationManager comm = PlaybackPort())
+            using (CommunicationManager comm = CommTestData.PlaybackPort())
             {
                 CommonClass.MyRichTextBox box = new CommonClass.MyRichTextBox();
                 comm.DebugViewRTBDisplay = new CommonUtilsClassLibrary.CommonUtilsClass();
@@ -74,7 +63,7 @@ namespace SolraRel.Tests.App.Communication
             byte[] frame = CommTestData.Frame(payload);
             string log = RecordedLog(CommTestData.Hex(frame, 0, frame.Length));
 
-            using (CommunicationManager comm = PlaybackPort())
+            using (CommunicationManager comm = CommTestData.PlaybackPort())
             using (System.Windows.Forms.DataGridView view = new System.Windows.Forms.DataGridView())
             {
                 comm.DisplayAPsAssistData = view;
@@ -102,7 +91,7 @@ namespace SolraRel.Tests.App.Communication
             byte[] good = CommTestData.Frame(CommTestData.Payload41());
             string log = RecordedLog(CommTestData.Hex(bad, 0, bad.Length) + " " + CommTestData.Hex(good, 0, good.Length));
 
-            using (CommunicationManager comm = PlaybackPort())
+            using (CommunicationManager comm = CommTestData.PlaybackPort())
             {
                 comm.PlayBackFile(log);
 
