@@ -47,19 +47,8 @@ namespace SolraRel.GUI
                 lock (comm.LockSignalDataUpdate_ALL)
                 {
                     DataForGUI.SignalDataAll sig = data.SignalDataForGUI_All;
-                    for (int i = 0; i < sig.CHAN_Arr_ID_All.Length; i++)
-                    {
-                        int prn = sig.CHAN_Arr_ID_All[i];
-                        if (prn == 0)
-                            continue;
-                        SvSignal sv = new SvSignal();
-                        sv.Prn = prn;
-                        sv.Cno = sig.CHAN_Arr_CNO_All[i];
-                        sv.Elevation = sig.CHAN_Arr_Elev_All[i];
-                        sv.Azimuth = sig.CHAN_Arr_Azimuth_All[i];
-                        sv.InFix = prn < data.PRN_Arr_PRNforSolution_Msg67.Length && data.PRN_Arr_PRNforSolution_Msg67[prn] != 0;
-                        list.Add(sv);
-                    }
+                    AddChannels(list, sig.CHAN_Arr_ID_All, sig.CHAN_Arr_CNO_All, sig.CHAN_Arr_Elev_All, sig.CHAN_Arr_Azimuth_All,
+                        prn => prn < data.PRN_Arr_PRNforSolution_Msg67.Length && data.PRN_Arr_PRNforSolution_Msg67[prn] != 0);
                 }
             }
             else
@@ -68,22 +57,28 @@ namespace SolraRel.GUI
                 lock (comm.LockSignalDataUpdate)
                 {
                     DataForGUI.SignalData sig = data.SignalDataForGUI;
-                    for (int i = 0; i < sig.CHAN_Arr_ID.Length; i++)
-                    {
-                        int prn = sig.CHAN_Arr_ID[i];
-                        if (prn == 0)
-                            continue;
-                        SvSignal sv = new SvSignal();
-                        sv.Prn = prn;
-                        sv.Cno = sig.CHAN_Arr_CNO[i];
-                        sv.Elevation = sig.CHAN_Arr_Elev[i];
-                        sv.Azimuth = sig.CHAN_Arr_Azimuth[i];
-                        sv.InFix = prn < data.PRN_Arr_PRNforSolution.Length && data.PRN_Arr_PRNforSolution[prn] != 0;
-                        list.Add(sv);
-                    }
+                    AddChannels(list, sig.CHAN_Arr_ID, sig.CHAN_Arr_CNO, sig.CHAN_Arr_Elev, sig.CHAN_Arr_Azimuth,
+                        prn => prn < data.PRN_Arr_PRNforSolution.Length && data.PRN_Arr_PRNforSolution[prn] != 0);
                 }
             }
             return list;
+        }
+
+        private static void AddChannels(List<SvSignal> list, byte[] ids, float[] cnos, float[] elevations, float[] azimuths, Func<int, bool> inFix)
+        {
+            for (int i = 0; i < ids.Length; i++)
+            {
+                int prn = ids[i];
+                if (prn == 0)
+                    continue;
+                SvSignal sv = new SvSignal();
+                sv.Prn = prn;
+                sv.Cno = cnos[i];
+                sv.Elevation = elevations[i];
+                sv.Azimuth = azimuths[i];
+                sv.InFix = inFix(prn);
+                list.Add(sv);
+            }
         }
 
         private static Color SvColor(SvSignal sv)
