@@ -162,7 +162,7 @@ namespace SolraRel.Classes
             processStartInfo.FileName = patchFilePath + @"\" +  toolName ;
             processStartInfo.WorkingDirectory = patchFilePath;
                                                                     
-            processStartInfo.Arguments = patchFilePath + @"\inputConfig.txt";
+            processStartInfo.Arguments = "\"" + patchFilePath + @"\inputConfig.txt" + "\"";
             
 
             processStartInfo.CreateNoWindow = true;

@@ -302,9 +302,9 @@ namespace SolraRel.GUI
                         dirFile.EndsWith(".bin", StringComparison.CurrentCultureIgnoreCase) ||
                         dirFile.EndsWith(".pd2", StringComparison.CurrentCultureIgnoreCase))
                     {
-                    // The name follows the last backslash, e.g. "C:\fw\a.bin" gives "a.bin". With
-                    // no backslash the index is -1 and the whole string is kept.
-                    index = dirFile.LastIndexOf('\\');
+                    // The name follows the last directory separator, e.g. "C:\fw\a.bin" gives "a.bin".
+                    // With no separator the index is -1 and the whole string is kept.
+                    index = dirFile.LastIndexOf(Path.DirectorySeparatorChar);
                     listBox_sfiles.Items.Add(dirFile.Substring(index + 1));
                 }
             }
@@ -332,7 +332,7 @@ namespace SolraRel.GUI
                 foreach (String dirFile in Directory.GetFiles(textBox_Dir_cfgfiles.Text))
                     if (dirFile.EndsWith(".cfg", StringComparison.CurrentCultureIgnoreCase))
                     {
-                        index = dirFile.LastIndexOf('\\');
+                        index = dirFile.LastIndexOf(Path.DirectorySeparatorChar);
                         listBox_cfgfiles.Items.Add(dirFile.Substring(index + 1));
                     }
             }

@@ -344,11 +344,11 @@ namespace SolraRel.GUI
             _scriptTxtBuilder.Append("scriptGlobals.ScriptDone = False\n");
             _scriptTxtBuilder.Append("mainFrame.SetScriptDone(False)\n");
 
-            // The generated text never imports os or mainFrame. Both are used as names that
-            // already exist where the script runs.
-            _scriptTxtBuilder.Append("scriptFullName = os.path.basename(mainFrame.TestScriptPath)\n");
+            // mainFrame is a name that already exists where the script runs; the name and folder
+            // come from System.IO's Path, which scriptGlobals imports.
+            _scriptTxtBuilder.Append("scriptFullName = scriptGlobals.Path.GetFileName(mainFrame.TestScriptPath)\n");
             
-            _scriptTxtBuilder.Append("scriptAbsPath = os.path.dirname(mainFrame.TestScriptPath)\n");
+            _scriptTxtBuilder.Append("scriptAbsPath = scriptGlobals.Path.GetDirectoryName(mainFrame.TestScriptPath)\n");
 
             // The name is the text before the first dot. For "a.b.py" it is "a", and the config
             // path becomes "<dir>\a.cfg". The C# "\\\\" becomes "\\" in the Python source, which
@@ -398,7 +398,7 @@ namespace SolraRel.GUI
                                     // and leaves only this loop level.
                                     _scriptTxtBuilder.Append("\tif(scriptGlobals.TestAborted == True):\n");
                                     _scriptTxtBuilder.Append(Tabs(_indenCount));
-                                    _scriptTxtBuilder.Append("\t\tprint \"Test Aborted.\"\n");
+                                    _scriptTxtBuilder.Append("\t\tprint(\"Test Aborted.\")\n");
                                     _scriptTxtBuilder.Append(Tabs(_indenCount));
                                     _scriptTxtBuilder.Append("\t\tbreak\n");
                                 }
@@ -440,7 +440,7 @@ namespace SolraRel.GUI
             _scriptTxtBuilder.Append("\nscriptGlobals.ScriptDone = True\n");
             _scriptTxtBuilder.Append("scriptGlobals.MainFrame.SetScriptDone(True)\n");
             _scriptTxtBuilder.Append("mainFrame.UpdateGUIFromScript()\n");
-            _scriptTxtBuilder.Append("print \"Done: %s\" % (scriptGlobals.ScriptName)\n");
+            _scriptTxtBuilder.Append("print(\"Done: %s\" % (scriptGlobals.ScriptName))\n");
 
             }
             catch

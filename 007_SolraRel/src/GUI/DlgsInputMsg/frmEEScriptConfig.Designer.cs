@@ -127,6 +127,7 @@ namespace SolraRel.GUI.DlgsInputMsg
             // 
             this.numericUpDown_trackerPort.Location = new System.Drawing.Point(116, 52);
             this.numericUpDown_trackerPort.Maximum = new decimal(new int[] { 10000, 0, 0, 0 });
+            this.numericUpDown_trackerPort.Minimum = new decimal(new int[] { 1, 0, 0, -2147483648 });
             this.numericUpDown_trackerPort.Name = "numericUpDown_trackerPort";
             this.numericUpDown_trackerPort.ReadOnly = true;
             this.numericUpDown_trackerPort.Size = new System.Drawing.Size(120, 20);

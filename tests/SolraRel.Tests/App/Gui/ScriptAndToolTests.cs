@@ -1,0 +1,96 @@
+using System;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using SolraRel.Classes;
+using SolraRel.General;
+using SolraRel.GUI;
+using SolraRel.GUI.DlgsInputMsg;
+using SolraRel.Tests.App.Screens;
+using SolraRel.Tests.App.Stubs;
+using Xunit;
+
+namespace SolraRel.Tests.App.Gui
+{
+    /// <summary>
+    /// Automation > Script Wizard and EE Automation Config, and Tools > CGT
+    /// Tool, each through its own window's code.
+    /// </summary>
+    [Collection("clsGlobal")]
+    public class ScriptAndToolTests
+    {
+        [Fact]
+        public void WizardScriptRunsInTheConsoleAndResetsTheReceiver()
+        {
+            using (ScreenRig rig = new ScreenRig("OSP"))
+            {
+                frmScriptWizard wizard = new frmScriptWizard();
+                DataGridView grid = ScreenRig.Field<DataGridView>(wizard, "testSeqDataGridView");
+                foreach (string row in new[] { "CmdReset(\"HOT\")", "Loop(2)", "CmdLog(\"pass\")", "EndLoop" })
+                    grid.Rows.Add(row);
+                ScreenRig.Click(wizard, "codeGenBtn_Click");
+                // Save writes the generated text as the .py file.
+                string script = Path.Combine(Path.GetTempPath(), "solrarel_wizard.py");
+                File.WriteAllText(script, ScreenRig.Field<StringBuilder>(wizard, "_scriptTxtBuilder").ToString());
+                clsGlobal.TestScriptPath = script;
+
+                GUI.PythonInterface.frmPython python = rig.Main.CreatePythonWindow();
+                python.ExecuteFile(script, new string[] { "" }, false);
+
+                Assert.Equal(128, rig.ReadFrame()[4]);
+                Assert.EndsWith("pass" + Environment.NewLine + "pass" + Environment.NewLine + "Done: solrarel_wizard" + Environment.NewLine,
+                    ScreenRig.Field<TextBox>(python, "textBoxOutput").Text);
+                wizard.Dispose();
+            }
+        }
+
+        [Fact]
+        public void EEConfigOpensWithATcpReceiverAndDoneSavesTheSettings()
+        {
+            string cfg = Path.Combine(Path.GetTempPath(), "solrarel_ee.cfg");
+            File.WriteAllText(cfg, "[RX_SETUP]\nACTIVE_PORTS=127.0.0.1:7000\n[AVAILABLE_SGEE_STORAGE]\nAVAILABLE_SGEE_STORAGES=0,1,2\n[EE_SETUP]\nEE_URL=\n");
+            frmEEScriptConfig dialog = new frmEEScriptConfig();
+            typeof(frmEEScriptConfig).GetField("_stationSetupConfigFilePath", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(dialog, cfg);
+
+            dialog.Show();
+            Assert.Equal(-1, ScreenRig.Field<NumericUpDown>(dialog, "numericUpDown_trackerPort").Value);
+            ScreenRig.Click(dialog, "button_done_Click");
+
+            Assert.Contains("EE_SERVER_PORTS=8080", File.ReadAllLines(cfg));
+        }
+
+        [Fact]
+        public void CgtConvertBuildsTheImageFromTheListedFiles()
+        {
+            using (ScreenRig rig = new ScreenRig("OSP"))
+            {
+                string tools = Path.Combine(clsGlobal.InstalledDirectory, "SupportApps");
+                Directory.CreateDirectory(tools);
+                File.Copy(StandIns.SupportApp("SiRFCGT.exe"), Path.Combine(tools, "SiRFCGT.exe"), true);
+                string folder = Path.Combine(Path.GetTempPath(), "solrarel_cgt");
+                Directory.CreateDirectory(folder);
+                File.WriteAllBytes(Path.Combine(folder, "fw.bin"), new byte[4096]);
+                File.WriteAllText(Path.Combine(folder, "my.cfg"), "DGPS = 1\n");
+                File.Delete(Path.Combine(folder, "fw_new.bin"));
+                frmFileConversion_CGTTool tool = frmFileConversion_CGTTool.GetChildInstance();
+                ScreenRig.Field<TextBox>(tool, "textBox_Dir_sfiles").Text = folder;
+                ScreenRig.Click(tool, "button_Refresh_Click");
+                ScreenRig.Click(tool, "button_sameAsSFiles_Click");
+                ScreenRig.Field<ListBox>(tool, "listBox_sfiles").SelectedIndex = 0;
+                ScreenRig.Field<ListBox>(tool, "listBox_cfgfiles").SelectedIndex = 0;
+
+                using (ScreenMessageTests.ModalCloser closer = new ScreenMessageTests.ModalCloser())
+                {
+                    ScreenRig.Click(tool, "button_Convert_Click");
+                    Assert.Equal("Information", closer.Closed.Last());
+                }
+                Assert.True(File.Exists(Path.Combine(folder, "fw_new.bin")));
+                tool.Close();
+            }
+        }
+    }
+}
