@@ -10,6 +10,9 @@
 // settings the program last sent (ReceiverState): navigation parameters (poll MID 152 -> MID 19,
 // set by mode control MID 136), location technology usage (222,17 -> 78,17, set by the
 // constraints request 222,16) and the software version (poll MID 132 -> the log's MID 6).
+// The Wi-Fi FER test mode started with the MEI message 73,1 (inside Encapsulated MEI 222,162) sends
+// FER reports 78,163 about once a second until the stop, 73,0, which gets the last report
+// (FerReports).
 //
 // The shipped sample.gp2 holds ten seconds of a receiver's output (MID 6, 7, 2, 4, 41), with MID
 // 67,1 positions moving north-east at 6 m/s (the map views draw moving fixes only) and Wi-Fi
@@ -126,6 +129,7 @@ namespace Stubs.Receiver
         readonly object _writeLock = new object();
         readonly AutoResetEvent _restart = new AutoResetEvent(false);
         readonly ReceiverState _state = new ReceiverState();
+        FerReports _fer;
         volatile bool _closed;
 
         public Session(TcpClient client, List<LogLine> lines, bool loop)
@@ -232,6 +236,19 @@ namespace Stubs.Receiver
                 Send(FrameReader.Frame(response));
             }
 
+            // MEI 73 in 222,162 (destination, size (2), then the MEI bytes): 1 starts the Wi-Fi FER
+            // test mode with its Tech, 0 stops it.
+            if (checksumOk && mid == 222 && sid == 162 && payload.Length >= 7 && payload[5] == 73)
+            {
+                if (payload[6] == 1 && _fer == null && payload.Length >= 8)
+                    _fer = new FerReports(payload[7], Send);
+                else if (payload[6] == 0 && _fer != null)
+                {
+                    _fer.Stop();
+                    _fer = null;
+                }
+            }
+
             if (checksumOk && (mid == 128 || mid == 236))
             {
                 Console.WriteLine("Reset: output restarts from the log's first line");
@@ -294,6 +311,83 @@ namespace Stubs.Receiver
                         return new List<byte>(line.Data).GetRange(4, line.Data.Length - 8).ToArray();
             }
             return null;
+        }
+    }
+
+    /// <summary>
+    /// The reports of the Wi-Fi FER test mode: about once a second a FER report 78,163 of the frames
+    /// received since the last one, and on the stop a last one (LastReport 1) of all frames and
+    /// the GSM frame numbers of the whole test. The payload is 78, 163, the size (2 bytes) and the
+    /// MEI output 73 of Protocols.xml: Tech, NumFrmRx (4), LastReport, MaxRssi, MinRssi,
+    /// MeanRssiQ7_8 (2), FirstGSMFrmNum (4), LastGSMFrmNum (4). The size counts one byte more than
+    /// the MEI message, as the program reads it (handleMEIEncMsg takes one byte fewer); that
+    /// byte, 0, ends the payload.
+    /// </summary>
+    class FerReports
+    {
+        const double GsmFrameMs = 4.615;      // one GSM TDMA frame
+        const uint GsmHyperframe = 2715648;   // GSM frame numbers wrap here
+        readonly byte _tech;
+        readonly Func<byte[], bool> _send;
+        readonly ManualResetEvent _stop = new ManualResetEvent(false);
+
+        public FerReports(byte tech, Func<byte[], bool> send)
+        {
+            _tech = tech;
+            _send = send;
+            new Thread(Run) { IsBackground = true }.Start();
+        }
+
+        public void Stop()
+        {
+            _stop.Set();
+        }
+
+        void Run()
+        {
+            uint first = GsmFrame(), groupStart = first, total = 0;
+            for (int n = 1; !_stop.WaitOne(1000); n++)
+            {
+                // Beacons every 102.4 ms: ten a second, one of them missed every fourth second.
+                uint frames = n % 4 == 0 ? 9u : 10u;
+                total += frames;
+                uint now = GsmFrame();
+                // RSSI -38 to -47 dBm, mean -42.50, -42.75 or -43.00 (Q7.8: x 256).
+                if (!_send(FrameReader.Frame(Report(frames, 0, (short)(-10880 - 64 * (n % 3)), groupStart, now))))
+                    return;
+                groupStart = now;
+            }
+            _send(FrameReader.Frame(Report(total, 1, -10880, first, GsmFrame())));
+        }
+
+        byte[] Report(uint numFrmRx, byte lastReport, short meanRssiQ7_8, uint firstGsm, uint lastGsm)
+        {
+            List<byte> mei = new List<byte> { 73, _tech };
+            mei.AddRange(BigEndian(numFrmRx, 4));
+            mei.Add(lastReport);
+            mei.Add(unchecked((byte)(sbyte)-38));
+            mei.Add(unchecked((byte)(sbyte)-47));
+            mei.AddRange(BigEndian(unchecked((ushort)meanRssiQ7_8), 2));
+            mei.AddRange(BigEndian(firstGsm, 4));
+            mei.AddRange(BigEndian(lastGsm, 4));
+            List<byte> payload = new List<byte> { 78, 163 };
+            payload.AddRange(BigEndian((uint)mei.Count + 1, 2));
+            payload.AddRange(mei);
+            payload.Add(0);
+            return payload.ToArray();
+        }
+
+        static uint GsmFrame()
+        {
+            return (uint)((DateTime.Now - DateTime.Today).TotalMilliseconds / GsmFrameMs) % GsmHyperframe;
+        }
+
+        static byte[] BigEndian(uint value, int count)
+        {
+            byte[] bytes = new byte[count];
+            for (int i = 0; i < count; i++)
+                bytes[i] = (byte)(value >> (8 * (count - 1 - i)));
+            return bytes;
         }
     }
 

@@ -825,6 +825,17 @@ namespace SolraRel.Communication
 
 
         /// <summary>
+        /// Shows what a TCP/IP link received (Rx) or sent (Download) as a log line in View > TCP/IP
+        /// View, while that view is open (ShowPortWindow keeps it in clsGlobal.WindowsTab).
+        /// </summary>
+        internal static void TCPIPViewWrite(byte[] bytes, CommonClass.MessageSource source)
+        {
+            SolraRel.GUI.frmMainTCPIPView view = clsGlobal.WindowsTab[":frmMainTCPIPView"] as SolraRel.GUI.frmMainTCPIPView;
+            if (view != null && !view.IsDisposed)
+                new CommonUtilsClass { DisplayWindow = view.Display }.DisplayData(source == CommonClass.MessageSource.Rx ? CommonClass.MessageType.Rx : CommonClass.MessageType.Tx, CommonUtilsClass.LogToGP2(CommonUtilsClass.ByteToHex(bytes), (int)source));
+        }
+
+        /// <summary>
         /// Method to handle TCP/IP data
         /// </summary>
         private void OnInputTimerEvent_TCPIP()
@@ -866,6 +877,7 @@ namespace SolraRel.Communication
                         {
                             byte[] rxBytes = new byte[availableBytes];
                             CMC.HostAppClient.TCPClientStream.Read(rxBytes, 0, availableBytes);
+                            TCPIPViewWrite(rxBytes, CommonClass.MessageSource.Rx);
                             // Only the client path adds to tcpBytesCnt, so throughput is counted
                             // only in TCPClient mode.
                             tcpBytesCnt += availableBytes;
@@ -904,6 +916,7 @@ namespace SolraRel.Communication
                         {
                             byte[] rxBytes = new byte[availableBytes];
                             CMC.HostAppClient.TCPClientStream.Read(rxBytes, 0, availableBytes);
+                            TCPIPViewWrite(rxBytes, CommonClass.MessageSource.Rx);
 
                             lock (_dataReadLock)
                             {

@@ -76,10 +76,12 @@ namespace SolraRel.Communication
                             else if (_InputDeviceMode == InputDeviceModes.TCPClientMode)
                             {
                                 ((SourceDevice)CMC.HostAppClient).WriteData(outBytes);
+                                TCPIPViewWrite(outBytes, MessageSource.Download);
                             }
                             else if (_InputDeviceMode == InputDeviceModes.TCPServerMode)
                             {
                                 ((SourceDevice)CMC.HostAppServer).WriteData(outBytes);
+                                TCPIPViewWrite(outBytes, MessageSource.Download);
                             }
                             else if (_InputDeviceMode == (CommonClassLibrary.CommonClass.InputDeviceModes.I2CMode))
                             {

@@ -210,7 +210,8 @@ namespace SolraRel.GUI
             text.AppendFormat(CultureInfo.InvariantCulture, "Latitude:  {0:F6}\r\n", pos.Latitude);
             text.AppendFormat(CultureInfo.InvariantCulture, "Longitude: {0:F6}\r\n", pos.Longitude);
             text.AppendFormat(CultureInfo.InvariantCulture, "Altitude:  {0:F1} m\r\n", pos.Altitude);
-            text.AppendFormat(CultureInfo.InvariantCulture, "Week/TOW:  {0} / {1:F3}\r\n", pos.ExtWeek, pos.TOW);
+            // 41 gives TOW in milliseconds; 67,1 and the NMEA positions give it in seconds.
+            text.AppendFormat(CultureInfo.InvariantCulture, "Week/TOW:  {0} / {1:F3}\r\n", pos.ExtWeek, comm.IsSS5Rx() || comm.MessageProtocol == "NMEA" ? pos.TOW : pos.TOW / 1000);
             text.AppendFormat(CultureInfo.InvariantCulture, "Speed:     {0:F1}  Heading: {1:F1}\r\n", pos.Speed, pos.Heading);
             text.AppendFormat(CultureInfo.InvariantCulture, "HDOP:      {0:F1}\r\n", pos.HDOP);
             text.AppendFormat(CultureInfo.InvariantCulture, "Nav mode:  {0}\r\n", pos.NavModeString);

@@ -74,6 +74,7 @@ namespace SolraRel.GUI
                     button_DirOpen.Focus();
                     return;
                 }
+                _logDir = textBox_powerOnOffDirectory.Text;
             }
             catch (Exception ex)
             {

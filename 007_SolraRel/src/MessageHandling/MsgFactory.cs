@@ -292,10 +292,16 @@ namespace SolraRel.MessageHandling
         /// Decodes a frame (A0 A2 ... B0 B3, or a bare payload) of the current protocol into a
         /// "MID[,SID],fields" line. checksumOK tells whether the frame's checksum matched; a frame
         /// that came over HDLC carries no checksum of its own and always passes. A message the
-        /// protocol does not define gives "Can't convert: " and the hex of the payload.
+        /// protocol does not define gives "Can't convert: " and the hex of the payload. The bytes of
+        /// a logged line (see HelperFunctions.HexToByte) give that line back.
         /// </summary>
         public string ConvertRawToFields(byte[] frame, ref bool checksumOK, bool isHDLC = false)
         {
+            string line = Encoding.UTF8.GetString(frame ?? new byte[0]);
+            if (SolraRel.Utilities.HelperFunctions.IsLoggedLine(line))
+            {
+                return line;
+            }
             byte[] payload = GetPayload(frame, out checksumOK);
             if (isHDLC)
             {

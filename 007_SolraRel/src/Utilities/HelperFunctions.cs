@@ -78,10 +78,23 @@ namespace SolraRel.Utilities
 
         #region Hex and bytes
 
-        /// <summary>Hex text (spaces allowed) to bytes; see CommonUtilsClass.HexToByte.</summary>
+        /// <summary>
+        /// Hex text (spaces allowed) to bytes; see CommonUtilsClass.HexToByte. A line the links log
+        /// themselves ("time\t(source)\ttext": a sent command, a note of the program) is no hex:
+        /// it gives its characters as UTF-8 bytes, which MsgFactory.ConvertRawToFields gives back
+        /// as that line.
+        /// </summary>
         public static byte[] HexToByte(string msg)
         {
+            if (IsLoggedLine(msg))
+                return Encoding.UTF8.GetBytes(msg);
             return CommonUtilsClass.HexToByte(msg);
+        }
+
+        /// <summary>True for a line "time\t(source)\ttext" as the links queue their own lines.</summary>
+        public static bool IsLoggedLine(string line)
+        {
+            return line != null && Regex.IsMatch(line, @"^\d[^\t]*\t\([^\t)]*\)\t");
         }
 
         /// <summary>Bytes as "A0 A2 00 02" text; see CommonUtilsClass.ByteToHex.</summary>

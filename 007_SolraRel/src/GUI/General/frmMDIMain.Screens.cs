@@ -158,6 +158,12 @@ namespace SolraRel.GUI.General
             RefreshPortList(null);
         }
 
+        /// <summary>
+        /// The Black Widow box's link, one for the program, so that a reopened window finds it
+        /// still connected.
+        /// </summary>
+        private readonly SolraRel.Classes.BlackWidowPortHandler _blackWidowHandler = new SolraRel.Classes.BlackWidowPortHandler();
+
         partial void AddScreenMenuItems()
         {
             AddMenuItem(viewToolStripMenuItem, "Raw Byte View", delegate { OpenForPort(delegate(PortManager p) { frmCommRawByteView f = new frmCommRawByteView(); f.CommWindow = p.comm; return f; }); });
@@ -177,16 +183,16 @@ namespace SolraRel.GUI.General
             AddMenuItem(receiverToolStripMenuItem, "Data Logging", delegate { OpenForPort(delegate(PortManager p) { return new frmFlashLog(p.comm); }); });
             AddMenuItem(receiverToolStripMenuItem, "Update Firmware...", delegate { PortManager p = ConnectedPortOrNull(); frmMivomexFlash.ShowForm(this, p != null ? p.comm.PortName : null, p != null ? p.comm.BaudRate : "115200"); });
             AddMenuItem(receiverToolStripMenuItem, "Apply Patch...", delegate { WithPort(applyPatch); });
-            AddMenuItem(receiverToolStripMenuItem, "Update Receiver Settings...", delegate { PortManager p = ConnectedPortOrNull(); frmReceiverUpdateSettings.ShowForm(this, p != null ? p.comm.PortName : null, p != null ? p.comm.BaudRate : "115200", p != null ? p.comm.RxName : null, true); });
+            AddMenuItem(receiverToolStripMenuItem, "Update Receiver Settings...", delegate { WithPort(delegate(PortManager p) { frmReceiverUpdateSettings.ShowForm(this, p.comm.PortName, p.comm.BaudRate, p.comm.RxName, true); }); });
             AddMenuItem(receiverToolStripMenuItem, "GPS Time x UTC", delegate { ShowPortWindow(GPSTimeXUTC.GetChildInstance(), null); });
 
             AddMenuItem(testToolStripMenuItem, "Sniffer Trace Settings", delegate { OpenForPort(delegate(PortManager p) { return new frmCommSnifferTrace(p.comm); }); });
             AddMenuItem(testToolStripMenuItem, "Sniffer Tune", delegate { OpenForPort(delegate(PortManager p) { return new frmCommSnifferTune(p.comm); }); });
             AddMenuItem(testToolStripMenuItem, "GSM FER", delegate { OpenForPort(delegate(PortManager p) { return new frmCommGSMFer(p.comm); }); });
-            AddMenuItem(testToolStripMenuItem, "WiFi FER", delegate { OpenForPort(delegate(PortManager p) { return new frmCommWiFiFER(p.comm); }); });
+            AddMenuItem(testToolStripMenuItem, "WiFi FER", delegate { OpenForPort(delegate(PortManager p) { frmCommWiFiFER f = new frmCommWiFiFER(); f.CommWindow = p.comm; return f; }); });
             AddMenuItem(testToolStripMenuItem, "Chip Validation", delegate { OpenForPort(delegate(PortManager p) { return frmChipValidation.GetChildInstance(p.comm); }); });
             AddMenuItem(testToolStripMenuItem, "Chip Power On/Off Patch", delegate { OpenForPort(delegate(PortManager p) { return frmChipPowerOnOffPatch.GetChildInstance(p.comm); }); });
-            AddMenuItem(testToolStripMenuItem, "Black Widow Controller", delegate { ShowPortWindow(new FrmBlackWidowConnect(), null); });
+            AddMenuItem(testToolStripMenuItem, "Black Widow Controller", delegate { FrmBlackWidowConnect f = new FrmBlackWidowConnect(); f.BlackWidowHandler = _blackWidowHandler; ShowPortWindow(f, null); });
 
             AddMenuItem(automationToolStripMenuItem, "Script Wizard", delegate { ShowPortWindow(frmScriptWizard.GetChildInstance(), null); });
             AddMenuItem(automationToolStripMenuItem, "Set Location for Run Scripts...", delegate { setLocationInRunScripts(); });

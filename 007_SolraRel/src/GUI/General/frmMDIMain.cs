@@ -113,7 +113,8 @@ namespace SolraRel.GUI.General
             {
                 if (child.Tag == port)
                 {
-                    int sep = child.Text.IndexOf(": ");
+                    // The port title holds ": " too ("SW Version: "): the base title follows the last.
+                    int sep = child.Text.LastIndexOf(": ");
                     string baseTitle = sep >= 0 ? child.Text.Substring(sep + 2) : child.Text;
                     child.Text = portTitle + ": " + baseTitle;
                 }

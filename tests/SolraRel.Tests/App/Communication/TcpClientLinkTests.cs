@@ -6,6 +6,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 using CommonClassLibrary;
+using Msg;
 using SolraRel.Communication;
 using Xunit;
 
@@ -109,6 +110,38 @@ namespace SolraRel.Tests.App.Communication
 
             Send(CommTestData.Frame(new byte[] { 0x12, 0x01 }));
             Assert.Equal(poll, ReadFrame());
+        }
+
+        [Fact]
+        public void LinesTheProgramWritesItselfReachTheLogAsTextBesideTheReceivedMessages()
+        {
+            byte[] poll = CommTestData.Frame(new byte[] { 0x84, 0x00 });
+            _comm.WriteApp("Reset #1: HOT");
+            _comm.WriteData(CommTestData.Hex(poll, 0, poll.Length));
+            Send(CommTestData.Frame(CommTestData.Payload41()));
+
+            Assert.True(WaitFor(() => CommTestData.ReadShared(_comm.Log.filename).Contains(CommTestData.Line41)));
+            string log = CommTestData.ReadShared(_comm.Log.filename);
+            // Each a line of its own: time, source, text.
+            Assert.Matches(@"(?m)^[^\t]+\t\(255\)\tReset #1: HOT\r?$", log);
+            Assert.Matches(@"(?m)^[^\t]+\t\(1\)\tA0 A2 00 02 84 00 00 84 B0 B3\r?$", log);
+        }
+
+        [Fact]
+        public void AidingRequestsAndTheAidingAcknowledgementDecodeByTheMsgLibraryLayout()
+        {
+            Message_73_4 request = new Message_73_4();
+            request.Data.section_validity_flag.Value = 1;
+            request.Data.sat_mask_nav_bit.Value = 0x80000001;
+            request.Data.nav_bit_req_flag.Value = 3;
+            Message_75_1 ack = new Message_75_1();
+            ack.Data.msg_id.Value = 213;
+            ack.Data.sub_id.Value = 1;
+            Send(Factory.Instance().MessageToBinary(request));
+            Send(Factory.Instance().MessageToBinary(ack));
+
+            Assert.True(WaitFor(() => CommTestData.ReadShared(_comm.Log.filename).Contains("75,1,213,1,0,0")));
+            Assert.Contains("73,4,1,0,2147483649,3", CommTestData.ReadShared(_comm.Log.filename));
         }
     }
 }

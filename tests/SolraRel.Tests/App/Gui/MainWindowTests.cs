@@ -13,6 +13,7 @@ using SolraRel.Communication;
 using SolraRel.General;
 using SolraRel.GUI.General;
 using SolraRel.GUI.PythonInterface;
+using SolraRel.Tests.App.Screens;
 using Xunit;
 
 namespace SolraRel.Tests.App.Gui
@@ -154,11 +155,12 @@ namespace SolraRel.Tests.App.Gui
             catch (Win32Exception)
             {
                 // The shell looks for the tool beside the running exe, here the test host's: the
-                // process is started from the SupportApps the build fills, with the input written.
+                // process is started from the SupportApps the build fills, with the input written;
+                // the argument keeps its quotes.
                 Process process = (Process)typeof(MivoMexPatchShell).GetField("_process", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(shell);
                 process.StartInfo.FileName = SolraRel.Tests.App.Stubs.StandIns.SupportApp("PatchMgr.exe");
                 process.StartInfo.WorkingDirectory = Path.Combine(clsGlobal.InstalledDirectory, "SupportApps");
-                process.StartInfo.Arguments = Path.Combine(process.StartInfo.WorkingDirectory, "inputConfig.txt");
+                process.StartInfo.Arguments = process.StartInfo.Arguments.Replace(Path.GetDirectoryName(Application.ExecutablePath) + @"\..", clsGlobal.InstalledDirectory.TrimEnd('/', '\\'));
                 process.Start();
                 process.BeginOutputReadLine();
             }
@@ -222,6 +224,33 @@ namespace SolraRel.Tests.App.Gui
                 Assert.NotSame(first, second);
                 Assert.False(second.IsDisposed);
                 second.Close();
+            }
+        }
+
+        [Fact]
+        public void BlackWidowControllerConnectsAndTicksRFThroughTheProgramsLink()
+        {
+            _main.Show();
+            FindMenuItem(_main.MainMenuStrip.Items, "Black Widow Controller").PerformClick();
+            Form window = _main.MdiChildren.OfType<SolraRel.GUI.FrmBlackWidowConnect>().Single();
+            using (ScreenMessageTests.ModalCloser closer = new ScreenMessageTests.ModalCloser())
+            {
+                // No box port opens here: Connect reports it, and RF asks for a connection first.
+                ScreenRig.Click(window, "Connect_Click");
+                ScreenRig.Click(window, "RFOnOffChkBox_CheckedChanged");
+                Assert.Equal(2, closer.Closed.Count);
+            }
+            window.Close();
+        }
+
+        [Fact]
+        public void UpdateReceiverSettingsWithNoReceiverAsksForOne()
+        {
+            _main.Show();
+            using (ScreenMessageTests.ModalCloser closer = new ScreenMessageTests.ModalCloser())
+            {
+                FindMenuItem(_main.MainMenuStrip.Items, "Update Receiver Settings...").PerformClick();
+                Assert.Equal(new[] { "SolraRel" }, closer.Closed);
             }
         }
 

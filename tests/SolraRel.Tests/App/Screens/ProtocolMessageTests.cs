@@ -59,6 +59,28 @@ namespace SolraRel.Tests.App.Screens
         }
 
         [Fact]
+        public void WiFiFERReportsFromTheReceiverFillTheFERData()
+        {
+            using (ScreenRig rig = new ScreenRig("OSP"))
+            {
+                frmCommWiFiFER wifi = new frmCommWiFiFER(rig.Comm);
+                wifi.Show();
+                // 78,163, the MEI size (one byte more than the MEI message), then MEI 73: Tech 0,
+                // NumFrmRx (4), LastReport, MaxRssi -38, MinRssi -47, MeanRssi -42.5 in Q7.8 (2),
+                // first and last GSM frame (4 each).
+                rig.Answer(CommTestData.Frame(new byte[] { 78, 163, 0, 20, 73, 0, 0, 0, 0, 9, 0, 0xDA, 0xD1, 0xD5, 0x80, 0, 0, 0, 1, 0, 0, 0, 2, 0 }));
+                rig.Answer(CommTestData.Frame(new byte[] { 78, 163, 0, 20, 73, 0, 0, 0, 0, 19, 1, 0xDA, 0xD1, 0xD5, 0x80, 0, 0, 0, 1, 0, 0, 0, 3, 0 }));
+
+                Assert.True(ScreenRig.WaitFor(() => rig.Comm.WiFiFERData.TotalMeasInGroupCnt == 2));
+                Assert.Equal(9u, rig.Comm.WiFiFERData.TOTAL_NUM_FRM_RX);
+                Assert.Equal(19u, rig.Comm.WiFiFERData.TOTAL_NUM_N_FRM_RX);
+                Assert.Equal(-42.5, rig.Comm.WiFiFERData.RSSI);
+                Assert.Equal(3, rig.Comm.WiFiFERData.FERStopTime);
+                wifi.Close();
+            }
+        }
+
+        [Fact]
         public void WiFiAssistDataSetSendsASequenceAndItsAccessPointsInOneResponse()
         {
             using (ScreenRig rig = new ScreenRig("OSP"))

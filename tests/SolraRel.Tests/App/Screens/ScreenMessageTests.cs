@@ -167,10 +167,80 @@ namespace SolraRel.Tests.App.Screens
             }
         }
 
+        [Fact]
+        public void FieldTestViewShowsTheTOWOf41InSeconds()
+        {
+            using (ScreenRig rig = new ScreenRig("OSP"))
+            {
+                // 41 carries TOW 345600000 ms.
+                rig.Answer(CommTestData.Frame(CommTestData.Payload41()));
+                Assert.True(ScreenRig.WaitFor(() => CommViewPainter.LocationText(rig.Comm) != null));
+                Assert.Contains("Week/TOW:  2190 / 345600.000\r\n", CommViewPainter.LocationText(rig.Comm));
+            }
+        }
+
+        [Fact]
+        public void WindowTitlesKeepTheirBaseTitleEachTimeTheVersionArrives()
+        {
+            using (ScreenRig rig = new ScreenRig("OSP"))
+            {
+                Form view = new Form();
+                view.Text = rig.Comm.sourceDeviceName + ": Raw View";
+                rig.Main.ShowPortWindow(view, (PortManager)rig.Main.PortManagerHash[rig.Comm.sourceDeviceName]);
+                foreach (string version in new[] { "GSD4e_4.1.2", "GSD4e_4.1.3" })
+                {
+                    // 6: version length, customer version length, version.
+                    byte[] payload = new byte[3 + version.Length];
+                    payload[0] = 6;
+                    payload[1] = (byte)version.Length;
+                    System.Text.Encoding.ASCII.GetBytes(version).CopyTo(payload, 3);
+                    rig.Answer(CommTestData.Frame(payload));
+                    Assert.True(ScreenRig.WaitFor(() => view.Text.Contains(version)), view.Text);
+                }
+                Assert.Equal(rig.Comm.sourceDeviceName + " SW Version: GSD4e_4.1.3: Raw View", view.Text);
+            }
+        }
+
+        [Fact]
+        public void TCPIPViewShowsWhatTheTCPLinkReceivesAndSends()
+        {
+            using (ScreenRig rig = new ScreenRig("OSP"))
+            {
+                rig.Main.Show();
+                frmMainTCPIPView view = frmMainTCPIPView.GetChildInstance();
+                rig.Main.ShowPortWindow(view, null);
+                byte[] frame = CommTestData.Frame(new byte[] { 11, 128 });
+                rig.Answer(frame);
+                rig.Comm.WriteData("A0 A2 00 02 84 00 00 84 B0 B3");
+                string hex = CommTestData.Hex(frame, 0, frame.Length);
+                Assert.True(ScreenRig.WaitFor(() => view.Display.Text.Contains("\t(0)\t" + hex) && view.Display.Text.Contains("\t(1)\tA0 A2 00 02 84 00 00 84 B0 B3")), view.Display.Text);
+                view.Close();
+            }
+        }
+
+        [Fact]
+        public void ChipPowerOnOffPatchTakesTheFolderTypedForItsLogs()
+        {
+            using (ScreenRig rig = new ScreenRig("OSP"))
+            {
+                frmChipPowerOnOffPatch form = new frmChipPowerOnOffPatch(rig.Comm);
+                ScreenRig.Field<TextBox>(form, "textBox_powerOnOffDirectory").Text = Path.GetTempPath();
+                // No on/off controller port can be had here: the start stops at opening it, after
+                // the checks.
+                ScreenRig.Field<ComboBox>(form, "comboBox_OnOffPort").Text = "COM99";
+                Assert.Throws<System.Reflection.TargetInvocationException>(() => ScreenRig.Click(form, "button_Start_Click"));
+                Assert.Equal(Path.GetTempPath(), ScreenRig.Field<string>(form, "_logDir"));
+                form.Dispose();
+            }
+        }
+
         /// <summary>Closes the message boxes a screen shows while it is alive.</summary>
-        private sealed class ModalCloser : IDisposable
+        internal sealed class ModalCloser : IDisposable
         {
             private readonly Timer _timer = new Timer();
+
+            /// <summary>The titles of the boxes closed, in order.</summary>
+            public readonly System.Collections.Generic.List<string> Closed = new System.Collections.Generic.List<string>();
 
             public ModalCloser()
             {
@@ -181,6 +251,7 @@ namespace SolraRel.Tests.App.Screens
                     {
                         if (form.Modal)
                         {
+                            Closed.Add(form.Text);
                             form.Close();
                             break;
                         }
