@@ -6,6 +6,8 @@
 //                               CommunicationManager.ApplyPatch)                           PatchTool.cs
 //   SiRFCGT.exe                 configuration image tool (Classes/CGTToolShell.cs)         CgtTool.cs
 //   mivomex_ee_downldr_app.exe  extended-ephemeris downloader (Utilities/SGEEDownload.cs)  EEDownloader.cs
+//   OfflineProcessor.exe        offline processor the user picks (GUI/DlgsInputMsg/
+//                               frmProcessQDR.cs, Tools > Offline Scoring Report)          OfflineProcessor.cs
 // Started as HostTools.exe, the first argument names the tool instead.
 using System;
 using System.IO;
@@ -32,8 +34,9 @@ namespace Stubs.HostTools
                 case "patchmgr": return PatchTool.Run(args);
                 case "sirfcgt": return CgtTool.Run(args);
                 case "mivomex_ee_downldr_app": return EEDownloader.Run(args);
+                case "offlineprocessor": return OfflineProcessor.Run(args);
             }
-            Console.Error.WriteLine("usage: HostTools.exe MivoMexFlashcl|PatchMgr|SiRFCGT|mivomex_ee_downldr_app <arguments>");
+            Console.Error.WriteLine("usage: HostTools.exe MivoMexFlashcl|PatchMgr|SiRFCGT|mivomex_ee_downldr_app|OfflineProcessor <arguments>");
             return 2;
         }
 

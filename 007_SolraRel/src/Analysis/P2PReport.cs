@@ -97,15 +97,15 @@ namespace SolraRel.Reporting
         }
 
         /// <summary>
-        /// The log gpsFile is compared with the reference log of the same folder named by refType
-        /// ("IMU" -> IMU.gps) over the TOW windows of towRange ("start-end" pairs, separated by
-        /// ';' or ','); the result goes under outputDir.
+        /// The .gps logs in outputDir (those the offline processor wrote there) are compared with
+        /// the reference log refFile (of type refType, e.g. "IMU") over the TOW windows of towRange
+        /// ("start-end" pairs in ms, as the form's Start/End TOW(ms) give them, separated by ';' or
+        /// ','); the result goes under outputDir.
         /// </summary>
-        public P2PReport(string outputDir, string gpsFile, string refType, string towRange, bool isSSV, int utcOffset,
+        public P2PReport(string outputDir, string refFile, string refType, string towRange, bool isSSV, int utcOffset,
             double refPrecision, int navFreq, double pullInTime, double maxError)
-            : this(outputDir, new string[] { gpsFile }, null, 0, null, null, isSSV, utcOffset, refPrecision, navFreq, pullInTime, maxError)
+            : this(outputDir, Directory.GetFiles(outputDir, "*.gps"), refFile, 0, null, null, isSSV, utcOffset, refPrecision, navFreq, pullInTime, maxError)
         {
-            _refFile = Path.Combine(Path.GetDirectoryName(gpsFile), refType + ".gps");
             ParseTowRange(towRange);
         }
 
@@ -148,8 +148,8 @@ namespace SolraRel.Reporting
                 string[] ends = window.Split(new char[] { '-', ' ' }, StringSplitOptions.RemoveEmptyEntries);
                 if (ends.Length >= 1)
                 {
-                    _startTows.Add(Convert.ToDouble(ends[0], CultureInfo.InvariantCulture));
-                    _endTows.Add(ends.Length >= 2 ? Convert.ToDouble(ends[1], CultureInfo.InvariantCulture) : 0);
+                    _startTows.Add(Convert.ToDouble(ends[0], CultureInfo.InvariantCulture) / 1000);
+                    _endTows.Add(ends.Length >= 2 ? Convert.ToDouble(ends[1], CultureInfo.InvariantCulture) / 1000 : 0);
                 }
             }
         }

@@ -193,9 +193,7 @@ namespace SolraRel.Conversion
         private void GPS2KMLConvert(ref CommunicationManager comm, string inputGpsFileName, bool generateMsg41KMLFile, bool generateFusionFiles, KMLColorShades shade)
         {
 
-            // The path is lowercased before the extension test, and the .txt check is
-            // case-sensitive. All output names are derived from this lowercased path.
-            inputGpsFileName = inputGpsFileName.ToLower();
+            // The .txt check is case-sensitive.
             if (!(inputGpsFileName.EndsWith(".gps", StringComparison.CurrentCultureIgnoreCase) ||
                 inputGpsFileName.EndsWith(".osp", StringComparison.CurrentCultureIgnoreCase) ||
                 inputGpsFileName.EndsWith(".txt")))
@@ -211,15 +209,8 @@ namespace SolraRel.Conversion
                 inputGpsFileName.EndsWith(".osp", StringComparison.CurrentCultureIgnoreCase))
             {
                
-                string fileExt = String.Empty;
-                if (inputGpsFileName.EndsWith(".gps", StringComparison.CurrentCultureIgnoreCase))
-                {
-                    fileExt = ".gps";
-                }
-                else
-                {
-                    fileExt = ".osp";
-                }
+                // ".gps" or ".osp", in the case the path writes it.
+                string fileExt = inputGpsFileName.Substring(inputGpsFileName.Length - 4);
                 // Output names are made by replacing the extension in the whole path. Example:
                 // "run.gps" gives "run_msg_67_1.kml". The 67,1 file is always created. The other
                 // writers exist only when their option is set and are null otherwise.

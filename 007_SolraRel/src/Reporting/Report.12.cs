@@ -535,7 +535,7 @@ namespace SolraRel.Reporting
                                     swriter.WriteLine("\t\t\t\t<field name=\"{0}\" value=\"{1}\" criteria=\"\" units=\"\"/>", siteKey, (string)tempHash[siteKey]);
                                 }
 
-                                siteKey = "Frequency error (Hz) = {0:F1}";
+                                siteKey = "Frequency error (Hz)";
                                 if (tempHash.ContainsKey(siteKey))
                                 {
                                     swriter.WriteLine("\t\t\t\t<field name=\"{0}\" value=\"{1}\" criteria=\"\" units=\"\"/>", siteKey, (string)tempHash[siteKey]);
@@ -679,12 +679,13 @@ namespace SolraRel.Reporting
         }
 
         /// <summary>
-        /// Collects the commands sent and the replies received after the clear test starts, and
+        /// Collects the commands sent and the replies received after the clear test starts (with
+        /// fromFirstLine, from the log's first line), and
         /// writes them with the expected settings into a CSV. A missing or empty path writes
         /// nothing.
         /// </summary>
         private void createCmdClearCSV(string filepath, string csvSubPath, int logtime,
-            string settingInt, string settingDis, string settingSpeed, string settingOpt, string settingRec, string storage)
+            string settingInt, string settingDis, string settingSpeed, string settingOpt, string settingRec, string storage, bool fromFirstLine = false)
         {
             if (filepath == string.Empty || File.Exists(filepath) == false)
             {
@@ -694,7 +695,7 @@ namespace SolraRel.Reporting
             int startIndex = 0;
             bool isFirstSwV = false;
             bool findCommands = false;
-            bool isStartLogging = false;
+            bool isStartLogging = fromFirstLine;
 
             List<string> ospCmds = new List<string>();
             List<string> ospResps = new List<string>();

@@ -405,6 +405,7 @@ namespace SolraRel.Reporting
 				foreach (FileInfo fi in gpsFiles)
 				{
 					Count_GPSUpdate = 0;
+					min_tow = max_tow = 0;
 					file = fi.OpenText();
 					file_summary = new StreamWriter(fi.FullName.Replace(".gps", "_mpmPar.csv"));
 					file_ttff = new StreamWriter(fi.FullName.Replace(".gps", "_ttff_225_6.csv"));

@@ -219,7 +219,7 @@ namespace SolraRel.Reporting
         }
 
         /// <summary>
-        /// One APM row per valid message 41 fix of gpsFile, in the column layout Summary_APM reads:
+        /// One APM row per valid message 41 fix of gpsFile after its first, in the column layout Summary_APM reads:
         /// TOW, reset#, reset type, time since the previous fix, priority, limits, #SV, HDOP,
         /// EHPE, position, reference, speed, heading and C/N0 (unknown in a .gps fix: 0).
         /// </summary>
@@ -258,7 +258,13 @@ namespace SolraRel.Reporting
                     {
                         continue;
                     }
-                    double interval = prevTow == -9999 ? 0 : fix.TOW - prevTow;
+                    // The first fix of a log only starts the interval count.
+                    if (prevTow == -9999)
+                    {
+                        prevTow = fix.TOW;
+                        continue;
+                    }
+                    double interval = fix.TOW - prevTow;
                     prevTow = fix.TOW;
                     rows.Add(string.Format("{0:F3},{1},{2},{3:F1},{4},{5},{6},{7},{8:F2},{9:F2},{10:F7},{11:F7},{12:F2},{13:F7},{14:F7},{15:F2},{16:F2},{17:F2},0,0,0",
                         fix.TOW, ++n, resetType, interval, priority, reportLimit, csvLimit, fix.NumSVsInFix, fix.HDOP, fix.EHPE,
@@ -361,7 +367,7 @@ namespace SolraRel.Reporting
 
         private static string NewProtocolGPSCoverageXMLFileV2(SolraRel.Communication.CommunicationManager comm, StreamWriter errSw, string fp)
         {
-            return NewProtocolGPSCoverageXMLFile(fp);
+            return fp.EndsWith("gp2") ? NewProtocolGP2CoverageXMLFile(fp) : NewProtocolGPSCoverageXMLFile(fp);
         }
 
         /// <summary>
@@ -455,12 +461,12 @@ namespace SolraRel.Reporting
         #region Data logger
         /// <summary>
         /// The configuration status test has the same command/response layout as the clear test,
-        /// without a logging time.
+        /// without a logging time and without the clear wait: its pairs are read from the first line.
         /// </summary>
         private void createCmdsStatusCSV(string filepath, string csvSubPath, string settingInt, string settingDis, string settingSpeed,
             string settingOpt, string settingRec, string storage)
         {
-            createCmdClearCSV(filepath, csvSubPath, 0, settingInt, settingDis, settingSpeed, settingOpt, settingRec, storage);
+            createCmdClearCSV(filepath, csvSubPath, 0, settingInt, settingDis, settingSpeed, settingOpt, settingRec, storage, true);
         }
 
         private void summaryDataLoggerStatus(string dir, string csvSubPath, string title)

@@ -19,7 +19,7 @@ namespace SolraRel.GUI.General
 
         partial void AddFileMenuItems()
         {
-            AddMenuItem(toolsToolStripMenuItem, "File Analysis", delegate { ShowPortWindow(new frmMDIFileAnalysis(), null); });
+            AddMenuItem(toolsToolStripMenuItem, "File Analysis", delegate { new frmMDIFileAnalysis().Show(this); });
             AddMenuItem(toolsToolStripMenuItem, "Test Mode 7 Plots", delegate { ShowPortWindow(frmFilePlotsTM7.GetChildInstance(), null); });
             AddMenuItem(toolsToolStripMenuItem, "Test Mode 8 Plots", delegate { OpenForPort(delegate(PortManager p) { return frmFilePlotsTM8.GetChildInstance(p.comm, false); }); });
             AddMenuItem(toolsToolStripMenuItem, "Test Mode 9 Plots", delegate { OpenForPort(delegate(PortManager p) { return new frmFilePlotsTM9(p.comm); }); });
@@ -95,7 +95,7 @@ namespace SolraRel.GUI.General
             using (StreamReader reader = new StreamReader(file))
             using (StreamWriter gps = new StreamWriter(Beside(file, ".gps")))
             {
-                new GP2ToGPS().DoConversion(reader, gps, new FileInfo(file).Length, progress, ref comm, true, NotAborted);
+                new GP2ToGPS().DoConversion(reader, gps, new FileInfo(file).Length, progress, ref comm, false, NotAborted);
             }
         }
 

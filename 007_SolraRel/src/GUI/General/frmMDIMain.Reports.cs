@@ -95,13 +95,14 @@ namespace SolraRel.GUI.General
         }
 
         /// <summary>
-        /// The test-mode summaries take the power unit ("dbm" converts C/N0 to dBm) and a
-        /// reference number: the SV number for TM4 and TM6, the frequency offset for TM7 and TM8.
+        /// The test-mode summaries take the power unit ("dbm" converts C/N0 to dBm) and the SV
+        /// number for TM4 and TM6; for TM7 and TM8 the test (CW) frequency and the frequency offset.
         /// </summary>
         private void RunTestModeReport(string testMode, bool gloOrBds)
         {
-            string[] values = { "dbhz", "0" };
-            if (!AskValues(testMode + " Summary", new string[] { "Power unit (dbm, dbhz)", "Reference (SV number, frequency offset)" }, values))
+            bool cw = testMode == "TM7" || testMode == "TM8";
+            string[] values = { cw ? "1575.42" : "dbhz", "0" };
+            if (!AskValues(testMode + " Summary", cw ? new string[] { "Test (CW) frequency (MHz)", "Frequency offset (Hz)" } : new string[] { "Power unit (dbm, dbhz)", "Reference (SV number, frequency offset)" }, values))
             {
                 return;
             }

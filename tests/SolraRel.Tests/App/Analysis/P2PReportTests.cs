@@ -15,10 +15,13 @@ namespace SolraRel.Tests.App.Analysis
         }
 
         [Fact]
-        public void LogIsComparedWithTheReferenceFixOfTheSameTime()
+        public void ProcessorLogsOfTheResultFolderAreComparedWithTheReferenceFixOfTheSameTime()
         {
             clsGlobal.g_Protocols = new MsgFactory(MsgFactoryTests.ProtocolFile());
-            string dir = Path.Combine(Path.GetTempPath(), "P2PReportTests");
+            // as Offline Scoring Report lays it out: the processor's log in the result folder,
+            // IMU.gps in the folder of the .dlf
+            string logDir = Path.Combine(Path.GetTempPath(), "P2PReportTests");
+            string dir = Path.Combine(logDir, "Offline_result");
             Directory.CreateDirectory(dir);
             List<string> log = new List<string> { "SW Version: GSD5xp_5.5.2_TEST" };
             List<string> truth = new List<string>();
@@ -29,9 +32,9 @@ namespace SolraRel.Tests.App.Analysis
                 truth.Add(Line41(345600000 + i * 1000, 374219800 + i * 135));
             }
             File.WriteAllLines(Path.Combine(dir, "run1.gps"), log);
-            File.WriteAllLines(Path.Combine(dir, "IMU.gps"), truth);
+            File.WriteAllLines(Path.Combine(logDir, "IMU.gps"), truth);
 
-            new P2PReport(dir, Path.Combine(dir, "run1.gps"), "IMU", "345600-345615", false, 0, 1.0, 1, 5, 500).DoReport();
+            new P2PReport(dir, Path.Combine(logDir, "IMU.gps"), "IMU", "345600000-345615000;", false, 0, 1.0, 1, 5, 500).DoReport();
 
             string[] lines = File.ReadAllLines(Path.Combine(dir, "P2P_CSV", "run1_PointToPointAccuracy.csv"));
             List<string> summary = new List<string>(lines);

@@ -63,6 +63,17 @@ namespace SolraRel.Tests.App.Files
         }
 
         [Fact]
+        public void Gp2ToGpsOfTheMenuWritesLinesThatStartWithTheMessageId()
+        {
+            string gp2 = Path.Combine(_dir, "menu.gp2");
+            File.WriteAllLines(gp2, new[] { "12/15/2021 10:00:31.250\t(0)\t" + Frame41Hex() });
+
+            typeof(SolraRel.GUI.General.frmMDIMain).GetMethod("ConvertGP2ToGPS", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).Invoke(null, new object[] { gp2, Bar() });
+
+            Assert.Contains(CommTestData.Line41, File.ReadAllLines(Path.Combine(_dir, "menu.gps")));
+        }
+
+        [Fact]
         public void Gp2LineThatIsNoFrameIsCopiedAndTheNextOneStillDecoded()
         {
             string gp2 = Path.Combine(_dir, "bad.gp2");
@@ -134,17 +145,18 @@ namespace SolraRel.Tests.App.Files
         [Fact]
         public void GpsLogPositionsBecomeKmlPlacemarksAndATrack()
         {
-            string gps = Path.Combine(_dir, "drive.gps");
+            // A name with capitals, as the file is named on disk.
+            string gps = Path.Combine(_dir, "Drive.gps");
             string second = CommTestData.Line41.Replace(",345600000,", ",345601000,").Replace(",374219800,", ",374220000,");
             File.WriteAllLines(gps, new[] { "SW Version: GSD4e_4.1.2", CommTestData.Line41, second });
             CommunicationManager comm = new CommunicationManager(false);
 
             new GPS2KMLConverter(comm, gps).ConvertToKML(true, false, KMLColorShades.Shade1);
 
-            string kml = File.ReadAllText(Path.Combine(_dir, "drive_msg41.kml"));
+            string kml = File.ReadAllText(Path.Combine(_dir, "Drive_msg41.kml"));
             Assert.Contains("<Point><coordinates>-122.084100,37.421980,15.00</coordinates></Point>", kml);
             Assert.Contains("<LineString><coordinates>-122.084100,37.421980,15.00 -122.084100,37.422000,15.00</coordinates></LineString>", kml);
-            Assert.True(File.Exists(Path.Combine(_dir, "drive_msg_67_1.kml")));
+            Assert.True(File.Exists(Path.Combine(_dir, "Drive_msg_67_1.kml")));
         }
     }
 }
