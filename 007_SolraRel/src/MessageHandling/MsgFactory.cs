@@ -297,10 +297,14 @@ namespace SolraRel.MessageHandling
         /// </summary>
         public string ConvertRawToFields(byte[] frame, ref bool checksumOK, bool isHDLC = false)
         {
-            string line = Encoding.UTF8.GetString(frame ?? new byte[0]);
-            if (SolraRel.Utilities.HelperFunctions.IsLoggedLine(line))
+            // A logged line starts with a digit (its time): other bytes are not decoded as text.
+            if (frame != null && frame.Length > 0 && frame[0] >= (byte)'0' && frame[0] <= (byte)'9')
             {
-                return line;
+                string line = Encoding.UTF8.GetString(frame);
+                if (SolraRel.Utilities.HelperFunctions.IsLoggedLine(line))
+                {
+                    return line;
+                }
             }
             byte[] payload = GetPayload(frame, out checksumOK);
             if (isHDLC)
