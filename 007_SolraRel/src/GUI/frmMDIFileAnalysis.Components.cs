@@ -671,6 +671,14 @@ namespace SolraRel.GUI
             // 
             this._SatelliteStatsDataGridView.AllowUserToAddRows = false;
             this._SatelliteStatsDataGridView.AllowUserToDeleteRows = false;
+            this._SatelliteStatsDataGridView.Columns.Add("SatelliteIDColumn", "SV");
+            this._SatelliteStatsDataGridView.Columns.Add("AvgCNoColumn", "Avg C/N0");
+            this._SatelliteStatsDataGridView.Columns.Add("StdDevColumn", "Std Dev");
+            this._SatelliteStatsDataGridView.Columns.Add("MaxCNoColumn", "Max C/N0");
+            this._SatelliteStatsDataGridView.Columns.Add("MinCNoColumn", "Min C/N0");
+            this._SatelliteStatsDataGridView.Columns.Add("RangeColumn", "Range");
+            this._SatelliteStatsDataGridView.Columns.Add("DataPointsColumn", "Data Points");
+            this._SatelliteStatsDataGridView.Columns.Add("RejectedColumn", "Rejected");
             this._SatelliteStatsDataGridView.Dock = DockStyle.Bottom;
             this._SatelliteStatsDataGridView.Name = "_SatelliteStatsDataGridView";
             this._SatelliteStatsDataGridView.ReadOnly = true;
