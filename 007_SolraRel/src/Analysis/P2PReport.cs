@@ -68,7 +68,7 @@ namespace SolraRel.Reporting
 
         /// <summary>
         /// gpsFiles are compared with refFile (of type refType, 0 = IMU) over the TOW windows
-        /// startTows[i]..endTows[i] (an end of 0 leaves the window open; no window takes all). The
+        /// startTows[i]..endTows[i] in ms (an end of 0 leaves the window open; no window takes all). The
         /// reference TOW is shifted by utcOffset seconds. refPrecision is the reference time step
         /// in seconds and navFreq the fix rate in Hz. Fixes within the first pullInTime seconds
         /// are left out, and so are fixes whose 2D error exceeds maxError metres.
@@ -81,11 +81,11 @@ namespace SolraRel.Reporting
             _refFile = refFile;
             if (startTows != null)
             {
-                _startTows.AddRange(startTows);
+                _startTows.AddRange(startTows.ConvertAll(tow => tow / 1000));
             }
             if (endTows != null)
             {
-                _endTows.AddRange(endTows);
+                _endTows.AddRange(endTows.ConvertAll(tow => tow / 1000));
             }
             _isSSV = isSSV;
             _utcOffset = utcOffset;

@@ -69,7 +69,7 @@ namespace SolraRel.Reporting
 
         /// <summary>
         /// Point-to-line report of one .gps log against refFile, written to PDR_CSV beside the
-        /// log. Fixes outside [startTow, endTow] are left out (0 leaves that end open). Returns
+        /// log. Fixes outside [startTow, endTow] (ms) are left out (0 leaves that end open). Returns
         /// false when the points file has no segment or the log cannot be read.
         /// </summary>
         public bool PedestrianReport(string dataFile, ProgressBar progress, Label status, string refFile,
@@ -91,7 +91,7 @@ namespace SolraRel.Reporting
                 ScoringHash = LoadScoringHash(TestSpecsFile);
             }
 
-            Hashtable myH = AnalyzeGpsFile(dataFile, segments, startTow, endTow);
+            Hashtable myH = AnalyzeGpsFile(dataFile, segments, startTow / 1000, endTow / 1000);
             string csvFile = Path.Combine(Path.GetDirectoryName(Path.GetFullPath(dataFile)), "PDR_CSV",
                 Path.GetFileNameWithoutExtension(dataFile) + "_PointToLineAnalysis.csv");
             if (File.Exists(csvFile))

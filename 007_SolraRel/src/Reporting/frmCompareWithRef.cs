@@ -192,7 +192,7 @@ namespace SolraRel.GUI
             {
                 try
                 {
-                    if (report.PedestrianReport(gps, progress, status, pointsFile, startTow, endTow, utcOffset))
+                    if (report.PedestrianReport(gps, progress, status, pointsFile, startTow * 1000, endTow * 1000, utcOffset))
                     {
                         done++;
                         Console.WriteLine("Point to line report written for " + gps);

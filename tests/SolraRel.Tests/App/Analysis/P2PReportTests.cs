@@ -49,5 +49,29 @@ namespace SolraRel.Tests.App.Analysis
             Assert.Equal("1.11", firstRow[10]);
             Assert.Equal("8", firstRow[17]);
         }
+
+        [Fact]
+        public void FileAnalysisWindowsTowWindowInMsLimitsTheComparedFixes()
+        {
+            clsGlobal.g_Protocols = new MsgFactory(MsgFactoryTests.ProtocolFile());
+            string dir = Path.Combine(Path.GetTempPath(), "P2PReportTests", "FileAnalysis");
+            Directory.CreateDirectory(dir);
+            List<string> log = new List<string>();
+            List<string> truth = new List<string>();
+            for (long tow = 581418000; tow <= 581517000; tow += 1000)
+            {
+                log.Add(Line41(tow, 374219900));
+                truth.Add(Line41(tow, 374219800));
+            }
+            File.WriteAllLines(Path.Combine(dir, "walk.gps"), log);
+            File.WriteAllLines(Path.Combine(dir, "IMU.gps"), truth);
+
+            // as the file analysis window hands on its Start/End TOW(ms), with the IMU reference
+            new P2PReport(dir, new string[1] { Path.Combine(dir, "walk.gps") }, Path.Combine(dir, "IMU.gps"), 0, new List<double> { 581420000 },
+                new List<double> { 581500000 }, false, 0, 1.0, 1, 60.0, 500.0).CalculateAndCreateCSV();
+
+            // the fixes 581480-581500 s, after the 60 s pull-in from the window's start
+            Assert.Contains("Samples = 21", File.ReadAllLines(Path.Combine(dir, "P2P_CSV", "walk_PointToPointAccuracy.csv")));
+        }
     }
 }

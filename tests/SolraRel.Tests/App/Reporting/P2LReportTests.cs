@@ -62,6 +62,15 @@ namespace SolraRel.Tests.App.Reporting
         }
 
         [Fact]
+        public void FileAnalysisWindowsTowWindowInMsLimitsTheScoredFixes()
+        {
+            // as the file analysis window's Spirent Truth branch hands on its Start/End TOW(ms)
+            new P2LReport().PedestrianReport(Path.Combine(_rig.Dir, "run1.gps"), null, null, _points, 345610000, 345650000, 0);
+
+            Assert.Equal(41, _rig.Rows("PDR_CSV/run1_PointToLineAnalysis.csv").Length);
+        }
+
+        [Fact]
         public void CommandLineP2LPrintsSuccessOrWhatIsMissing()
         {
             Assert.Contains("Success", RunMain("-p2l", "-w=" + _rig.Dir, "-d=" + _points));
