@@ -408,7 +408,7 @@ namespace SolraRel.GUI
             updateAvailableFiles_cfg();
         }
         /// <summary>
-        /// The user picks a file and only its folder is kept, with a trailing backslash, e.g.
+        /// The user picks a file and only its folder is kept, with a trailing separator, e.g.
         /// "C:\fw\a.s" gives "C:\fw\". Cancel returns false and leaves dir unchanged.
         /// </summary>
         private bool SelectFolder(string filters, ref string dir)
@@ -426,7 +426,7 @@ namespace SolraRel.GUI
                 return false;
 
             string filename = openFileDialog1.FileName;
-            int index = filename.LastIndexOf('\\');
+            int index = filename.LastIndexOf(Path.DirectorySeparatorChar);
             dir = filename.Substring(0, index + 1);
             return true;
         }

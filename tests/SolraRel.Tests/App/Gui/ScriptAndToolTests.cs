@@ -77,8 +77,25 @@ namespace SolraRel.Tests.App.Gui
                 File.WriteAllText(Path.Combine(folder, "my.cfg"), "DGPS = 1\n");
                 File.Delete(Path.Combine(folder, "fw_new.bin"));
                 frmFileConversion_CGTTool tool = frmFileConversion_CGTTool.GetChildInstance();
-                ScreenRig.Field<TextBox>(tool, "textBox_Dir_sfiles").Text = folder;
-                ScreenRig.Click(tool, "button_Refresh_Click");
+                // the "..." button's file dialog (Mono's) picks fw.bin; any other box is closed
+                Timer pick = new Timer() { Interval = 100 };
+                pick.Tick += delegate
+                {
+                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                    FieldInfo owner = dialog == null ? null : dialog.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance);
+                    if (owner == null)
+                    {
+                        dialog?.Close();
+                        return;
+                    }
+                    object files = owner.GetValue(dialog);
+                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(files)).Text = Path.Combine(folder, "fw.bin");
+                    ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(files)).PerformClick();
+                };
+                pick.Start();
+                ScreenRig.Click(tool, "button_Browser_sfile_Click");
+                pick.Stop();
+                Assert.Equal(folder + Path.DirectorySeparatorChar, ScreenRig.Field<TextBox>(tool, "textBox_Dir_sfiles").Text);
                 ScreenRig.Click(tool, "button_sameAsSFiles_Click");
                 ScreenRig.Field<ListBox>(tool, "listBox_sfiles").SelectedIndex = 0;
                 ScreenRig.Field<ListBox>(tool, "listBox_cfgfiles").SelectedIndex = 0;
