@@ -493,8 +493,8 @@ namespace SolraRel.Reporting
         {
             for (int i = 0; i < count && i < cmds.Count; i++)
             {
-                string[] c = cmds[i].Split(separator);
-                string[] r = i < resps.Count ? resps[i].Split(separator) : new string[0];
+                string[] c = cmds[i].Split('*')[0].Split(separator);
+                string[] r = i < resps.Count ? resps[i].Split('*')[0].Split(separator) : new string[0];
                 List<string> row = new List<string>() { c[0].Trim() };
                 for (int k = 1; k <= 5; k++)
                 {
