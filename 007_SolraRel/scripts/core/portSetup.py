@@ -28,7 +28,10 @@ try:
         comm.MessageProtocol = scriptGlobals.Protocols[i]
         comm.RxName = scriptGlobals.RxNames[i]
         comm.SetupRxCtrl()
-        comm.ReadAutoReplyData(scriptGlobals.AutoReplySetupFile, i)
+        try:
+            comm.ReadAutoReplyData(scriptGlobals.AutoReplySetupFile, i)
+        except Exception:
+            pass
         port = PortManager()
         port.comm = comm
         mainFrame.PortManagerHash.Add(portName, port)

@@ -3,6 +3,8 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -108,7 +110,13 @@ namespace SolraRel.Tests.App.Gui
             string result = Path.Combine(Path.GetTempPath(), "solrarel_gui_test.txt");
             File.WriteAllText(test,
                 "import sys\nimport scriptGlobals\nfrom System.IO import File\n" +
-                "File.WriteAllText(sys.argv[1], '%d %s' % (len(scriptGlobals.ActivePorts), mainFrame.TestScriptPath))\n");
+                "File.WriteAllText(sys.argv[1], '%d %s' % (len(scriptGlobals.OpenedPorts), mainFrame.TestScriptPath))\n");
+            // The station set-up names an NMEA receiver over TCP.
+            TcpListener receiver = new TcpListener(IPAddress.Loopback, 0);
+            receiver.Start();
+            string setup = Path.Combine(Path.GetTempPath(), "solrarel_gui_setup.cfg");
+            File.WriteAllText(setup, "[RX_SETUP]\nACTIVE_PORTS=127.0.0.1:" + ((IPEndPoint)receiver.LocalEndpoint).Port + "\nPROTOCOLS=NMEA\n");
+            python.Execute("import scriptGlobals; scriptGlobals.StationSetupFile = r'" + setup + "'");
 
             clsGlobal.ScriptError = false;
             python.ExecuteFile(Path.Combine(core, "rxSetup.py"), new string[] { "" }, false);
@@ -116,10 +124,11 @@ namespace SolraRel.Tests.App.Gui
             clsGlobal.TestScriptPath = test;
             python.ExecuteFile(test, new string[] { result }, false);
             python.ExecuteFile(Path.Combine(core, "cleanup.py"), new string[] { "" }, false);
+            receiver.Stop();
 
             Assert.False(clsGlobal.ScriptError);
             Assert.True(clsGlobal.ScriptDone);
-            Assert.Equal("0 " + test, File.ReadAllText(result));
+            Assert.Equal("1 " + test, File.ReadAllText(result));
             Assert.Empty(_main.PortManagerHash.Keys.Cast<object>());
         }
 
