@@ -65,6 +65,7 @@ namespace SolraRel.Tests.App.Screens
             {
                 frmCommWiFiFER wifi = new frmCommWiFiFER(rig.Comm);
                 wifi.Show();
+                rig.Comm.Log.OpenFile(CommTestData.TempFile(".gps"));
                 // 78,163, the MEI size (one byte more than the MEI message), then MEI 73: Tech 0,
                 // NumFrmRx (4), LastReport, MaxRssi -38, MinRssi -47, MeanRssi -42.5 in Q7.8 (2),
                 // first and last GSM frame (4 each).
@@ -76,6 +77,7 @@ namespace SolraRel.Tests.App.Screens
                 Assert.Equal(19u, rig.Comm.WiFiFERData.TOTAL_NUM_N_FRM_RX);
                 Assert.Equal(-42.5, rig.Comm.WiFiFERData.RSSI);
                 Assert.Equal(3, rig.Comm.WiFiFERData.FERStopTime);
+                Assert.True(ScreenRig.WaitFor(() => CommTestData.ReadShared(rig.Comm.Log.filename).Contains("78,163,20,I")));
                 wifi.Close();
             }
         }
