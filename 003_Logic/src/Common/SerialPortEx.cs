@@ -19,7 +19,7 @@ namespace Logic.Common
                 // open.
                 GC.SuppressFinalize(this.BaseStream);
             }
-            catch { }
+            catch { throw; }
         }
 
         public new void Dispose() { Dispose(true); }

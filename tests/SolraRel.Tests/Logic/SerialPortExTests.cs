@@ -6,12 +6,12 @@ namespace SolraRel.Tests.Logic
     public class SerialPortExTests
     {
         [Fact]
-        public void AFailedOpenAndTheDisposeAfterItRaiseNothing()
+        public void AFailedOpenThrowsAndTheDisposeAfterItRaisesNothing()
         {
             SerialPortEx port = new SerialPortEx();
             port.PortName = "/dev/ttyS_solrarel_none";
 
-            port.Open();
+            Assert.ThrowsAny<System.IO.IOException>(() => port.Open());
             bool open = port.IsOpen;
             port.Dispose();
 
