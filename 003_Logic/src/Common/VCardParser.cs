@@ -176,7 +176,8 @@ namespace Logic.Common
         /// <summary>
         /// Replaces each "=XX" hex pair with one character. For example, "A=3DB" gives "A=B". The
         /// loop sees the newly decoded "=" on the next pass. A trailing "=" with fewer than two
-        /// characters after it throws.
+        /// characters after it throws. The result is then read as UTF-8 bytes, keeping the
+        /// one-character-per-byte result when it is not valid UTF-8.
         /// </summary>
         static string decodeQuotedPrintable(string p)
         {
@@ -191,7 +192,15 @@ namespace Logic.Common
 
                 str = r1 + c + r2;
             }
-            return str;
+            byte[] bytes = str.Select(ch => (byte)ch).ToArray();
+            try
+            {
+                return new System.Text.UTF8Encoding(false, true).GetString(bytes);
+            }
+            catch (System.Text.DecoderFallbackException)
+            {
+                return str;
+            }
         }
 
 

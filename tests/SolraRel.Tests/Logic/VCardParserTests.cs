@@ -49,6 +49,18 @@ namespace SolraRel.Tests.Logic
         }
 
         [Fact]
+        public void QuotedPrintableUtf8NameIsDecoded()
+        {
+            string card = "BEGIN:VCARD\nVERSION:2.1\nFN;ENCODING=QUOTED-PRINTABLE:Anna=20L=C3=A5rsson\nEND:VCARD\n";
+            bool ok = false;
+
+            PhoneBookPostObject post = VCardParser.ParseVCard(card, ref ok);
+
+            Assert.True(ok);
+            Assert.Equal("Anna L\u00e5rsson", post.Name);
+        }
+
+        [Fact]
         public void TextWithoutTheVCardFramingIsRejected()
         {
             string text = "VERSION:2.1\nN:Larsson;Anna\nEND:VCARD\n";
