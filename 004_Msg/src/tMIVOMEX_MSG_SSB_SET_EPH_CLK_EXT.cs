@@ -178,13 +178,13 @@ namespace Msg
         [DataItem("NAV_SYS", "")]
         public tMIVOMEX_UINT8 nav_system = new tMIVOMEX_UINT8();
         /// <summary>
-        /// The display labels are shifted by one field: the label text here and on the next field
-        /// belongs to the field below.
+        /// Each display label belongs to the field directly below it.
         /// </summary>
-        [DataItem("Week", "Number of satellites")]
+        [DataItem("NUM_SVS", "Number of satellites")]
         public tMIVOMEX_UINT8 num_sv = new tMIVOMEX_UINT8();
-        [DataItem("SVID Mask", "")]
+        [DataItem("Week", "")]
         public tMIVOMEX_UINT16 week = new tMIVOMEX_UINT16();
+        [DataItem("SVID Mask", "")]
         public tMIVOMEX_UINT32 svid_mask = new tMIVOMEX_UINT32();
         /// <summary>
         /// Always 32 entries regardless of num_sv; unused entries are still copied and serialized.
