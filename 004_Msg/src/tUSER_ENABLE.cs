@@ -42,11 +42,11 @@ namespace Msg
 		}
 		public override double MaxValue ()
 		{
-			return 2;
+			return 1;
 		}
 		public override int[] GetAllowedValues ()
 		{
-			return new int[] {(int)tUSER_ENABLE_VALUES.USR_DISABLE, (int)tUSER_ENABLE_VALUES.USR_ENABLE, 2, };
+			return new int[] {(int)tUSER_ENABLE_VALUES.USR_DISABLE, (int)tUSER_ENABLE_VALUES.USR_ENABLE, };
 		}
    }
 }
