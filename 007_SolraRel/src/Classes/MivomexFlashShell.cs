@@ -61,10 +61,7 @@ namespace SolraRel.Classes
 
         private void ProcessDataReceived( string data)
         {
-            // Reset on every line, so a Success or Failure set by a summary line lasts only until
-            // the tool prints another line.
-            summaryResult = SummaryResult.InProgress;
-
+            // A Success or Failure set by a summary line is kept until the next run starts.
             Match match = _percentRegex.Match(data);
             Match matchSummary = _summaryRegex.Match(data);
             // Percent is tested first, so a line matching both patterns counts only as progress.
@@ -99,11 +96,14 @@ namespace SolraRel.Classes
             if (OnProgress != null)
             {
                 // Output arrives on a worker thread; BeginInvoke moves the event to the form's
-                // thread without blocking the reader. The fields are read when the delegate runs,
-                // so they may already hold a later line's values.
+                // thread without blocking the reader. The values are copied now, so the delegate
+                // reports this line's state.
+                string text = progressText;
+                int percent = progressPercent;
+                SummaryResult result = summaryResult;
                 _form.BeginInvoke((EventHandler)delegate
                  {
-                     OnProgress.Invoke(progressText, progressPercent, summaryResult);
+                     OnProgress.Invoke(text, percent, result);
                  });
             }
         }
@@ -122,6 +122,7 @@ namespace SolraRel.Classes
 
         public void RunToolAsync(bool write = true, bool bUpdateSegments = true)
         {
+            summaryResult = SummaryResult.InProgress;
             string exe = @"MivoMexFlashcl.exe";
             // The tool is expected in a SupportApps folder beside the application's own folder.
             string exeDir = Path.GetDirectoryName(Application.ExecutablePath) + @"\..\SupportApps";
