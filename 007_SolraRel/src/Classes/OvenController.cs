@@ -334,6 +334,7 @@ namespace SolraRel.Classes
                 PrevTemperatureDifference = 0;
 
                 iSFirstTimeWhileRamping = true;
+                sameTempItr = 0;
                 // Direction is taken from the readings after the new target was applied.
                 isPositiveRamp = FindRampDirection();
             }
@@ -751,6 +752,10 @@ namespace SolraRel.Classes
                 {
                     ovenState.State = OvenControllerState.SOAKING;
                     SoakOven(strExecCommandToken);
+                }
+                else
+                {
+                    ProcessNextCommand();
                 }
             }
         }
