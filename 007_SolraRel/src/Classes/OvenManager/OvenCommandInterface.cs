@@ -95,9 +95,9 @@ namespace SolraRel.Classes.OvenManager
         {
             string strResult = string.Empty;
             strResult = ovenSocket.Oven_Send_Receive("PVAR1?\n");
-            // The reply must parse as a number under the current culture. An empty or non-numeric
+            // The reply must parse as a number in invariant format. An empty or non-numeric
             // reply makes Convert.ToSingle throw a FormatException.
-            return Convert.ToSingle(strResult);
+            return Convert.ToSingle(strResult, System.Globalization.CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -107,7 +107,7 @@ namespace SolraRel.Classes.OvenManager
         {
             string strResult = string.Empty;
             strResult = ovenSocket.Oven_Send_Receive("FVAL1?\n");
-            return Convert.ToSingle(strResult);
+            return Convert.ToSingle(strResult, System.Globalization.CultureInfo.InvariantCulture);
         }
         /// <summary>
         /// SetFinalTemperature(int iTemp)
@@ -144,9 +144,9 @@ namespace SolraRel.Classes.OvenManager
         {
             string strCommand = string.Empty;
 
-            // float.ToString uses the current culture, so on a machine that uses a comma decimal
-            // separator 2.5 is sent as "MRMP1,2,5".
-            strCommand = "MRMP1," + increaseRate.ToString();
+            // The rate is formatted with the invariant culture, so 2.5 is always sent as
+            // "MRMP1,2.5".
+            strCommand = "MRMP1," + increaseRate.ToString(System.Globalization.CultureInfo.InvariantCulture);
             strCommand += "\n";
 
             ovenSocket.Oven_Send(strCommand);
@@ -216,8 +216,8 @@ namespace SolraRel.Classes.OvenManager
         /// </summary>
         public void DeviateOven()
         {
-            // Unlike every other command here, this string has no trailing newline.
-            string strCommand = "DEVN1,1";
+            // Like every other command here, this string ends with a newline.
+            string strCommand = "DEVN1,1\n";
             ovenSocket.Oven_Send(strCommand);
         }
 
