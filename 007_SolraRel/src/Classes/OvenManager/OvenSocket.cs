@@ -76,7 +76,7 @@ namespace SolraRel.Classes.OvenManager
             }
             catch (SocketException)
             {
-                NotifySocketAbort(this, null);
+                if (NotifySocketAbort != null) NotifySocketAbort(this, null);
                 return false;
             }
 
@@ -114,7 +114,7 @@ namespace SolraRel.Classes.OvenManager
             }
             catch (SocketException)
             {
-                NotifySocketAbort(this, null);
+                if (NotifySocketAbort != null) NotifySocketAbort(this, null);
                 // Callers cannot tell a socket failure from an empty reply.
                 return string.Empty;
             }
@@ -137,7 +137,7 @@ namespace SolraRel.Classes.OvenManager
             }
             catch (SocketException)
             {
-                NotifySocketAbort(this, null);
+                if (NotifySocketAbort != null) NotifySocketAbort(this, null);
                 // The message box blocks the calling thread until dismissed.
                 System.Windows.Forms.MessageBox.Show("Socket Exception while Sending",
                     "Selnevik - OvenSocket");
