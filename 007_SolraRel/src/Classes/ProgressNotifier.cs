@@ -45,10 +45,10 @@ namespace SolraRel.Classes
         public void AddNewCountOfSteps(int countOfSteps)
         {
             m_remainingSteps += countOfSteps;
-            // Every pending step gets an equal share of the whole capacity. For example, capacity
+            // Every pending step gets an equal share of the remaining capacity. For example, capacity
             // 100 with 4 steps gives 25 per step. If nothing is left to distribute, the share is
             // 0.
-            m_percentPerStep = m_remainingPercentages != 0 ? ((double)m_availablePercent) / m_remainingSteps : 0;
+            m_percentPerStep = m_remainingPercentages != 0 ? m_remainingPercentages / m_remainingSteps : 0;
         }
 
         /// <summary>
