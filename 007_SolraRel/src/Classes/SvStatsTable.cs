@@ -315,7 +315,7 @@ namespace SolraRel.Classes
 
                 foreach (SvStats stats in svStatsList)
                 {
-                    if (stats.SamplesCount > 0)
+                    if (stats.SamplesCount > 1)
                     {
                         std += Math.Pow(stats.AvgCNo - avgCNo, 2);
                     }
