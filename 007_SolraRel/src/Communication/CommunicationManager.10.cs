@@ -312,9 +312,9 @@ namespace SolraRel.Communication
                             getNavigationParams(fullMsgArr);
 
                             // The calculation-mode byte is captured once, before any pending
-                            // change is applied. Each pending set writes this same base value with
-                            // only its own bit changed. If several flags are pending together,
-                            // each write starts from the same old value, and each one is followed
+                            // change is applied. Each pending set changes only its own bit in this
+                            // value and writes the result. If several flags are pending together,
+                            // each write keeps the earlier changes, and each one is followed
                             // by a fresh poll of the navigation parameters.
                             byte positionCalcMode = NavigationParamrters.PositionCalcMode;
                             if (ABPModePendingSet)
@@ -324,11 +324,11 @@ namespace SolraRel.Communication
                                     // Bit 0x01 controls ABP mode. The mask 0xFE clears only that
                                     // bit. For example, a base of 0x05 becomes 0x04 when ABP is
                                     // turned off.
-                                    RxCtrl.SetPosCalcMode((byte)(positionCalcMode | 0x01));
+                                    RxCtrl.SetPosCalcMode(positionCalcMode = (byte)(positionCalcMode | 0x01));
                                 }
                                 else
                                 {
-                                    RxCtrl.SetPosCalcMode((byte)(positionCalcMode & 0xFE));
+                                    RxCtrl.SetPosCalcMode(positionCalcMode = (byte)(positionCalcMode & 0xFE));
                                 }
 
                                 ABPModePendingSet = false;
@@ -341,11 +341,11 @@ namespace SolraRel.Communication
                                 {
                                     // Bit 0x04 controls the 5 Hz navigation mode. The mask 0xFB
                                     // clears it.
-                                    RxCtrl.SetPosCalcMode((byte)(positionCalcMode | 0x04));
+                                    RxCtrl.SetPosCalcMode(positionCalcMode = (byte)(positionCalcMode | 0x04));
                                 }
                                 else
                                 {
-                                    RxCtrl.SetPosCalcMode((byte)(positionCalcMode & 0xFB));
+                                    RxCtrl.SetPosCalcMode(positionCalcMode = (byte)(positionCalcMode & 0xFB));
                                 }
 
                                 FiveHzNavModePendingSet = false;
@@ -357,11 +357,11 @@ namespace SolraRel.Communication
                                 if (SBASRangingToSet)
                                 {
                                     // Bit 0x08 controls SBAS ranging. The mask 0xF7 clears it.
-                                    RxCtrl.SetPosCalcMode((byte)(positionCalcMode | 0x08));
+                                    RxCtrl.SetPosCalcMode(positionCalcMode = (byte)(positionCalcMode | 0x08));
                                 }
                                 else
                                 {
-                                    RxCtrl.SetPosCalcMode((byte)(positionCalcMode & 0xF7));
+                                    RxCtrl.SetPosCalcMode(positionCalcMode = (byte)(positionCalcMode & 0xF7));
                                 }
 
                                 SBASRangingPendingSet = false;
@@ -373,11 +373,11 @@ namespace SolraRel.Communication
                                 if (FastTimeSyncToSet)
                                 {
                                     // Bit 0x10 controls fast time sync. The mask 0xEF clears it.
-                                    RxCtrl.SetPosCalcMode((byte)(positionCalcMode | 0x10));
+                                    RxCtrl.SetPosCalcMode(positionCalcMode = (byte)(positionCalcMode | 0x10));
                                 }
                                 else
                                 {
-                                    RxCtrl.SetPosCalcMode((byte)(positionCalcMode & 0xEF));
+                                    RxCtrl.SetPosCalcMode(positionCalcMode = (byte)(positionCalcMode & 0xEF));
                                 }
 
                                 FastTimeSyncPendingSet = false;
@@ -390,11 +390,11 @@ namespace SolraRel.Communication
                                 {
                                     // Bit 0x20 controls the 10 Hz navigation mode. The mask 0xDF
                                     // clears it.
-                                    RxCtrl.SetPosCalcMode((byte)(positionCalcMode | 0x20));
+                                    RxCtrl.SetPosCalcMode(positionCalcMode = (byte)(positionCalcMode | 0x20));
                                 }
                                 else
                                 {
-                                    RxCtrl.SetPosCalcMode((byte)(positionCalcMode & 0xDF));
+                                    RxCtrl.SetPosCalcMode(positionCalcMode = (byte)(positionCalcMode & 0xDF));
                                 }
 
                                 TenHzNavModePendingSet = false;
@@ -407,11 +407,11 @@ namespace SolraRel.Communication
                                 {
                                     // Bit 0x40 controls the 20 Hz navigation mode. The mask 0xBF
                                     // clears it.
-                                    RxCtrl.SetPosCalcMode((byte)(positionCalcMode | 0x40));
+                                    RxCtrl.SetPosCalcMode(positionCalcMode = (byte)(positionCalcMode | 0x40));
                                 }
                                 else
                                 {
-                                    RxCtrl.SetPosCalcMode((byte)(positionCalcMode & 0xBF));
+                                    RxCtrl.SetPosCalcMode(positionCalcMode = (byte)(positionCalcMode & 0xBF));
                                 }
 
                                 TwentyHzNavModePendingSet = false;

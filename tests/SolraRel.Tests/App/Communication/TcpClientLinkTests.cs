@@ -113,6 +113,23 @@ namespace SolraRel.Tests.App.Communication
         }
 
         [Fact]
+        public void ModesPendingTogetherAreAllKeptWhenTheNavigationParametersArrive()
+        {
+            _comm.ABPModeToSet = true;
+            _comm.ABPModePendingSet = true;
+            _comm.FiveHzNavModeToSet = true;
+            _comm.FiveHzNavModePendingSet = true;
+            // 19: SID, reserved (2), position calc mode 0, altitude hold mode and source, altitude
+            // (2), degraded mode, degraded timeout, DR timeout, track smoothing.
+            Send(CommTestData.Frame(new byte[] { 19, 0, 0, 0, 0x00, 0, 0, 0, 0, 0, 0, 0, 0 }));
+
+            // Each mode control (136) carries the position calc mode at payload byte 4.
+            Assert.Equal(0x01, ReadFrame()[8]);
+            Assert.Equal(CommTestData.Frame(new byte[] { 0x98, 0x00 }), ReadFrame());
+            Assert.Equal(0x05, ReadFrame()[8]);
+        }
+
+        [Fact]
         public void LinesTheProgramWritesItselfReachTheLogAsTextBesideTheReceivedMessages()
         {
             byte[] poll = CommTestData.Frame(new byte[] { 0x84, 0x00 });
