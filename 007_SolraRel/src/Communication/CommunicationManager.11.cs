@@ -321,9 +321,8 @@ namespace SolraRel.Communication
 
             if (sh.ContainsKey("Reference Clock Offset"))
             {
-                // The offset converted here is the value already stored in dataICTrack, not the
-                // decoded field.
-                dataICTrack.RefClkOffset = HelperFunctions.convertHzToPPM(dataICTrack.RefClkOffset);
+                // The offset converted here is the decoded field.
+                dataICTrack.RefClkOffset = HelperFunctions.convertHzToPPM(Convert.ToInt32(((OutputMsg)sh["Reference Clock Offset"]).decodeValue));
             }
 
             if (sh.ContainsKey("External LNA Enable"))
@@ -541,6 +540,7 @@ namespace SolraRel.Communication
                 int baudNum = int.Parse(this.BaudRate);
 
                 this.comPort.BaudRate = baudNum;
+                passed = true;
                 portDataInit();
                 if (!passed)
                 {
