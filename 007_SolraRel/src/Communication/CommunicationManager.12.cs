@@ -242,8 +242,8 @@ namespace SolraRel.Communication
         /// <summary>
         /// Writes every entry of the [NV] section in the given settings file to the device, each
         /// through one shared queue client. The result is true only when at least one entry was
-        /// written and the last entry holding a value succeeded, because each write with a value
-        /// first sets the result to true and then clears it on failure.
+        /// written and every entry holding a value succeeded; once a write fails the result stays
+        /// false.
         /// </summary>
         public bool WriteNVSettings(String NVSettingsFile)
         {
@@ -272,6 +272,7 @@ namespace SolraRel.Communication
                     }
                     else
                     {
+                        bool fFailed = false;
                         foreach (string key in keys)
                         {
                             // Keys containing '#' are skipped, so entries can be disabled by
@@ -282,9 +283,8 @@ namespace SolraRel.Communication
                                 // Blank values are skipped and do not change the result.
                                 if (nv.Length > 0)
                                 {
-                                    fRet = true;
-                                    if (!WriteNVSetting(ulHandle, key, nv))
-                                        fRet = false;
+                                    fRet = WriteNVSetting(ulHandle, key, nv) && !fFailed;
+                                    fFailed = !fRet;
                                 }
                             }
                         }
