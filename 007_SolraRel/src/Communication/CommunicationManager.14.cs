@@ -606,6 +606,7 @@ namespace SolraRel.Communication
                     {
                         WriteApp("No time aiding response from TTB -- Send reject");
                         sendTimeAidingReject();
+                        return;
                     }
                 }                    
                 else if(TTBType == 1)
@@ -640,10 +641,11 @@ namespace SolraRel.Communication
                     {
                         WriteApp("No time aiding response from TTB -- Send reject");
                         sendTimeAidingReject();
+                        return;
                     }
                 }
-                // This runs after a reject too, and sendTimeAidingReject may already have called
-                // preparePosRequest, so a position request can be prepared twice.
+                // The reject paths return above, because sendTimeAidingReject already continues
+                // the position request chain.
                 if (AutoReplyCtrl.HWCfgCtrl.FreqAidEnabled == 0)
                     preparePosRequest();
 
