@@ -822,9 +822,10 @@ namespace SolraRel.Communication
             // Local flag only. It drives HWCfgCtrl.Reply and the TTB choice for the
             // hardware-config reply.
             bool bHwCfg = false;
+            try
             {
-                // This block has no try. A malformed HW_CONFIG_REPLY entry throws out of the
-                // method and skips every later section.
+                // A malformed HW_CONFIG_REPLY entry is logged and the later sections are still
+                // read.
                 value = helper.IniReadValue(Section, Key).Trim(new char[] { '\r', '\n' });
                 if (string.IsNullOrEmpty(value))
                 {
@@ -863,6 +864,11 @@ namespace SolraRel.Communication
                     AutoReplyCtrl.HWCfgCtrl.Reply = false;
                 }
                 AutoReplyCtrl.AutoReplyParams.AutoReplyHWCfg = AutoReplyCtrl.HWCfgCtrl.Reply;
+            }
+            catch (Exception ex)
+            {
+                sTemp = "HW_CONFIG REPLY: " + ex.Message;
+                WriteApp(sTemp);
             }
 
             Key = "HW_CONFIG_PRECISE_TIME_ENABLED";
