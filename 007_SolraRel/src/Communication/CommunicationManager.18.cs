@@ -187,6 +187,7 @@ namespace SolraRel.Communication
             // The listener runs on its own thread because AcceptTcpClient blocks until a client
             // connects.
             CMC.HostAppServer.TCPServerListenerThread = new Thread(new ThreadStart(ListenForClients));
+            CMC.HostAppServer.TCPServerListenerThread.IsBackground = true;
             CMC.HostAppServer.TCPServerListenerThread.Start();
         }
 
@@ -214,15 +215,18 @@ namespace SolraRel.Communication
                 //Get the stream to be used for communicating with the client
                 CMC.HostAppServer.TCPServerStream = CMC.HostAppClient.TcpServerClient.GetStream();
 
-                // One receive thread per accepted connection; it reads in a loop until _closing is
-                // set.
-                _tcpipDataProcessThread = new Thread(OnInputTimerEvent_TCPIP);
-                _tcpipDataProcessThread.Start();
+                // One receive thread serves all accepted connections; it reads in a loop until
+                // _closing is set.
+                if (_tcpipDataProcessThread == null || !_tcpipDataProcessThread.IsAlive)
+                {
+                    _tcpipDataProcessThread = new Thread(OnInputTimerEvent_TCPIP);
+                    _tcpipDataProcessThread.Start();
+                }
 
-                //We've already kicked off a thread to process the data coming from the server,
-                //so join the current thread to prevent continously listening the the client 
-                //and multiple threads running
-                Thread.CurrentThread.Join();
+                //The receive thread is already running, so only start it once and keep
+                //listening so a client can reconnect without multiple threads running
+                if (_closing)
+                    return;
             }
         }
 

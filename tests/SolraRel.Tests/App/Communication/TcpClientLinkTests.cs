@@ -130,6 +130,35 @@ namespace SolraRel.Tests.App.Communication
         }
 
         [Fact]
+        public void ServerLinkReadsAReceiverThatConnectsAgain()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            using (CommunicationManager server = new CommunicationManager())
+            {
+                server.InputDeviceMode = CommonClass.InputDeviceModes.TCPIP_SERVER;
+                server.MessageProtocol = "OSP";
+                server.CMC.HostAppServer.TCPServerHostName = IPAddress.Loopback.ToString();
+                server.CMC.HostAppServer.TCPServerPortNum = port;
+                server.Log.OpenFile(CommTestData.TempFile(".gps"));
+                Assert.True(server.OpenPort());
+
+                byte[] frame = CommTestData.Frame(CommTestData.Payload41());
+                Func<int> decoded = () => CommTestData.ReadShared(server.Log.filename).Split('\n').Count(l => l.TrimEnd('\r') == CommTestData.Line41);
+                for (int connection = 1; connection <= 2; connection++)
+                {
+                    using (TcpClient receiver = new TcpClient(IPAddress.Loopback.ToString(), port))
+                    {
+                        receiver.GetStream().Write(frame, 0, frame.Length);
+                        Assert.True(WaitFor(() => decoded() == connection));
+                    }
+                }
+            }
+        }
+
+        [Fact]
         public void LinesTheProgramWritesItselfReachTheLogAsTextBesideTheReceivedMessages()
         {
             byte[] poll = CommTestData.Frame(new byte[] { 0x84, 0x00 });
