@@ -800,6 +800,8 @@ namespace SolraRel.Communication
 
             int sTime = System.Environment.TickCount;
             process = System.Diagnostics.Process.Start(processInfo);
+            process.OutputDataReceived += delegate { };
+            process.BeginOutputReadLine();
 
             // Gives the tool up to about 10 s in 1 s steps, then kills it if it is still running.
             for (int i = 0; i < 10; i++)
