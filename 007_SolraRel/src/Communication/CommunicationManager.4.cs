@@ -45,9 +45,9 @@ public partial class CommunicationManager : IDisposable {
                         DemoNav.Data.utc_day.Value = fullMsgArr.Skip(31).Take(1).First();
                         DemoNav.Data.utc_hour.Value = fullMsgArr.Skip(32).Take(1).First();
                         DemoNav.Data.utc_min.Value = fullMsgArr.Skip(33).Take(1).First();
-                        // Seconds are a signed 16-bit count of milliseconds, so 59999 cannot fit
-                        // and reads as negative. Within range, 30500 becomes 30.5.
-                        DemoNav.Data.utc_sec.Value = BitConverter.ToInt16(fullMsgArr.Skip(34).Take(2).ToArray(), 0) / 1000.0;
+                        // Seconds are an unsigned 16-bit count of milliseconds, so 59999 fits.
+                        // For example, 30500 becomes 30.5.
+                        DemoNav.Data.utc_sec.Value = BitConverter.ToUInt16(fullMsgArr.Skip(34).Take(2).ToArray(), 0) / 1000.0;
                         DemoNav.Data.utc_offset.Value = fullMsgArr.Skip(36).Take(1).First();
                         DemoNav.Data.datum.Value = fullMsgArr.Skip(37).Take(1).First();
                         // Unlike its neighbours this field is read as an 8-byte double and then
