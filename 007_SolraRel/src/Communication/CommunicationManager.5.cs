@@ -431,16 +431,17 @@ namespace SolraRel.Communication
                         for (int mycount = 10; mycount <= (numDataSet * 10); mycount = mycount + 10)
                         {
                             // Raw counts are scaled by 0.000122 and then truncated to short, so
-                            // any raw value below 8197 in magnitude stores 0.
+                            // any raw value below 8197 in magnitude stores 0. The EU values are
+                            // computed from the unrounded scaled value.
                             double myx = 0.000122 * SolraRel.GUI.Commmunication.frmMEMSView.convertHiLow2value(fullMsgArr[mycount + 5], fullMsgArr[mycount + 6]);
                             dataGui.XValue_Acc = (short)myx;
-                            dataGui.XValue_AccEU = (float)(dataGui.XValue_Acc * 9.8);
+                            dataGui.XValue_AccEU = (float)(myx * 9.8);
                             double myy = 0.000122 * SolraRel.GUI.Commmunication.frmMEMSView.convertHiLow2value(fullMsgArr[mycount + 7], fullMsgArr[mycount + 8]);
                             dataGui.YValue_Acc = (short)myy;
-                            dataGui.YValue_AccEU = (float)(dataGui.YValue_Acc * 9.8);
+                            dataGui.YValue_AccEU = (float)(myy * 9.8);
                             double myz = 0.000122 * SolraRel.GUI.Commmunication.frmMEMSView.convertHiLow2value(fullMsgArr[mycount + 9], fullMsgArr[mycount + 10]);
                             dataGui.ZValue_Acc = (short)myz;
-                            dataGui.ZValue_AccEU = (float)(dataGui.ZValue_Acc * 9.8);
+                            dataGui.ZValue_AccEU = (float)(myz * 9.8);
                         }
                         break;
                     case 104:
@@ -651,19 +652,19 @@ namespace SolraRel.Communication
                 {
                     // Each calibration word is two tmp bytes in high-then-low order; 0x1F and 0x40
                     // give 0x1F40 = 8000. ac4 to ac6 are unsigned, the rest signed.
-                    dataGui.ac1 = (short)((dataGui.tmp0 << 8) | dataGui.tmp1);
-                    dataGui.ac2 = (short)((dataGui.tmp2 << 8) | dataGui.tmp3);
-                    dataGui.ac3 = (short)((dataGui.tmp4 << 8) | dataGui.tmp5);
-                    dataGui.ac4 = (ushort)((dataGui.tmp6 << 8) | dataGui.tmp7);
-                    dataGui.ac5 = (ushort)((dataGui.tmp8 << 8) | dataGui.tmp9);
-                    // ac6 pairs tmp10 (register 10 byte 0) with tmp11 (register 0 byte 1), so the
-                    // pairing follows tmp numbering, not register numbering.
-                    dataGui.ac6 = (ushort)((dataGui.tmp10 << 8) | dataGui.tmp11);
-                    dataGui.b1 = (short)((dataGui.tmp12 << 8) | dataGui.tmp13);
-                    dataGui.b2 = (short)((dataGui.tmp14 << 8) | dataGui.tmp15);
-                    dataGui.mb = (short)((dataGui.tmp16 << 8) | dataGui.tmp17);
-                    dataGui.mc = (short)((dataGui.tmp18 << 8) | dataGui.tmp19);
-                    dataGui.md = (short)((dataGui.tmp20 << 8) | dataGui.tmp21);
+                    dataGui.ac1 = (short)((dataGui.tmp0 << 8) | dataGui.tmp11);
+                    dataGui.ac2 = (short)((dataGui.tmp1 << 8) | dataGui.tmp12);
+                    dataGui.ac3 = (short)((dataGui.tmp2 << 8) | dataGui.tmp13);
+                    dataGui.ac4 = (ushort)((dataGui.tmp3 << 8) | dataGui.tmp14);
+                    dataGui.ac5 = (ushort)((dataGui.tmp4 << 8) | dataGui.tmp15);
+                    // Each word pairs byte 0 and byte 1 of the same register, so the
+                    // pairing follows register numbering, not tmp numbering.
+                    dataGui.ac6 = (ushort)((dataGui.tmp5 << 8) | dataGui.tmp16);
+                    dataGui.b1 = (short)((dataGui.tmp6 << 8) | dataGui.tmp17);
+                    dataGui.b2 = (short)((dataGui.tmp7 << 8) | dataGui.tmp18);
+                    dataGui.mb = (short)((dataGui.tmp8 << 8) | dataGui.tmp19);
+                    dataGui.mc = (short)((dataGui.tmp9 << 8) | dataGui.tmp20);
+                    dataGui.md = (short)((dataGui.tmp10 << 8) | dataGui.tmp21);
                 }
             }
         }
