@@ -251,6 +251,12 @@ namespace SolraRel.Communication
                         _nmeaFrameSpanOverBuffer = false;
                     }
                 }
+                catch (IndexOutOfRangeException)
+                {
+                    nmea_init_frame();
+                    _idx_CSVBuff = 0;
+                    Array.Clear(_CSVBuff, 0, _CSVBuff.Length);
+                }
                 catch { }
             }
             prevBufferList.Clear();
@@ -315,7 +321,7 @@ namespace SolraRel.Communication
                             case "$GPGSV":
                             case "$GLGSV":
                             case "$GBGSV":
-                            case "$GNGLV":
+                            case "$GNGSV":
                             case "$GAGSV":
                             case "$GPGSA":
                             case "$GLGSA":
@@ -516,7 +522,7 @@ namespace SolraRel.Communication
             res.AddRange(GetChecksum(res));
             res.InsertRange(0, (new byte[] { 0xA0, 0xA2 }).ToList());
 
-            byte[] numBytes = BitConverter.GetBytes((DiagByteArray.Length + 2));
+            byte[] numBytes = BitConverter.GetBytes((DiagByteArray.Length + MID_SID.Length));
 
             if (!BitConverter.IsLittleEndian)
                 Array.Reverse(numBytes);
@@ -763,6 +769,7 @@ namespace SolraRel.Communication
             }
             catch (Exception ex)
             {
+                _BufferHDLCDataBytes.Clear();
                 MessageBox.Show("DiagByteToMsgQueue exception" + ex.Message);
             }
         }

@@ -99,6 +99,20 @@ namespace SolraRel.Tests.App.Screens
         }
 
         [Fact]
+        public void NMEAReceiverIsStillReadAfterASentenceWithoutChecksumOverrunsTheBuffer()
+        {
+            using (ScreenRig rig = new ScreenRig("NMEA"))
+            {
+                Assert.True(rig.Comm.OK_TO_SEND);
+                rig.Answer(System.Text.Encoding.ASCII.GetBytes("$GPGGA," + new string('1', 12000)));
+                System.Threading.Thread.Sleep(500);
+                // $PSRF150,0 pauses the program's output.
+                rig.Answer(System.Text.Encoding.ASCII.GetBytes("$PSRF150,0*3F\r\n"));
+                Assert.True(ScreenRig.WaitFor(() => !rig.Comm.OK_TO_SEND));
+            }
+        }
+
+        [Fact]
         public void PowerModeSendsTheUpdateRateAndReductionLevelChosen()
         {
             using (ScreenRig rig = new ScreenRig("OSP"))
