@@ -648,7 +648,6 @@ namespace SolraRel.Communication
                 averageCNODiv = 1;
             }
             sb.AppendFormat("{0:F2}", (averageCNO / averageCNODiv));
-            sb.AppendFormat("{0:F2}", (averageCNO / averageCNODiv));
             // The string holds one C/N0 per processed entry, followed by the average.
             m_NavData.CNoValueStringMsg67 = sb.ToString();
             m_NavData.AvgCNoValueMsg67 = (double)averageCNO / averageCNODiv;
