@@ -70,10 +70,11 @@ namespace SolraRel.Conversion
                             string[] vals = binMsgLine.Split(' ');
                             if (clsGlobal.IsAllMarketingUser())
                             {
-                                // The message ID sits at vals[4] only when bytes are
-                                // space-separated; a too-short line throws and is copied raw by
-                                // the catch.
-                                if (vals[4] == "44" || (vals[4] == "E1" && vals[5] == "00")) //Skip NL Msgs ID 68 SubID 1 | Skip SDM Msg ID 225 SubID 0
+                                // The message ID and sub ID are the fifth and sixth bytes, with or
+                                // without spaces between bytes; a too-short line throws and is
+                                // copied raw by the catch.
+                                string hex = binMsgLine.Replace(" ", "");
+                                if (hex.Substring(8, 2) == "44" || (hex.Substring(8, 2) == "E1" && hex.Substring(10, 2) == "00")) //Skip NL Msgs ID 68 SubID 1 | Skip SDM Msg ID 225 SubID 0
                                     continue;
                             }
                             byte[] payLoad;
@@ -90,8 +91,8 @@ namespace SolraRel.Conversion
                             if (clsGlobal.IsAllMarketingUser() && msg.StartsWith("255"))
                             {
                                 // The CCK Start and End markers toggle isCCKInfoLog, so only lines
-                                // between them, plus version lines, are written here; they are
-                                // then written again below.
+                                // between them, plus version lines, are written here; other 255
+                                // messages are not written.
                                 if (msg.Contains("CCK Settings Start"))
                                 {
                                     isCCKInfoLog = true;
@@ -106,7 +107,8 @@ namespace SolraRel.Conversion
                                 {
                                     wr1.WriteLine(msg);
                                 }
-
+                                if (isAbort != null && isAbort()) return;
+                                continue;
                             }
                             else if (!clsGlobal.IsAllMarketingUser() && msg.StartsWith("64,4"))
                             {

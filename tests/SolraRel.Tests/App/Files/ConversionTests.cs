@@ -90,6 +90,34 @@ namespace SolraRel.Tests.App.Files
         }
 
         [Fact]
+        public void Gp2ForAMarketingUserKeepsEachCckSettingsLineOnceAndNoOtherDevelopmentText()
+        {
+            string gp2 = Path.Combine(_dir, "cck.gp2");
+            // Development text messages (255), as the receiver logs its CCK settings.
+            File.WriteAllLines(gp2, new[] { "CCK Settings Start", "Rate=1", "CCK Settings End", "Debug 7" }.Select(text =>
+            {
+                byte[] frame = CommTestData.Frame(new byte[] { 255 }.Concat(System.Text.Encoding.ASCII.GetBytes(text)).ToArray());
+                return "12/15/2021 10:00:31.250\t(0)\t" + CommTestData.Hex(frame, 0, frame.Length);
+            }));
+            string gps = Path.Combine(_dir, "cck.gps");
+            CommunicationManager comm = new CommunicationManager(false);
+            string user = clsGlobal.CurrentUser;
+            clsGlobal.CurrentUser = "Marketing";
+            try
+            {
+                using (StreamReader sr = new StreamReader(gp2))
+                using (StreamWriter wr = new StreamWriter(gps))
+                    new GP2ToGPS().DoConversion(sr, wr, new FileInfo(gp2).Length, Bar(), ref comm, false, null);
+            }
+            finally
+            {
+                clsGlobal.CurrentUser = user;
+            }
+
+            Assert.Equal(new[] { "255,CCK Settings Start", "255,Rate=1", "255,CCK Settings End" }, File.ReadAllLines(gps).Skip(1));
+        }
+
+        [Fact]
         public void BinaryLogIsCutIntoFramesWrittenAsGpsAndGp2Lines()
         {
             byte[] frame = CommTestData.Frame(CommTestData.Payload41());
