@@ -31,15 +31,19 @@ namespace SolraRel.Conversion
             string outputGpsFileName = string.Empty;
 
             StreamWriter writer = null;
-            // The writer is created only for names ending in ".par"; the output sits beside the
-            // input with ".seq" in place of ".par".
-            if (inputGpsFileName.EndsWith(".par"))
+            // The output sits beside the input with ".seq" in place of a ".par" extension (any
+            // case), or with ".seq" appended when the name has no ".par" extension.
+            if (inputGpsFileName.EndsWith(".par", StringComparison.OrdinalIgnoreCase))
             {
-                outputGpsFileName = inputGpsFileName.Replace(".par", ".seq");
-                if (outputGpsFileName != string.Empty)
-                {
-                    writer = new StreamWriter(outputGpsFileName);
-                }
+                outputGpsFileName = inputGpsFileName.Substring(0, inputGpsFileName.Length - 4) + ".seq";
+            }
+            else
+            {
+                outputGpsFileName = inputGpsFileName + ".seq";
+            }
+            if (outputGpsFileName != string.Empty)
+            {
+                writer = new StreamWriter(outputGpsFileName);
             }
             //Get the file length
             var fi = new FileInfo(inputGpsFileName);

@@ -153,6 +153,18 @@ namespace SolraRel.Tests.App.Files
         }
 
         [Fact]
+        public void ParFileWithACapitalExtensionGetsItsSeqFile()
+        {
+            string par = Path.Combine(_dir, "CMDS.PAR");
+            File.WriteAllLines(par, new[] { "SW Version: GSD4e_4.1.2" });
+            CommunicationManager comm = new CommunicationManager(false);
+
+            new Par2SeqConverter().DoConversion(ref comm, par, Bar());
+
+            Assert.Equal(new[] { "SW Version: GSD4e_4.1.2" }, File.ReadAllLines(Path.Combine(_dir, "CMDS.seq")));
+        }
+
+        [Fact]
         public void SensorSamplesGoToTheFileOfTheirSensorTaggedWithTheLastTow()
         {
             string gps = Path.Combine(_dir, "sensors.gps");
