@@ -300,9 +300,11 @@ namespace SolraRel.Data
                     // NMEA 131-157 become BDS MEO: 131 gives 38, 157 gives 64.
                     mivomexPrn = nmeaPrn - 131 + 38;
                 }
-                else if (nmeaPrn >= 33 && nmeaPrn <= 51)
+                else if (nmeaPrn >= 33 && nmeaPrn <= 51 &&
+                    !(nmeaPrn <= 36 && (nmeaMessageType == NmeaMessageType.GA ||
+                    (nmeaMessageType == NmeaMessageType.GN && gnssSystemId == 3))))
                 {
-                    // NMEA 33-51 become SBAS: 33 gives 120, 51 gives 138.
+                    // NMEA 33-51 become SBAS (33-36 only when not from a Galileo talker): 33 gives 120, 51 gives 138.
                     mivomexPrn = nmeaPrn - 32 + 119;
                 }
                 else if (nmeaPrn >= 52 && nmeaPrn <= 64)
