@@ -269,10 +269,10 @@ namespace SolraRel.Data
 
             //Read UTC time in DateTime fromat.
             getUTCTimeNMEA(msgH, out hour, out minute, out second, IsSSIV);
-            // Year is the two digits from the date. It is not offset by 2000 here, unlike in
+            // Year is the two digits from the date, offset by 2000 as in
             // ConvertRMCDateToWeekAndSeconds.
-            fix.UTCTime = ReadUTCDateTime(UInt16.Parse(UTC_Year), byte.Parse(UTC_Month), byte.Parse(UTC_Data),
-                                                                                        hour, minute, second);
+            fix.UTCTime = ReadUTCDateTime((UInt16)(2000 + UInt16.Parse(UTC_Year)), byte.Parse(UTC_Month), byte.Parse(UTC_Data),
+                                                                                        hour, minute, IsSSIV ? second / 1000 : second);
             fix.CalendarDate = Convert.ToString(fix.UTCTime);
 
             if (isLeapSecond)
@@ -379,9 +379,9 @@ namespace SolraRel.Data
                 try
                 {
                     second = Convert.ToDouble(utcStr.Substring(4, 2));
-                    // When IsSSIV is set, whole seconds are scaled to milliseconds before
-                    // ReadUTCDateTime, which expects seconds. Only the integer part "ss" is read
-                    // here; the fraction is dropped.
+                    // When IsSSIV is set, whole seconds are scaled to milliseconds; the caller
+                    // scales them back for ReadUTCDateTime, which expects seconds. Only the
+                    // integer part "ss" is read here; the fraction is dropped.
                     if (IsSSIV) // For SSIV convert to msec
                         second = second * 1000;
                 }
@@ -428,9 +428,9 @@ namespace SolraRel.Data
                 try
                 {
                     string[] _timeSplit = RMCStr_utcTime.Split('.');
-                    // Everything after the dot is read as an integer count of milliseconds. This
-                    // is right only for three digits: ".5" gives 5 ms.
-                    msec = Convert.ToInt32(_timeSplit[1]);
+                    // The digits after the dot are taken as a fraction of a second and scaled to
+                    // milliseconds: ".5" gives 500 ms.
+                    msec = Convert.ToInt32(_timeSplit[1].PadRight(3, '0').Substring(0, 3));
                 }
                 catch(Exception) {}
 
@@ -461,7 +461,8 @@ namespace SolraRel.Data
                     if (uMonth == 6) utcOffset = 16;
                     else utcOffset = 17;
                 }
-                else utcOffset = 17;
+                else if (gpsWeek < 1930) utcOffset = 17;
+                else utcOffset = 18;
 
                 // Seconds since the start of the current GPS week, plus the offset. For example,
                 // Monday 00:00:10 UTC with offset 17 gives 86400 + 10 + 17 = 86427.

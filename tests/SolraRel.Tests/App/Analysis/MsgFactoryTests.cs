@@ -215,6 +215,21 @@ namespace SolraRel.Tests.App.Analysis
             Assert.Equal(9, fix.NumSVsInFix);
         }
 
+        [Fact]
+        public void NmeaFixGivesTheFullDateAndTheGpsTimeOfWeek()
+        {
+            Hashtable msgH = Factory().ConvertRawToHash_NMEAMsgs("$GPGGA,235942.5,3725.3188,N,12205.0460,W,1,09,1.4,-10.0,M,25.0,M,,*50\r\n");
+            PositionInfo.PositionStruct position = new PositionInfo.PositionStruct();
+            position.Date = "151221";
+
+            FixData fix = FixData.CreateFromFixedMessage(msgH, ref position, false);
+
+            // The time of message 41's line: GPS is 18 s ahead of UTC since 2017.
+            Assert.Equal(new DateTime(2021, 12, 15, 23, 59, 42), fix.UTCTime);
+            Assert.Equal(345600.5, fix.TOW, 6);
+            Assert.Equal(fix.UTCTime, FixData.CreateFromFixedMessage(msgH, ref position, true).UTCTime);
+        }
+
         private static byte[] StringToBytes(string hex)
         {
             string[] parts = hex.Split(' ');
