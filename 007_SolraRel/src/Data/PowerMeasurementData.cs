@@ -48,10 +48,18 @@ namespace SolraRel.Data
         private static double GetValue(string gpsLine, string name)
         {
             name += " = ";
-            int start = gpsLine.IndexOf(name) + name.Length;
+            int index = gpsLine.IndexOf(name);
+            if (index < 0)
+            {
+                return -9999;
+            }
+            int start = index + name.Length;
             int end = gpsLine.IndexOf(' ', start);
             double dValue = -9999;
-            double.TryParse(gpsLine.Substring(start ,end - start), out dValue);
+            if (!double.TryParse(gpsLine.Substring(start ,end - start), out dValue))
+            {
+                dValue = -9999;
+            }
             return dValue;
         }
 
