@@ -91,8 +91,8 @@ namespace SolraRel.Data
                 {
                     throw new ArgumentException("invalid Glonass slot number " + slotNumber);
                 }
-                // slotNumber - 24 is negative for every slot below 24.
-                return _satellites[slotNumber - 24];    //To translate slot number to spot inside satelites array     
+                // The slot number is mapped to its GLONASS slot PRN.
+                return _satellites[clsGlobal.GlonassSlotToPrn((byte)slotNumber)];    //To translate slot number to spot inside satelites array     
             }
             set
             {
@@ -100,7 +100,7 @@ namespace SolraRel.Data
                 {
                     throw new ArgumentException("invalid Glonass slot number " + slotNumber);
                 }
-                _satellites[slotNumber - 24] = value;     //To translate slot number to spot inside satelites array 
+                _satellites[clsGlobal.GlonassSlotToPrn((byte)slotNumber)] = value;     //To translate slot number to spot inside satelites array 
             }
         }
     }
