@@ -340,7 +340,10 @@ namespace SolraRel.GUI.Commmunication
                         // the console, the assignments after it are skipped, and the dialog still
                         // closes.
                         comm.BaudRate = cboBaud.SelectedItem.ToString();
-                        comm.PortName = cboPort.Text;
+                        if (USBModPortToOrgPortHash != null && USBModPortToOrgPortHash.ContainsKey(cboPort.Text))
+                            comm.PortName = USBModPortToOrgPortHash[cboPort.Text].ToString();
+                        else
+                            comm.PortName = cboPort.Text;
 
                         // When the transmission type is HDLC, the protocol is saved as "HDLC"
                         // whatever the protocol box shows.
@@ -906,13 +909,20 @@ namespace SolraRel.GUI.Commmunication
                     devCounts = AardvarkI2CClassLibrary.AardvarkApi.aa_find_devices_ext(n, port, n, devIds);
 
                     // The code treats a result of -4 as the library failing to load. Any other
-                    // result continues to the port and ID read below.
+                    // result of zero or less means no device was found, and detection stops.
                     if (-4 == devCounts)
                     {
                         System.Windows.Forms.MessageBox.Show("Unable to load aardvark.dll." + "\n"
                                         + @" Please download the aardvark.dll from http://www.totalphase.com/products/aardvark-software-api/. "
                                         + "\n" + @" Then copy to " + clsGlobal.InstalledDirectory + @"\Release path.", "Aardvark Load",
                             MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return;
+                    }
+                    else if (devCounts <= 0)
+                    {
+                        System.Windows.Forms.MessageBox.Show("Cannot locate SPI device. Please check the connection and try again.",
+                            "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        return;
                     }
                 }
                 catch
