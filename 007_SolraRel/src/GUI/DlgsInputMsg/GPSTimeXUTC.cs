@@ -362,7 +362,7 @@ namespace SolraRel.GUI.DlgsInputMsg
                 {
                     // Adds the zone hours back to give local time, e.g. -8 * 3600 = -28800 s for
                     // Pacific.
-                    dateTime = gpsTime.AddSeconds(t + (double)UTCNumericUpDown.Value + this.myTimeZoneAdjustSecond[this.localTimeZoneComboBox.SelectedIndex] * 3600);
+                    dateTime = gpsTime.AddSeconds(t - (double)UTCNumericUpDown.Value + this.myTimeZoneAdjustSecond[this.localTimeZoneComboBox.SelectedIndex] * 3600);
                 }
                 else
                 {

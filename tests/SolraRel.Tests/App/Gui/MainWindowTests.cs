@@ -237,6 +237,23 @@ namespace SolraRel.Tests.App.Gui
         }
 
         [Fact]
+        public void GpsTimeWindowTakesTheLeapSecondsOffTheGpsTime()
+        {
+            _main.Show();
+            FindMenuItem(_main.MainMenuStrip.Items, "GPS Time x UTC").PerformClick();
+            Form window = _main.MdiChildren.OfType<SolraRel.GUI.DlgsInputMsg.GPSTimeXUTC>().Single();
+            // The window starts with Pacific time (-8 h) and 15 leap seconds.
+            ScreenRig.Field<CheckBox>(window, "useUTCOffset").Checked = true;
+            ScreenRig.Field<TextBox>(window, "gpsWeekTextBox").Text = "2190";
+            ScreenRig.Field<TextBox>(window, "gpsTowTextBox").Text = "345600";
+            ScreenRig.Click(window, "toDateTimeBtn_Click");
+
+            // GPS time 30 Dec 2021 00:00:00 is 23:59:45 UTC on the 29th, 15:59:45 Pacific time.
+            Assert.Equal("12/29/2021 15:59:45.000", ScreenRig.Field<TextBox>(window, "dateTimeTextBox").Text);
+            window.Close();
+        }
+
+        [Fact]
         public void BlackWidowControllerConnectsAndTicksRFThroughTheProgramsLink()
         {
             _main.Show();
