@@ -474,7 +474,7 @@ namespace SolraRel.GUI.DlgsInputMsg
             // Storage is kept as a position in comboBox_eeStorage, whose items follow the
             // AVAILABLE_SGEE_STORAGES order. The value must be -1 or below the item count, or
             // SelectedIndex throws.
-            comboBox_eeStorage.SelectedIndex = eeStoragesList[currentIndex];
+            comboBox_eeStorage.SelectedIndex = (eeStoragesList[currentIndex] >= -1 && eeStoragesList[currentIndex] < comboBox_eeStorage.Items.Count) ? eeStoragesList[currentIndex] : -1;
             comboBox_eeDlBaud.Text = eeDlBaudsList[currentIndex].ToString();
 
         }
@@ -562,6 +562,8 @@ namespace SolraRel.GUI.DlgsInputMsg
             eeGPSAuthCodesList.Clear();
             eeGLOFoldersList.Clear();
             eeGPSFoldersList.Clear();
+            eeStoragesList.Clear();
+            eeDlBaudsList.Clear();
         }
 
         // Port number is changed

@@ -64,6 +64,23 @@ namespace SolraRel.Tests.App.Gui
         }
 
         [Fact]
+        public void EEConfigOpensWithoutAStorageListAndDoneKeepsEachReceiversStorage()
+        {
+            string cfg = Path.Combine(Path.GetTempPath(), "solrarel_ee_nostorage.cfg");
+            File.WriteAllText(cfg, "[RX_SETUP]\nACTIVE_PORTS=1,2\n[EE_SETUP]\nEE_STORAGE=0,0\n");
+            frmEEScriptConfig dialog = new frmEEScriptConfig();
+            typeof(frmEEScriptConfig).GetField("_stationSetupConfigFilePath", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(dialog, cfg);
+
+            dialog.Show();
+            // The load goes on past the storage box: the download baud shows its default.
+            Assert.Equal(-1, ScreenRig.Field<ComboBox>(dialog, "comboBox_eeStorage").SelectedIndex);
+            Assert.Equal("460800", ScreenRig.Field<ComboBox>(dialog, "comboBox_eeDlBaud").Text);
+            ScreenRig.Click(dialog, "button_done_Click");
+
+            Assert.Contains("EE_STORAGE=0,0", File.ReadAllLines(cfg));
+        }
+
+        [Fact]
         public void CgtConvertBuildsTheImageFromTheListedFiles()
         {
             using (ScreenRig rig = new ScreenRig("OSP"))
