@@ -76,7 +76,7 @@ namespace SolraRel.GUI.DlgsInputMsg
                     break;
             }
             // Positions 0..3 give 0, 64, 128, 192; "None" is sent as 1, not 0.
-            int powerSet = 64 * qualityOfPosCboBox.SelectedIndex;
+            int powerSet = 64 * Math.Max(0, qualityOfPosCboBox.SelectedIndex);
             if (powerSet == 0)
             {
                 powerSet = 1;
