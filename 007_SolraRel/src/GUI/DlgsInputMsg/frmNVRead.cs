@@ -101,9 +101,9 @@ namespace SolraRel.GUI.DlgsInputMsg
                                 // The row is added before the value is checked, so a key with an
                                 // empty value shows only its name, with no device read and no
                                 // status.
-                                int iRow = NVdataGridView.Rows.Add();
+                                int iRow = (int)NVdataGridView.Invoke(new Func<int>(() => NVdataGridView.Rows.Add()));
 
-                                NVdataGridView.Rows[iRow].Cells[0].Value = NVPram;
+                                NVdataGridView.Invoke(new Action(() => NVdataGridView.Rows[iRow].Cells[0].Value = NVPram));
 
                                 string NVPramVal = ini.GetIniFileString("NV", NVPram, String.Empty, 1024);
 
@@ -132,8 +132,11 @@ namespace SolraRel.GUI.DlgsInputMsg
                                     }
 
 
-                                    NVdataGridView.Rows[iRow].Cells[1].Value = NVPramVal;
-                                    NVdataGridView.Rows[iRow].Cells[2].Value = sHex; // hex value
+                                    NVdataGridView.Invoke(new Action(() =>
+                                    {
+                                        NVdataGridView.Rows[iRow].Cells[1].Value = NVPramVal;
+                                        NVdataGridView.Rows[iRow].Cells[2].Value = sHex; // hex value
+                                    }));
 
                                     int IReadval = -1;
                                     // Requires comm to be set; the button handlers check this
@@ -146,19 +149,25 @@ namespace SolraRel.GUI.DlgsInputMsg
                                     // false.
                                     if (IsActiveFrame && IReadval == iGetVal)
                                     {
-                                        NVdataGridView.Rows[iRow].Cells[3].Value = IReadval.ToString();
-                                        NVdataGridView.Rows[iRow].Cells[4].Value = CheckState.Checked;
+                                        NVdataGridView.Invoke(new Action(() =>
+                                        {
+                                            NVdataGridView.Rows[iRow].Cells[3].Value = IReadval.ToString();
+                                            NVdataGridView.Rows[iRow].Cells[4].Value = CheckState.Checked;
+                                        }));
                                         // Row 0 is the first row only because ReadButton_Click
                                         // clears the grid before this runs.
                                         if (iRow == 0) res = true;
                                     }
                                     else
                                     {
-                                        NVdataGridView.Rows[iRow].Cells[3].Value = "NA";
                                         // Indeterminate marks both a failed read and a value that
                                         // differs from the config. Checked is used only for a
                                         // match.
-                                        NVdataGridView.Rows[iRow].Cells[4].Value = CheckState.Indeterminate;
+                                        NVdataGridView.Invoke(new Action(() =>
+                                        {
+                                            NVdataGridView.Rows[iRow].Cells[3].Value = "NA";
+                                            NVdataGridView.Rows[iRow].Cells[4].Value = CheckState.Indeterminate;
+                                        }));
                                         res = false;
                                     }
 
@@ -269,7 +278,7 @@ namespace SolraRel.GUI.DlgsInputMsg
                  {
                      if (ReadFromConfig(strIniFile))
                      {
-                         toolStripStatusLabel1.Text = "NV settings read successfully.";
+                         Invoke(new Action(() => toolStripStatusLabel1.Text = "NV settings read successfully."));
                          using (SpeechSynthesizer speechSynthesizer = new SpeechSynthesizer())
                          {
                              speechSynthesizer.Speak("N V Read Success");
@@ -278,7 +287,7 @@ namespace SolraRel.GUI.DlgsInputMsg
                      }
                      else
                      {
-                         toolStripStatusLabel1.Text = "One or more NV Read failed.";
+                         Invoke(new Action(() => toolStripStatusLabel1.Text = "One or more NV Read failed."));
                          using (SpeechSynthesizer speechSynthesizer = new SpeechSynthesizer())
                          {
                              speechSynthesizer.Speak("N V Read Fails");
@@ -387,10 +396,10 @@ namespace SolraRel.GUI.DlgsInputMsg
                  {
                      // The grid only shows the file contents. The device write takes the file path
                      // itself, and the device column stays empty after a write.
-                     LoadFromConfig(strIniFile);
+                     Invoke(new Action(() => LoadFromConfig(strIniFile)));
                      if (comm.WriteNVSettings(strIniFile))
                      {
-                         toolStripStatusLabel1.Text = "Wrote NV settings successfully.";
+                         Invoke(new Action(() => toolStripStatusLabel1.Text = "Wrote NV settings successfully."));
                          using (SpeechSynthesizer speechSynthesizer = new SpeechSynthesizer())
                          {
                              speechSynthesizer.Speak("N V Write Success");
