@@ -66,8 +66,14 @@ namespace SolraRel.GUI.General
                         try { NativeMethods.AllocConsole(); } catch (EntryPointNotFoundException) { }
                         runApp();
                         Console.WriteLine("Hello World");
-                        Console.ReadLine();
-                        Application.Exit();
+                        Thread inputThread = new Thread(() =>
+                        {
+                            Console.ReadLine();
+                            clsGlobal.g_objfrmMDIMain.BeginInvoke(new MethodInvoker(Application.Exit));
+                        });
+                        inputThread.IsBackground = true;
+                        inputThread.Start();
+                        Application.Run(clsGlobal.g_objfrmMDIMain);
                     }
                 }
             }
@@ -231,7 +237,7 @@ namespace SolraRel.GUI.General
             }
             //*************** PortSetup
 
-            string filepath = @"C:\STORM-Perforce\Source\SolraRel\SolraRel\bin\scripts\resetAutonomousHot.py";
+            string filepath = clsGlobal.InstalledDirectory + "\\scripts\\resetAutonomousHot.py";
 
             //** Run the test script
             string[] paths = filepath.Split(';');
