@@ -46,6 +46,7 @@ namespace SolraRel.GUI
         private DataGridViewTextBoxColumn hotNumSVsInFix;
         private int _rxCount = 1;
         private bool _updateViewNow;
+        private volatile bool _testRunning;
         private Button startBtn;
         private DataGridViewTextBoxColumn UnitNumber;
         /// <summary>
@@ -195,10 +196,9 @@ namespace SolraRel.GUI
                             this.testData[i].agcGain = 0;
                         }
                     }
-                    // The row is not added here but on the next paint of the grid, which
-                    // Invalidate triggers; testData must not change before that paint runs.
-                    this._updateViewNow = true;
-                    this.chipValidateDataGridView.Invalidate();
+                    // The row is added on the UI thread before the next chip's test can change
+                    // testData.
+                    this.chipValidateDataGridView.Invoke(new MethodInvoker(this.updateDataGridView));
                     // Answering Yes repeats the whole sequence, baud detection included, for the
                     // next chip.
                     result = MessageBox.Show("Test next chip?", "Information", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
@@ -208,6 +208,10 @@ namespace SolraRel.GUI
             catch (Exception exception)
             {
                 MessageBox.Show(exception.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
+            finally
+            {
+                this._testRunning = false;
             }
         }
 
@@ -221,6 +225,10 @@ namespace SolraRel.GUI
             {
                 return;
             }
+            if (this._testRunning)
+            {
+                return;
+            }
             // Numbering restarts at 1 only when the box is checked. Otherwise it carries on from
             // the last chip.
             if (this.resetUnitNumberChkBox.Checked)
@@ -230,6 +238,7 @@ namespace SolraRel.GUI
             this.lotNumber = this.lotNumberTxtBox.Text;
             // The test loop runs on a background thread, so the process can exit while a test is
             // still running.
+            this._testRunning = true;
             new Thread(new ThreadStart(this.performTest)) { IsBackground = true }.Start();
         }
 
@@ -370,7 +379,7 @@ namespace SolraRel.GUI
                         comm.RxType = CommunicationManager.ReceiverType.NMEA;
                         comm.RxTransType = CommunicationManager.TransmissionType.Text;
                     }
-                    this.Refresh();
+                    this.Invoke(new MethodInvoker(this.Refresh));
                     comm.SetupRxCtrl();
                     // uint.Parse throws on a non-numeric baud. Here the value comes only from the
                     // lists above.
