@@ -210,6 +210,7 @@ namespace SolraRel.GUI
                 comm.GSMFERData.FER_Q_N_MEAS_STATS.Clear();
                 comm.GSMFERData.RSSI_Q_N_MEAS_STATS.Clear();
                 comm.GSMFERData.TOTAL_NUM_FRM_RX = 0;
+                comm.GSMFERData.TOTAL_MISSED_FRM = 0;
                 comm.GSMFERData.TOTAL_NUM_N_FRM_RX = 0;
                 comm.GSMFERData.RSSI = 0.0;
                 comm.GSMFERData.ACCUM_RSSI = 0.0;
@@ -367,7 +368,7 @@ namespace SolraRel.GUI
             }
             else
             {
-                rssi = rssi / ((double)totalNumFrameRx) + (double)comm.GSMFERConfigData.PowerOffset;
+                rssi = accum_rssi / accum_rssi_cnt + (double)comm.GSMFERConfigData.PowerOffset;
             }
             /////////////////////////////////////////////////////
             // Accumulate fer and rssi individual measurements 
