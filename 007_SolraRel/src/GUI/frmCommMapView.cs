@@ -342,12 +342,12 @@ namespace SolraRel.GUI
               double yValueMin = 0;
               double yValueMax = 0;
 
-              // Wheel down zooms out around the cursor. The new width is four times the distance
-              // from the view minimum to the cursor: view 0..10 with the cursor at 5 gives -5..15.
+              // Wheel down zooms out around the cursor. The new width is twice the current view
+              // width: view 0..10 with the cursor at 5 gives -5..15.
               if (e.Delta < 0)
               {
-                  rangeHorValues = (this.chartMap.ChartAreas[0].AxisX.PixelPositionToValue(e.Location.X) - minHorzValues) * 4;
-                  rangeVerValues = (this.chartMap.ChartAreas[0].AxisY.PixelPositionToValue(e.Location.Y) - minVerValues) * 4; 
+                  rangeHorValues = (maxHorzValues - minHorzValues) * 2;
+                  rangeVerValues = (maxVerValues - minVerValues) * 2; 
                   xValueMin = this.chartMap.ChartAreas[0].AxisX.PixelPositionToValue(e.Location.X) - rangeHorValues / 2;
                   xValueMax = this.chartMap.ChartAreas[0].AxisX.PixelPositionToValue(e.Location.X) + rangeHorValues / 2;
                   yValueMin = this.chartMap.ChartAreas[0].AxisY.PixelPositionToValue(e.Location.Y) - rangeVerValues / 2;
