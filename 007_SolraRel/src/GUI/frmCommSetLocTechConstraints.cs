@@ -371,12 +371,16 @@ namespace SolraRel.GUI
         MessageBox.Show("Invalid value in NR_OF_TECH_SPEC_USE_CASES", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
       }
 
-      // The list only grows. Lowering the count leaves the extra entries in place, and all of them
+      // The list follows the entered count, growing or shrinking to match, and all of its entries
       // go into the message.
       while (_list_UserCases.Count < numOfCases)
       {
         LocationTechnologyConstraintsData.TechSpecUserCase cases = new LocationTechnologyConstraintsData.TechSpecUserCase();
         _list_UserCases.Add(cases);
+      }
+      if (_list_UserCases.Count > numOfCases)
+      {
+        _list_UserCases.RemoveRange(numOfCases, _list_UserCases.Count - numOfCases);
       }
     }
 
