@@ -700,7 +700,10 @@ namespace SolraRel.GUI
             if (string.IsNullOrEmpty(CommWindow.SnifferDictionaryFilePath))
                 return;
             
-            StreamReader sr = new StreamReader(CommWindow.SnifferDictionaryFilePath);
+            StreamReader sr = null;
+            try
+            {
+            sr = new StreamReader(CommWindow.SnifferDictionaryFilePath);
 
             string line = string.Empty;
             if (CommWindow.SnifferDictionary == null)
@@ -737,7 +740,18 @@ namespace SolraRel.GUI
                     }
                 }
             }
-            sr.Close();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                if (sr != null)
+                {
+                    sr.Close();
+                }
+            }
         }
 
         private void button_loadDictFile_Click(object sender, EventArgs e)
