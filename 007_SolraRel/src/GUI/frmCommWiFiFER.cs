@@ -206,7 +206,16 @@ namespace SolraRel.GUI
                     int idx = 0;
                     foreach (string ssid in temp)
                     {
-                        bssid[idx++] = Convert.ToInt32(ssid, 16);
+                        try
+                        {
+                            bssid[idx++] = Convert.ToInt32(ssid, 16);
+                        }
+                        catch (FormatException)
+                        {
+                            MessageBox.Show("Please enter a valid BSSID!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            button_config.Text = "Start";
+                            return;
+                        }
                         // Only the first six groups are read. A BSSID with fewer groups leaves the
                         // rest of the array at 0.
                         if (idx > 5) // just in case of more that 6 
@@ -225,7 +234,7 @@ namespace SolraRel.GUI
                 // An empty channel box leaves channel at 0, which the check below rejects.
                 if (!string.IsNullOrEmpty(textBox_measChans.Text))
                 {
-                    channel = Convert.ToInt32(textBox_measChans.Text);
+                    int.TryParse(textBox_measChans.Text, out channel);
                 }
                 if (channel == 0)
                 {
