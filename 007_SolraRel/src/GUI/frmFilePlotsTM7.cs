@@ -798,11 +798,11 @@ namespace SolraRel.GUI
             int index = 0;
             for (int i = 0; i < arr_Doppler.Length; i++)
             {
-                // The bin index counts delta steps from min_doppler, not from the first bar edge.
-                // The largest offset gives (int)((max - min) / delta), which is at most total_bar
-                // - 2, so the index stays inside _arr_SpurCount. With the numbers above, 40.0
-                // lands at index 4.
-                index = (int)((arr_Doppler[i] - min_doppler) / delta);
+                // The bin index counts delta steps from the first bar edge, which lies at most
+                // one delta below min_doppler. The largest offset therefore gives at most
+                // total_bar - 1, so the index stays inside _arr_SpurCount. With the numbers
+                // above, 40.0 lands at index 5.
+                index = (int)((arr_Doppler[i] - _arr_Doppler_Bar[0]) / delta);
                 _arr_SpurCount[index]++;
             }
 

@@ -135,5 +135,25 @@ namespace SolraRel.Tests.App.Files
 
             Assert.Equal(new[] { "10.0000,35.5,1575430000.0", "-20.0000,28.0,1575400000.0" }, File.ReadAllLines(Path.ChangeExtension(log, ".csv")));
         }
+
+        [Fact]
+        public void TestMode7SpurCountsFallUnderTheBarsTheirOffsetsLieIn()
+        {
+            Install("Config", "TM7Plot.xml");
+            string log = Path.Combine(_dir, "tm7bars.gps");
+            // Spurs at -20 kHz and +5 kHz: the 30 kHz bars start at -30 and 0.
+            File.WriteAllLines(log, new[] { "63,7,1,1575400000,35.5,1575425000,28,0,0,0,0" });
+
+            using (frmFilePlotsTM7 window = new frmFilePlotsTM7())
+            {
+                window.Show();
+                Field<ToolStripTextBox>(window, "toolStripTextBox_Dir").Text = log;
+                Field<ToolStripButton>(window, "toolStripButton_Plot").PerformClick();
+
+                System.Windows.Forms.DataVisualization.Charting.DataPointCollection bars = Field<System.Windows.Forms.DataVisualization.Charting.Chart>(window, "Spurschart").Series[0].Points;
+                Assert.Equal(new[] { -30.0, 0.0 }, bars.Select(p => p.XValue));
+                Assert.Equal(new[] { 1.0, 1.0 }, bars.Select(p => p.YValues[0]));
+            }
+        }
     }
 }
