@@ -62,6 +62,8 @@ namespace SolraRel.GUI
             // Clearing the single instance lets GetChildInstance build a fresh form after this one
             // closes.
             m_SChildform = null;
+            if (_setMessageRateTimer.Enabled)
+                closeFiles();
             _mComList.Clear();
             _mComList = null;
             _fNames.Clear();
@@ -221,7 +223,7 @@ namespace SolraRel.GUI
                         {
 							//Convert file path to file name
 							tempIdx = f.LastIndexOf("\\");
-                            tempStr = f.Replace(".gps", tempStr).Substring(tempIdx + 1);
+                            tempStr = f.Replace(".gps", string.Empty).Substring(tempIdx + 1);
                             // The header is the text after the last underscore, e.g.
                             // "..._dev1.gps" gives "dev1: TM8". A device name containing "_" keeps
                             // only its last part.
@@ -295,7 +297,8 @@ namespace SolraRel.GUI
             {
                 try
                 {
-                    StreamReader ioStream = new StreamReader(filename);
+                    using (StreamReader ioStream = new StreamReader(filename))
+                    {
                     string line = string.Empty;
                     double tmp = 0.0;
 
@@ -321,6 +324,7 @@ namespace SolraRel.GUI
                                 myStats.InsertSample(tmp);
                             }
                         }
+                    }
                     }
                 }
                 catch (Exception e)
