@@ -191,6 +191,8 @@ namespace SolraRel.GUI
 
                 // get sum of left, right and capture arr 
                 double tempSum = 0;
+                if (neighbor_left_n_Capture < 0) neighbor_left_n_Capture = 0;
+                if (neighbor_right_n_Capture > local_captureSize - 1) neighbor_right_n_Capture = (int)local_captureSize - 1;
                 // The spur power is the linear sum over the 5-bin group, so energy that leaks into
                 // nearby bins through the Hanning window is counted.
                 tempSum = arrSum_dbl_1d(true_power_spectrum_density_dB_per_RBW_TM9b, neighbor_left_n_Capture, neighbor_right_n_Capture);
@@ -301,9 +303,9 @@ namespace SolraRel.GUI
             button_Report.Enabled = false;
             button_viewReport.Enabled = false;
 
-            // The return value of the dsp step is ignored, so a failed spectrum load still goes on
-            // to redraw the grid from the previous lists.
-            IQ_Proc_TM9a_2fo_dsp();
+            // If the dsp step fails, nothing is redrawn and both report buttons stay disabled.
+            if (!IQ_Proc_TM9a_2fo_dsp())
+                return false;
 
             //Clear DataGridView containing Spurs 
             clear_spurViewGrid();
@@ -718,6 +720,8 @@ namespace SolraRel.GUI
 
                 // get sum of left, right and capture arr 
                 double tempSum = 0;
+                if (neighbor_left_n_Capture < 0) neighbor_left_n_Capture = 0;
+                if (neighbor_right_n_Capture > local_captureSize - 1) neighbor_right_n_Capture = (int)local_captureSize - 1;
                 tempSum = arrSum_dbl_1d(true_power_spectrum_density_dB_per_RBW_TM9b, neighbor_left_n_Capture, neighbor_right_n_Capture);
 
                 // Convert BW sum from Watts to dB
