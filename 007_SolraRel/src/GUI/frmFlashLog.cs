@@ -1108,13 +1108,31 @@ namespace SolraRel.GUI
 			string fileName = string.Empty;
 			string outputFile = string.Empty;
             ArrayList doc = new ArrayList();
+            CommunicationManager curComm = comm;
 			#endregion Attributes
+			
+            // Without a form port, the first port of PortManagerHash parses the files.
+            if (curComm == null)
+            {
+                foreach (string portNum in clsGlobal.g_objfrmMDIMain.PortManagerHash.Keys)
+                {
+                    if (portNum != clsGlobal.FilePlayBackPortName)
+                    {
+                        PortManager myPort = (PortManager)clsGlobal.g_objfrmMDIMain.PortManagerHash[portNum];
+                        if (myPort != null)
+                        {
+                            curComm = myPort.comm;
+                            break;
+                        }
+                    }
+                }
+            }
 			
             for (int i = 0; i < filePaths.Count; i++)
             {
 				fileName = (string)filePaths[i];		
 				
-				doc = comm.buildLoggerListFromFile(fileName);
+				doc = curComm.buildLoggerListFromFile(fileName);
 
                 // Errors is a ushort, so this sum wraps past 65535 in the default unchecked
                 // context.
