@@ -287,11 +287,34 @@ namespace System.Windows.Forms.DataVisualization.Charting
         /// <summary>
         /// The series as ZedGraph curves: columns as bars, lines as lines, points as markers. Points
         /// with their own marker size or colour are drawn as markers of their own over the series.
-        /// Each point keeps its index in the series as its tag, for the hit tests.
+        /// A run of points with their own colour is drawn in it over the series, and a line's run
+        /// takes in the segment up to its first point. Each point keeps its index in the series as
+        /// its tag, for the hit tests.
         /// </summary>
         private static void AddCurves(GraphPane pane, Series series, Color color, bool inLegend, bool secondary)
         {
             bool markersOnly = series.ChartType == SeriesChartType.Point || series.ChartType == SeriesChartType.FastPoint;
+            // ZedGraph draws the first curve on top, so the coloured runs are added first.
+            for (int first = 0, last; first < series.Points.Count && series.ChartType != SeriesChartType.Column; first = last + 1)
+            {
+                Color own = series.Points[first].Color;
+                last = first;
+                while (last + 1 < series.Points.Count && series.Points[last + 1].Color == own)
+                    last++;
+                if (own.IsEmpty)
+                    continue;
+                PointPairList run = new PointPairList();
+                for (int i = markersOnly || first == 0 ? first : first - 1; i <= last; i++)
+                    run.Add(Pair(series.Points[i], i));
+                LineItem part = pane.AddCurve(string.Empty, run, own, Symbol(series.MarkerStyle == MarkerStyle.None && markersOnly ? MarkerStyle.Circle : series.MarkerStyle));
+                part.Line.IsVisible = !markersOnly;
+                part.Line.Width = Math.Max(1, series.BorderWidth);
+                SetSymbol(part.Symbol, own, series.MarkerSize);
+                part.Tag = series;
+                part.IsY2Axis = secondary;
+                part.Label.IsVisible = false;
+            }
+
             PointPairList list = new PointPairList();
             for (int i = 0; i < series.Points.Count; i++)
             {

@@ -416,6 +416,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
     {
         private int _markerSize;
         private Color _markerColor = Color.Empty;
+        private Color _color = Color.Empty;
 
         internal Series Series;
 
@@ -452,6 +453,13 @@ namespace System.Windows.Forms.DataVisualization.Charting
         {
             get { return _markerColor; }
             set { _markerColor = value; Changed(); }
+        }
+
+        /// <summary>The point's own colour, of its marker or of the line up to it; else empty.</summary>
+        public Color Color
+        {
+            get { return _color; }
+            set { _color = value; Changed(); }
         }
 
         private void Changed()

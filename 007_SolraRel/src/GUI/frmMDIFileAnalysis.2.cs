@@ -288,12 +288,12 @@ namespace SolraRel.GUI
                         {
                             if (sign > 0)
                             {
-                                OverlayChart.Series[0].Points.DataBindXY(newYPlot.ToArray(), newTTFFList.ToArray());
+                                addTtffRun(newYPlot, newTTFFList, Color.BlueViolet);
                                 OverlayChart.Series[0].Color = Color.BlueViolet;
                             }
                             else
                             {
-                                OverlayChart.Series[0].Points.DataBindXY(newYPlot.ToArray(), newTTFFList.ToArray());
+                                addTtffRun(newYPlot, newTTFFList, Color.DeepPink);
                                 OverlayChart.Series[0].Color = Color.DeepPink;
                                 OverlayChart.Series[0].Enabled = true;
                                 OverlayChart.Series[0].MarkerStyle = MarkerStyle.Square;
@@ -321,13 +321,13 @@ namespace SolraRel.GUI
                     // loop ends.
                     if (sign > 0)
                     {
-                        OverlayChart.Series[0].Points.DataBindXY(newYPlot.ToArray(), newTTFFList.ToArray());
+                        addTtffRun(newYPlot, newTTFFList, Color.BlueViolet);
                         OverlayChart.Series[0].Color = Color.BlueViolet;
                         OverlayChart.Series[0].Enabled = true;
                     }
                     else
                     {
-                        OverlayChart.Series[0].Points.DataBindXY(newYPlot.ToArray(), newTTFFList.ToArray());
+                        addTtffRun(newYPlot, newTTFFList, Color.DeepPink);
                         OverlayChart.Series[0].Color = Color.DeepPink;
                         OverlayChart.Series[0].Enabled = true;
                     }
@@ -452,10 +452,11 @@ namespace SolraRel.GUI
         private void PlotOverlay_SvCNo()
         {
             Color[] colors = GetColors();
-            // Both limits start at 0 and are only widened by the data. The axis range therefore
-            // always includes 0.
+            // Both limits start at 0 and are replaced by the first SV's range, then widened by the
+            // rest of the data.
             double globalMinValue = 0;
             double globalMaxValue = 0;
+            bool firstRange = true;
 
             OverlayChart.Series.Clear();
 
@@ -481,15 +482,16 @@ namespace SolraRel.GUI
                     // hold at least one point.
                     double minValue = data.XData.Min();
                     double maxValue = data.XData.Max();
-                    if (globalMinValue > minValue)
+                    if (firstRange || globalMinValue > minValue)
                     {
                         globalMinValue = minValue;
                     }
 
-                    if (globalMaxValue < maxValue)
+                    if (firstRange || globalMaxValue < maxValue)
                     {
                         globalMaxValue = maxValue;
                     }
+                    firstRange = false;
                 }
             }
             // The axis is padded by 30000 on each side of the data range.
@@ -528,9 +530,18 @@ namespace SolraRel.GUI
 
         private void button_Refresh_SVCNO_Click(object sender, EventArgs e)
         {
-            // Statistics are recomputed with the fixed range 0 to 10 rather than the range of the
-            // plotted data.
-            UpdateSvCNoStats(0, 10);
+            // Statistics are recomputed over the X range currently shown on the chart.
+            UpdateSvCNoStats(OverlayChart.ChartAreas[0].AxisX.ScaleView.ViewMinimum,
+                             OverlayChart.ChartAreas[0].AxisX.ScaleView.ViewMaximum);
+        }
+
+        private void addTtffRun(List<double> xs, List<double> ys, Color color)
+        {
+            for (int i = 0; i < xs.Count; i++)
+            {
+                int idx = OverlayChart.Series[0].Points.AddXY(xs[i], ys[i]);
+                OverlayChart.Series[0].Points[idx].Color = color;
+            }
         }
 
         /// <summary>
