@@ -13,6 +13,7 @@ using SolraRel.Data;
 using System.Drawing;
 
 using System.Linq;
+using System.Globalization;
 
 namespace SolraRel.GUI
 {
@@ -290,10 +291,10 @@ namespace SolraRel.GUI
             {
                 StringBuilder urlstr = new StringBuilder();
                 urlstr.Append("http://maps.google.com/maps?q=");
-                // The latitude is formatted with the current culture, so a comma decimal separator
-                // would run into the %2C separator.
-                urlstr.Append(lat + "%2C");
-                urlstr.Append(lon.ToString());
+                // The latitude is formatted with the invariant culture, so its decimal separator
+                // cannot run into the %2C separator.
+                urlstr.Append(lat.ToString(CultureInfo.InvariantCulture) + "%2C");
+                urlstr.Append(lon.ToString(CultureInfo.InvariantCulture));
                 webBrowser1.Navigate(urlstr.ToString());
             }
             catch (Exception ex)
@@ -367,7 +368,7 @@ namespace SolraRel.GUI
             if (i >= numP_lat) return; // give up
 
 
-            locPointsString.AppendFormat("point = new GLatLng({0},{1});\n", cur_lat, cur_lon);
+            locPointsString.AppendFormat(CultureInfo.InvariantCulture, "point = new GLatLng({0},{1});\n", cur_lat, cur_lon);
             locPointsString.Append("map.setCenter(point, 18);\n");
             locPointsString.Append("map.addOverlay(new GMarker(point, Icon));\n");
             last_lat = cur_lat;
@@ -384,7 +385,7 @@ namespace SolraRel.GUI
                 {
                     last_lat = cur_lat;
                     last_lon = cur_lon;
-                    locPointsString.AppendFormat("point = new GLatLng({0},{1});\n", cur_lat, cur_lon);
+                    locPointsString.AppendFormat(CultureInfo.InvariantCulture, "point = new GLatLng({0},{1});\n", cur_lat, cur_lon);
                     locPointsString.Append("map.addOverlay(new GMarker(point, Icon));\n");
                 }
             }
@@ -433,8 +434,8 @@ namespace SolraRel.GUI
 
             string path_povFile = ConfigurationManager.AppSettings["InstalledDirectory"] + @"\html\pov.html";
 
-            string myLoc_String = String.Format("myLOC = new GLatLng({0:F7},{1:F7})", lat, lon);
-            string myPOV_String = "myPOV = {" + String.Format("yaw:{0:F7},pitch:{1:F7}", heading, pitch) + "}";
+            string myLoc_String = String.Format(CultureInfo.InvariantCulture, "myLOC = new GLatLng({0:F7},{1:F7})", lat, lon);
+            string myPOV_String = "myPOV = {" + String.Format(CultureInfo.InvariantCulture, "yaw:{0:F7},pitch:{1:F7}", heading, pitch) + "}";
             string finalstring = string.Empty;
             
 
