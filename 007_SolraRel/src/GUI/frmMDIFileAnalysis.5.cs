@@ -170,6 +170,7 @@ namespace SolraRel.GUI
                 if (line == null)
                 {
                     MessageBox.Show("csv file does not contains valid data", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    reader.Close();
                     return;
                 }
 
@@ -362,6 +363,7 @@ namespace SolraRel.GUI
                     MessageBox.Show("Error PToP csv data: " + objException.ToString(), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
+            reader.Close();
         }
 
         /// <summary>
@@ -448,6 +450,7 @@ namespace SolraRel.GUI
             {
                 MessageBox.Show(objException.ToString());
             }
+            reader.Close();
         }
 
         private void getPlotData_2(ref PlotClass myplotclass)
@@ -512,6 +515,7 @@ namespace SolraRel.GUI
                 // The message names msg 41, but this handler covers the MID 2 file.
                 MessageBox.Show("Error Processing msg 41 csv file: " + objException.ToString(), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+            reader.Close();
         }
 
         /// <summary>
@@ -597,6 +601,7 @@ namespace SolraRel.GUI
             {
                 MessageBox.Show("Error Processing msg 41 csv file: " + objException.ToString(), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+            reader.Close();
         }
 
         private void getPlotData_6701_225_6(ref PlotClass myplotclass)
@@ -696,6 +701,7 @@ namespace SolraRel.GUI
             {
                 MessageBox.Show(objException.ToString());
             }
+            reader.Close();
         }
 
         /// <summary>
