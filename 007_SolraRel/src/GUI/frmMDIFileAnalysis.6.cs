@@ -268,7 +268,7 @@ namespace SolraRel.GUI
                     if (lnLine.StartsWith("Reset: Restart receiver with init data control"))
                     {
                         //write out the line.
-                        if (bGot69_1 || bGot225_7)
+                        if (bGot69_1 && bGot225_7)
                         {
                             strMsgCSV = string.Format(clsGlobal.MyCulture,
                                 "{0},{1:F1},{2:F6},{3:F6},{4:F6},{5:F1},{6:F1},{7:F1},{8}",
@@ -282,10 +282,9 @@ namespace SolraRel.GUI
                                 myplotclass._navAnaData_69.CNoValueString,            //Avg CNo
                                 myplotclass._navAnaData_69.NumSVsInFix);
                             sw.WriteLine(strMsgCSV);
-
-                            bGot69_1 = false;
-                            bGot225_7 = false;
                         }
+                        bGot69_1 = false;
+                        bGot225_7 = false;
                     }
                     if (lnLine.StartsWith("225,7"))
                     {
@@ -565,6 +564,8 @@ namespace SolraRel.GUI
                             sw.WriteLine(tempStrMsgCSV);
 
                         }
+                        bGot41 = false;
+                        bGot225_6 = false;
                     }
                     if (lnLine.StartsWith("225,6"))
                     {
