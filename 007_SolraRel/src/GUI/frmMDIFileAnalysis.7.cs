@@ -283,7 +283,6 @@ namespace SolraRel.GUI
                         button_GLO24.BackColor = colorFromRGBString((string)colorPallete[strKey]);
                         break;
                     case "SBAS121":
-                        btn14.BackColor = colorFromRGBString((string)colorPallete[strKey]);
                         break;
                     case "SBAS122":
                         button_SBAS122.BackColor = colorFromRGBString((string)colorPallete[strKey]);
