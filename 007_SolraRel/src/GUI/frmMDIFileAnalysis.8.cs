@@ -663,7 +663,7 @@ namespace SolraRel.GUI
             {
                 chooseFileGUI = new frmMDIFileAnalysis_Process();
             }
-            chooseFileGUI.MdiParent = this.MdiParent;
+            chooseFileGUI.Owner = this.MdiParent;
             // ShowDialog blocks until the chooser closes, so the clsGlobal values read below are
             // the ones it set.
             chooseFileGUI.ShowDialog();
@@ -700,7 +700,10 @@ namespace SolraRel.GUI
                 updateGUIAfterChoosingFile();
             }
             }
-            catch { }
+            catch (Exception exception)
+            {
+                MessageBox.Show(string.Format("Error: {0}", exception.Message), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
         }
 
         private void updateGUIAfterChoosingFile()
