@@ -331,6 +331,7 @@ namespace SolraRel.GUI
                 myCalc.GetPositionErrorsInMeter(myplotclass._navAnaData_41.MeasLat, myplotclass._navAnaData_41.MeasLon,
                     myplotclass._navAnaData_41.MeasAlt, r_lat, r_lon, r_alt);
                 myplotclass._navAnaData_41.Nav2DPositionError = myCalc.HorizontalError;
+                myplotclass._navAnaData_41.FirstFix2DPositionError = myCalc.HorizontalError;
                 myplotclass._navAnaData_41.NavVerticalPositionError = myCalc.VerticalErrorInMeter;
                 myplotclass._navAnaData_41.FirstFixVerticalPositionError = myCalc.VerticalErrorInMeter;
             }
