@@ -697,9 +697,10 @@ namespace SolraRel.GUI
                 //group data based on color, to reduce number of series data
                 Color tmpcolor = NavPlotColors[0];
                 int sequenceNum = 0;
+                NavAccuracyVsTimeChart.Series[0].Points.Clear();
                 // Consecutive points of the same colour are gathered into one run; when the colour
-                // changes, the run so far is bound to series 0 and a new run starts with the
-                // current point.
+                // changes, the run so far is added to series 0 in its colour and a new run starts
+                // with the current point.
                 for (i = 0; i < dataCount_NavPlot1; i++)
                 {
                     if (tmpcolor == NavPlotColors[i])
@@ -714,9 +715,10 @@ namespace SolraRel.GUI
                     }
                     else
                     {
-                        // Every run is bound to the same series 0, so each bind replaces the
-                        // points of the one before it, and only the last run remains shown.
-                        NavAccuracyVsTimeChart.Series[0].Points.DataBindXY(tmpx.ToArray(), new[] { tmpy.ToArray() });
+                        // Every run is appended to series 0 with its own point colour, so all
+                        // runs remain shown.
+                        for (int k = 0; k < tmpx.Count; k++)
+                            NavAccuracyVsTimeChart.Series[0].Points[NavAccuracyVsTimeChart.Series[0].Points.AddXY(tmpx[k], tmpy[k])].Color = tmpcolor;
                         NavAccuracyVsTimeChart.Series[0].Color = tmpcolor;
 
                         tmpx.Clear();
@@ -729,7 +731,8 @@ namespace SolraRel.GUI
                         tmpy.Add(arr_YAxis[i]);
                     }
                 }
-                NavAccuracyVsTimeChart.Series[0].Points.DataBindXY(tmpx.ToArray(), new[] { tmpy.ToArray() });
+                for (int k = 0; k < tmpx.Count; k++)
+                    NavAccuracyVsTimeChart.Series[0].Points[NavAccuracyVsTimeChart.Series[0].Points.AddXY(tmpx[k], tmpy[k])].Color = tmpcolor;
                 NavAccuracyVsTimeChart.Series[0].Color = tmpcolor;
                 NavAccuracyVsTimeChart.Series[0].ChartType = SeriesChartType.Line;
 
