@@ -46,11 +46,12 @@ namespace SolraRel.GUI
         private string _dir = string.Empty;
         private int _num_folders;
         /// <summary>
-        /// Maps each ticked log to its grid row. There is room for 50 entries.
+        /// Maps each ticked log to its grid row. It is sized to the grid before each run.
         /// </summary>
         private int[] _rowNumberProcess = new int[50];
 
         private int processThreadID;
+        private System.Threading.Thread _processThread;
         private string[] _arr_filenames;
         private testParams _testParameters = new testParams();
 
@@ -840,20 +841,20 @@ namespace SolraRel.GUI
         /// </summary>
         private void button_ProcessFile_Click(object sender, EventArgs e)
         {
-            // The abort flag is cleared before the busy check, so it is reset even when the
-            // request is refused.
-            _abort = false;
-
-            if (_processStatus)
+            if (_processStatus || (_processThread != null && _processThread.IsAlive))
             {//processing in progress
                 MessageBox.Show("Process in progress. Please wait or cancel current job!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
 
+            // The abort flag is cleared only once no earlier run is still active.
+            _abort = false;
+
             string empty = string.Empty;
             string fileList = empty;
 
             //Record the row index for those checked boxes
+            _rowNumberProcess = new int[dataGridView_Files.RowCount];
             int rowForfilename = 0;
             for (int i = 0; i < dataGridView_Files.RowCount; i++)
             {
@@ -866,8 +867,9 @@ namespace SolraRel.GUI
                     _rowNumberProcess[rowForfilename] = i;
                     rowForfilename = rowForfilename + 1;
 
-                    // The index wraps after 50 entries, so later rows overwrite the earliest ones.
-                    if (rowForfilename >= 50)
+                    // The array holds one entry per grid row, so the index only wraps after the
+                    // last row.
+                    if (rowForfilename >= _rowNumberProcess.Length)
                         rowForfilename = 0;
                 }
             }
@@ -891,6 +893,7 @@ namespace SolraRel.GUI
                 UpdateUIStatus(string.Empty);
                 System.Threading.Thread thread = new System.Threading.Thread(new System.Threading.ThreadStart(this.processFile));
                 processThreadID = thread.ManagedThreadId;
+                _processThread = thread;
                 // As a background thread, the worker does not keep the process alive after the
                 // form exits.
                 thread.IsBackground = true;
@@ -2041,22 +2044,19 @@ namespace SolraRel.GUI
             {
                 ret = true;
             }
-            else if (sv_index == 1)
+            if (sv_index == 1)
             {
-                // The counters are zeroed only when this is index 1 of a group that has more
-                // messages to come. Every later message adds to them, which is why they are fields
-                // and not locals.
+                // The counters are zeroed whenever this is index 1 of a group. Every later
+                // message adds to them, which is why they are fields and not locals.
                 _numSvs_inTrack_GPS = 0;
                 _numSvs_inTrack_Glonass = 0;
                 _numSvs_inTrack_Sbas = 0;
                 _numSvs_inTrack_BDS = 0;
                 _numSvs_inTrack_GAL = 0;
-
-                ret = false;
             }
 
             // Visits at most 15 SV slots per message and never goes past clsGlobal.MAX_CHAN_MSG67.
-            for (int idx = sv_index, skip_count = 0; idx <= clsGlobal.MAX_CHAN_MSG67 && skip_count < 15; idx++, skip_count++)
+            for (int idx = (sv_index - 1) * 15 + 1, skip_count = 0; idx <= clsGlobal.MAX_CHAN_MSG67 && skip_count < 15; idx++, skip_count++)
             { // In first message count, not successive fix - need to count one after the other
                 int cur_index = idx - (sv_index - 1) * 15;
                 string svStr = "SV" + cur_index.ToString();
