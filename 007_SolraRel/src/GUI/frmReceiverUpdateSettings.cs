@@ -158,6 +158,27 @@ namespace SolraRel.GUI
                             System.Windows.Forms.MessageBox.Show("Cannot find image file \"" + DestinationImage.Text + "\".", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             return;
                         }
+                        {
+                            pageControl1.SelectedIndex = 2;
+                            string profileName = listProfiles.SelectedItem.ToString();
+                            lbPage3Header.Text = profileName + " " + lbPage3Header.Text;
+                            btnNext.Visible = false;
+                            btnPrev.Visible = false;
+                            string resultPort = _port.Trim();
+
+                            resultPort = Regex.Match(resultPort, @"COM\d+").Value;
+                            resultPort = Regex.Match(resultPort, @"\d+").Value;
+
+                            if (DoMarketingUpdate(GetProfileFileName(profileName), false, SourceImage.Text, resultPort))
+                            {
+                                this.DialogResult = System.Windows.Forms.DialogResult.OK;
+                            }
+                            else
+                            {
+                                this.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+                                CancelAct = true;
+                            }
+                        }
                         break;
                     case 4:
                         // The source image must exist before the profile page is shown.
