@@ -334,6 +334,7 @@ namespace SolraRel.GUI
         {
             _scriptTxtBuilder.Remove(0, _scriptTxtBuilder.Length);
             _seqTxtBuilder.Remove(0, _seqTxtBuilder.Length);
+            _indenCount = 0;
             string strValue = string.Empty;
 
             try
@@ -376,7 +377,7 @@ namespace SolraRel.GUI
                             // Each step is preceded by a comment holding its 1-based grid row
                             // number.
                             _scriptTxtBuilder.Append(string.Format("#{0}\n", i+1));
-                            if (strValue.Contains("Loop("))
+                            if (strValue.Contains("Loop(") && !strValue.Contains("EndLoop"))
                             {
                                 // The first run of digits in the row is the repeat count. For
                                 // "Loop(12)" this gives range(0,12), so the body runs twelve
@@ -504,8 +505,8 @@ namespace SolraRel.GUI
                 StreamWriter seqFile = new StreamWriter(_seqFilePath, false);
                 // All three files share the base name: x.seq, x.py and x.cfg. The .cfg file is
                 // created or truncated to empty.
-                StreamWriter pyScriptFile = new StreamWriter(_seqFilePath.Replace(".seq",".py"), false);
-                StreamWriter pyConfigFile = new StreamWriter(_seqFilePath.Replace(".seq", ".cfg"), false);
+                StreamWriter pyScriptFile = new StreamWriter(Path.ChangeExtension(_seqFilePath, ".py"), false);
+                StreamWriter pyConfigFile = new StreamWriter(Path.ChangeExtension(_seqFilePath, ".cfg"), false);
              
                 // The buffer already ends each row with CRLF, so WriteLine leaves a trailing empty
                 // line. That line reopens as an empty row, and Generate skips empty rows.

@@ -49,6 +49,32 @@ namespace SolraRel.Tests.App.Gui
         }
 
         [Fact]
+        public void WizardScriptAfterAnUnclosedLoopRunsAndEndLoopWithParenthesesClosesItsLoop()
+        {
+            using (ScreenRig rig = new ScreenRig("OSP"))
+            {
+                frmScriptWizard wizard = new frmScriptWizard();
+                DataGridView grid = ScreenRig.Field<DataGridView>(wizard, "testSeqDataGridView");
+                grid.Rows.Add("Loop(2)");
+                ScreenRig.Click(wizard, "codeGenBtn_Click");
+                grid.Rows.Clear();
+                foreach (string row in new[] { "Loop(2)", "CmdLog(\"pass\")", "EndLoop()", "CmdLog(\"end\")" })
+                    grid.Rows.Add(row);
+                ScreenRig.Click(wizard, "codeGenBtn_Click");
+                string script = Path.Combine(Path.GetTempPath(), "solrarel_wizard_loop.py");
+                File.WriteAllText(script, ScreenRig.Field<StringBuilder>(wizard, "_scriptTxtBuilder").ToString());
+                clsGlobal.TestScriptPath = script;
+
+                GUI.PythonInterface.frmPython python = rig.Main.CreatePythonWindow();
+                python.ExecuteFile(script, new string[] { "" }, false);
+
+                Assert.EndsWith(string.Join(Environment.NewLine, "pass", "pass", "end", "Done: solrarel_wizard_loop", ""),
+                    ScreenRig.Field<TextBox>(python, "textBoxOutput").Text);
+                wizard.Dispose();
+            }
+        }
+
+        [Fact]
         public void EEConfigOpensWithATcpReceiverAndDoneSavesTheSettings()
         {
             string cfg = Path.Combine(Path.GetTempPath(), "solrarel_ee.cfg");
