@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -21,6 +22,7 @@ namespace SolraRel.GUI
         private int _defaultWidth = 20;
         private string strDirectoryPath = string.Empty;
         private List<string> strListRunScripts;
+        private bool _approxPosFailed = false;
         public frmSetLocationInRunScripts()
         {
             InitializeComponent();
@@ -173,6 +175,8 @@ namespace SolraRel.GUI
             // ApproxPositionCtrl, so this step moves the text box values there before any file is
             // written.
             approxPosGUIUpdate();
+            if (_approxPosFailed)
+                return;
             WriteToFilesSelected();
         }
 
@@ -234,19 +238,19 @@ namespace SolraRel.GUI
 
 
             dTemp = comm.AutoReplyCtrl.ApproxPositionCtrl.Lat;
-            dLatitude = dTemp.ToString();
+            dLatitude = dTemp.ToString(CultureInfo.InvariantCulture);
             dTemp = comm.AutoReplyCtrl.ApproxPositionCtrl.Lon;
-            dLongitude = dTemp.ToString();
+            dLongitude = dTemp.ToString(CultureInfo.InvariantCulture);
             dTemp = comm.AutoReplyCtrl.ApproxPositionCtrl.Alt;
-            dAltitude = dTemp.ToString();
+            dAltitude = dTemp.ToString(CultureInfo.InvariantCulture);
             dTemp = comm.AutoReplyCtrl.ApproxPositionCtrl.EstHorrErr;
-            dHorEstErr = dTemp.ToString();
+            dHorEstErr = dTemp.ToString(CultureInfo.InvariantCulture);
             dTemp = comm.AutoReplyCtrl.ApproxPositionCtrl.EstVertiErr;
-            dVerErr = dTemp.ToString();
+            dVerErr = dTemp.ToString(CultureInfo.InvariantCulture);
             dTemp = comm.AutoReplyCtrl.ApproxPositionCtrl.DistanceSkew;
-            dLatSkew = dTemp.ToString();
+            dLatSkew = dTemp.ToString(CultureInfo.InvariantCulture);
             dTemp = comm.AutoReplyCtrl.ApproxPositionCtrl.HeadingSkew;
-            dLonSkew = dTemp.ToString();
+            dLonSkew = dTemp.ToString(CultureInfo.InvariantCulture);
 
             strLocationName = comm.m_NavData.RefLocationName;
 
@@ -294,25 +298,25 @@ namespace SolraRel.GUI
                 strReject += strReject1;
 
                 dLatitude += ",";
-                dLatitude += comm.AutoReplyCtrl.ApproxPositionCtrl.Lat.ToString();
+                dLatitude += comm.AutoReplyCtrl.ApproxPositionCtrl.Lat.ToString(CultureInfo.InvariantCulture);
 
                 dLongitude += ",";
-                dLongitude += comm.AutoReplyCtrl.ApproxPositionCtrl.Lon.ToString();
+                dLongitude += comm.AutoReplyCtrl.ApproxPositionCtrl.Lon.ToString(CultureInfo.InvariantCulture);
 
                 dAltitude += ",";
-                dAltitude += comm.AutoReplyCtrl.ApproxPositionCtrl.Alt.ToString();
+                dAltitude += comm.AutoReplyCtrl.ApproxPositionCtrl.Alt.ToString(CultureInfo.InvariantCulture);
 
                 dHorEstErr += ",";
-                dHorEstErr += comm.AutoReplyCtrl.ApproxPositionCtrl.EstHorrErr.ToString();
+                dHorEstErr += comm.AutoReplyCtrl.ApproxPositionCtrl.EstHorrErr.ToString(CultureInfo.InvariantCulture);
 
                 dVerErr += ",";
-                dVerErr += comm.AutoReplyCtrl.ApproxPositionCtrl.EstVertiErr.ToString();
+                dVerErr += comm.AutoReplyCtrl.ApproxPositionCtrl.EstVertiErr.ToString(CultureInfo.InvariantCulture);
 
                 dLatSkew += ",";
-                dLatSkew += comm.AutoReplyCtrl.ApproxPositionCtrl.DistanceSkew.ToString();
+                dLatSkew += comm.AutoReplyCtrl.ApproxPositionCtrl.DistanceSkew.ToString(CultureInfo.InvariantCulture);
 
                 dLonSkew += ",";
-                dLonSkew += comm.AutoReplyCtrl.ApproxPositionCtrl.HeadingSkew.ToString();
+                dLonSkew += comm.AutoReplyCtrl.ApproxPositionCtrl.HeadingSkew.ToString(CultureInfo.InvariantCulture);
 
                 strLocationName += ",";
                 strLocationName += comm.m_NavData.RefLocationName;
@@ -393,6 +397,7 @@ namespace SolraRel.GUI
             // The assignments stop at the first text that fails to convert. Fields set before it
             // keep their new values, and later ones keep their old values. The auto-reply calls
             // below still run after the error message.
+            _approxPosFailed = false;
             try
             {
                 comm.AutoReplyCtrl.ApproxPositionCtrl.Lat = Convert.ToDouble(textBox_Latitude.Text);
@@ -403,6 +408,7 @@ namespace SolraRel.GUI
             }
             catch (Exception e)
             {
+                _approxPosFailed = true;
                 string message = "Position: " + e.Message;
                 MessageBox.Show(message, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
