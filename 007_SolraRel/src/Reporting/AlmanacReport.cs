@@ -22,6 +22,10 @@ namespace SolraRel.Reporting
         /// it fills.
         /// </summary>
         private StringBuilder[] dataArray = new StringBuilder[32];
+        /// <summary>
+        /// For each row, how many files' blocks of columns it holds, empty ones included.
+        /// </summary>
+        private int[] rowFiles = new int[32];
 
         public AlmanacReport(string dataDir)
         {
@@ -70,6 +74,7 @@ namespace SolraRel.Reporting
                 // The rows must be emptied before each port, or that port's CSV would also hold
                 // the previous port's columns.
                 Array.Clear(dataArray, 0, dataArray.Length);
+                Array.Clear(rowFiles, 0, rowFiles.Length);
 
                 eachPortAlmanacs.TryGetValue(port, out tmpList);
                 FileInfo[] tmpFiles = tmpList.ToArray();
@@ -97,11 +102,12 @@ namespace SolraRel.Reporting
                 csvWriter.WriteLine(writeLine1);
                 csvWriter.WriteLine(writeLine2);
 
+                int filesRead = 0;
                 foreach (FileInfo currentFile in tmpFiles)
                 {
                     try
                     {
-                        CreateCsvFile(currentFile);
+                        CreateCsvFile(currentFile, filesRead++);
                     }
                     catch
                     {
@@ -123,11 +129,12 @@ namespace SolraRel.Reporting
             }
         }
 
-        private void CreateCsvFile(FileInfo file)
+        private void CreateCsvFile(FileInfo file, int filesBefore)
         {
             try
             {
-                StreamReader sr = new StreamReader(file.FullName);
+                using (StreamReader sr = new StreamReader(file.FullName))
+                {
                 // count is the row index and satellite number for this file. It only moves forward
                 // on lines whose first field parses as an int.
                 string varLine = sr.ReadLine();
@@ -158,6 +165,13 @@ namespace SolraRel.Reporting
                             {
                                 dataArray[count].Append(",");
                             }
+                            // Earlier files that did not fill this row get empty cells, so these
+                            // values stay under this file's captions.
+                            for (; rowFiles[count] < filesBefore; rowFiles[count]++)
+                            {
+                                dataArray[count].Append(" , , ,");
+                            }
+                            rowFiles[count]++;
 
                             AlmanacFields almanacFields = new AlmanacFields();
 
@@ -183,6 +197,7 @@ namespace SolraRel.Reporting
 
                     varLine = sr.ReadLine();
                 } //End while   
+                }
             }
             catch { }
         }
