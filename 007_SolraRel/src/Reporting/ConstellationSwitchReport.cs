@@ -224,14 +224,14 @@ namespace SolraRel.Reporting
             year = dtUTCtim.Year - 1980;
             DecWeek = (int)(1 + Math.Floor((year) / 4.0f));
             lenday = iMonths[dtUTCtim.Month - 1] + dtUTCtim.Day;
+            if (dtUTCtim.Month <= 2 && (dtUTCtim.Year % 4 == 0 && dtUTCtim.Year % 100 != 0 || dtUTCtim.Year % 400 == 0))
+            {
+                DecWeek--;
+            }
             // Days from a 1980 base, with one extra day per four-year span from DecWeek. For
             // example, 2019-03-01 gives year 39, DecWeek 10, lenday 60, lennum 14235 + 10 - 6 + 60
             // = 14299.
             lennum = (year) * 365 + DecWeek - 6 + lenday;
-            if (dtUTCtim.Month <= 2 && (dtUTCtim.Year % 4 == 0 && dtUTCtim.Year % 100 != 0 || dtUTCtim.Year % 400 != 0))
-            {
-                DecWeek--;
-            }
             // zCount is a whole-second step from 0 to 16 chosen by the highest threshold lennum
             // exceeds. The thresholds must stay in descending order because the first match wins.
             if (lennum > 11865)
