@@ -702,7 +702,7 @@ namespace SolraRel.Reporting
                            
 
                         }
-                        else if (timeSource_field.Value.Equals("BDS") && !isThereBDS)
+                        else if (timeSource_field.Value.Equals("BDS"))
                         {
                             if (!isThereBDS)
                             {
@@ -710,7 +710,7 @@ namespace SolraRel.Reporting
                                 technologyContraint += "_BDS";
                             }
 
-                            if (currWeek != 0)
+                            if (ews_field.Value > 0)   //extended week number is supported in message
                             {
                                 if (currWeek != 0 && ews_field.Value != currWeek + 1
                                     && ews_field.Value != currWeek)
@@ -911,13 +911,13 @@ namespace SolraRel.Reporting
                             stbComnt.AppendFormat("2D 50% Accuracy = {0:F2}", _2dPercen50);
                         }
 
-                        if (_2dPercen68 >= (double)specs["Pos-2D-50"] || _2dPercen68 == -9999)
+                        if (_2dPercen68 >= (double)specs["Pos-2D-67"] || _2dPercen68 == -9999)
                         {
                             isFail += 1 ;
                             stbComnt.AppendFormat("2D 68% Accuracy = {0:F2}", _2dPercen68);
                         }
 
-                        if (_2dPercen95 >= (double)specs["Pos-2D-50"] || _2dPercen95 == -9999)
+                        if (_2dPercen95 >= (double)specs["Pos-2D-95"] || _2dPercen95 == -9999)
                         {
                             isFail += 1;
                             stbComnt.AppendFormat("2D 95% Accuracy = {0:F2}", _2dPercen95);
