@@ -26,8 +26,8 @@ namespace SolraRel.Reporting
         /// <summary>
         /// Writes the point-to-line CSV for one data file, or for one named data source when
         /// strCustomFilename is set, and records the software version in the global test status.
-        /// Every exception that escapes the inner handlers is swallowed by the outer catch, so a
-        /// failure anywhere leaves no file and no message.
+        /// Every exception that escapes the inner handlers is caught by the outer catch and shown
+        /// through ShowError.
         /// </summary>
         protected void writeReportPRToCSVFile(string dataFile, string refFile, Hashtable myH,
            List<LineVectorClass> refFileData, string strCustomFilename = null)
@@ -363,8 +363,7 @@ namespace SolraRel.Reporting
                     double[] d3DScore = { d50truvelerror, d68truvelerror, d95truvelerror, dMaxtruvelerror, 100 - trackAvail };
                     // The array holds two numbers per spec element in the order 50%, 68%, 95%, max
                     // and availability, and GetScore pairs them with d3DScore. A spec list that
-                    // comes back null writes nothing and does not advance i37, so later pairs
-                    // shift forward and trailing slots stay zero.
+                    // comes back null leaves its own pair at zero.
                     double[] actualDTScore37 = new double[d3DScore.Length * 2];
                     int i37;
                     List<double> specs31 = null;
@@ -385,6 +384,7 @@ namespace SolraRel.Reporting
                     }
                     List<double> specs38 = null;
                     specs38 = getScoreSpecsPerElement("XTrackPosAccuracy", "Percentile_68");
+                    i37 = 2;
                     if (specs38 != null)
                     {
                         if (specs38.Count >= 3)
@@ -400,6 +400,7 @@ namespace SolraRel.Reporting
                     }
                     List<double> specs39 = null;
                     specs39 = getScoreSpecsPerElement("XTrackPosAccuracy", "Percentile_95");
+                    i37 = 4;
                     if (specs39 != null)
                     {
                         if (specs39.Count >= 3)
@@ -415,6 +416,7 @@ namespace SolraRel.Reporting
                     }
                     List<double> specs40 = null;
                     specs40 = getScoreSpecsPerElement("XTrackPosAccuracy", "Max");
+                    i37 = 6;
                     if (specs40 != null)
                     {
                         if (specs40.Count >= 3)
@@ -430,6 +432,7 @@ namespace SolraRel.Reporting
                     }
                     List<double> specs41 = null;
                     specs41 = getScoreSpecsPerElement("XTrackPosAccuracy", "Availability");
+                    i37 = 8;
                     if (specs41 != null)
                     {
                         if (specs41.Count >= 3)
@@ -983,9 +986,9 @@ namespace SolraRel.Reporting
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
-
+                ShowError("Exception in P2L report..." + ex.Message);
             }
       }
     }
