@@ -88,7 +88,7 @@ namespace SolraRel.Reporting
                         if (items.Length > 1)
                         {
                             //item is there
-                            if (!UnwantedItems.ToString().Contains(items[0].Trim() + "!"))
+                            if (!("!" + UnwantedItems.ToString()).Contains("!" + items[0].Trim() + "!"))
                             {
                                 //its not one of the unwanted items..we can Keep it
                                 swCollectedFile.WriteLine(line);
