@@ -1097,7 +1097,7 @@ namespace SolraRel.Reporting
 
                             count++;
                             outFile.WriteLine("\t\t\t<site>");
-                            printPTFSummary(outFile, childItem, element);
+                            printPTFSummary(outFile, ReportLayout == ReportLayoutType.GroupByResetType ? keyItem : childItem, element);
 
                             printSampleData(outFile, element.TTFFSamples, Percentile, TTFFLimit, -9999, "TTFF", "sec");
                             printSampleData(outFile, element.Position2DErrorSamples, Percentile, HrErrLimit, -9999, "2-D Error", "m");
