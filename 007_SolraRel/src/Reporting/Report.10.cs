@@ -233,10 +233,9 @@ namespace SolraRel.Reporting
                             sw.WriteLine("\t\t\t<site>");
                             string actualNumber = workingElement.CNOSamples.Samples.ToString();
                             int subzero = printMsg46TMSummary(sw, workingElement, edigits_db, (int)svNum);
-                            // These tables are keyed by version alone, so Hashtable.Add throws if
-                            // a version has more than one site. That exception ends in the catch
-                            // block, and no HTML is produced.
-                            msg46Summary.Add(hKey, subzero);
+                            // These tables are keyed by version alone, so a version with more
+                            // than one site keeps its first nonzero result, or 0 if all pass.
+                            addVersionResult(msg46Summary, hKey, subzero);
                             string rdirectionSymbol5 = "=,+-";
                             // limitStr always has the form "count,criterion". The first part is
                             // the expected match count, and the second is the limit printed
@@ -245,30 +244,30 @@ namespace SolraRel.Reporting
                             // A -9999 range, exclude or reference turns off those attributes or
                             // the reference line inside printSampleData.
                             printSampleData(sw, workingElement.Position2DErrorSamples, "=,&lt;", limitStrPart5, -9999, -9999, -9999, workingElement.NumberOf2DOutOfLimits, "Bit sync time", "sec", false);
-                            baseLineDrift.Add(hKey, workingElement.NumberOf2DOutOfLimits);
+                            addVersionResult(baseLineDrift, hKey, workingElement.NumberOf2DOutOfLimits);
 
                             limitStrPart5 = actualNumber + ",0.5";
                             printSampleData(sw, workingElement.CNOSamples, rdirectionSymbol5, limitStrPart5, edigits_db, -9999, edigits_db, workingElement.NumberOfCNoMisses, "CNO mean", "dbHz", false);
-                            ttffReport.Add(hKey, workingElement.NumberOfCNoMisses);
+                            addVersionResult(ttffReport, hKey, workingElement.NumberOfCNoMisses);
 
                             limitStrPart5 = actualNumber + "," + cnoMeanLimit;
                             printSampleData(sw, workingElement.CNOSamples_GPS, "=,&lt;", limitStrPart5, -9999, -9999, -9999, workingElement.NumberOfMisses, "CNO sigma", "dbHz", false);
-                            freqReport.Add(hKey, workingElement.NumberOfMisses);
+                            addVersionResult(freqReport, hKey, workingElement.NumberOfMisses);
 
                             limitStrPart5 = actualNumber + "," + cnoSigmaLimit;
                             printSampleData(sw, workingElement.EphStatusSamples, "=,&lt;", limitStrPart5, -9999, -9999, -9999, workingElement.NumberOfTTFFOutOfLimits, "Clock drift change", "sec", false);
-                            glonassDrift.Add(hKey, workingElement.NumberOfTTFFOutOfLimits);
+                            addVersionResult(glonassDrift, hKey, workingElement.NumberOfTTFFOutOfLimits);
 
                             limitStrPart5 = actualNumber + "," + positionMeanLimit;
                             // Reference 0 prints a "Ref." line of 0.0, so clock drift is judged
                             // around zero.
                             printSampleData(sw, workingElement.TTFFSamples, "=,+-", limitStrPart5, 0, -9999, 0, workingElement.NumberOfTTFFMisses, "Clock drift", "ppm", false);
-                            glonassFreq.Add(hKey, workingElement.NumberOfTTFFMisses);
+                            addVersionResult(glonassFreq, hKey, workingElement.NumberOfTTFFMisses);
                             if (isTM4)
                             {
                                 limitStrPart5 = actualNumber + "," + clockLimit;
                                 printSampleData(sw, workingElement.Position3DErrorSamples, "=,&gt;", limitStrPart5, -9999, -9999, -9999, workingElement.NumberOf2DMisses, "Phase lock indicator", string.Empty, false);
-                                glonassArivialTime.Add(hKey, workingElement.NumberOf2DMisses);
+                                addVersionResult(glonassArivialTime, hKey, workingElement.NumberOf2DMisses);
 
                                 // A lone comma gives two empty parts, so the response-time rows
                                 // carry no criterion, yet limit[1] still exists.
@@ -427,6 +426,15 @@ namespace SolraRel.Reporting
                 if (clsGlobal.ShowExceptionErr == true)
                     System.Windows.Forms.MessageBox.Show(err.Message + "\n\nStack Trace: " + err.StackTrace, "ERROR");
             }
+        }
+
+        /// <summary>
+        /// Stores a per-version result, keeping an earlier nonzero result for the same version.
+        /// </summary>
+        private static void addVersionResult(Hashtable table, string key, int value)
+        {
+            if (!table.ContainsKey(key) || (int)table[key] == 0)
+                table[key] = value;
         }
 
         /// <summary>
