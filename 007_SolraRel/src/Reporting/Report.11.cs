@@ -215,11 +215,11 @@ namespace SolraRel.Reporting
                             var numOfMeas_tcqi = perSiteData.CNOSamples.Samples.ToString();
                             var msg46YieldTestResult = printMsg46TMSummary(outputFile, perSiteData, testPowerLevel,
                                 svNumGPS);
-                            // Hashtable.Add throws on a duplicate key. With more than one site or
-                            // environment under the same SW version, the second Add for swListKey
-                            // throws and the report fails. The same applies to every per-metric
-                            // table below.
-                            msg46YieldHash.Add(swListKey, msg46YieldTestResult);
+                            // Each per-metric table holds one entry per SW version. With more than
+                            // one site or environment under the same SW version, it keeps the
+                            // first nonzero result, or 0 if all pass. The same applies to every
+                            // per-metric table below.
+                            addVersionResult(msg46YieldHash, swListKey, msg46YieldTestResult);
 
                             var acc = "=,+-";
                             // Bit sync time (GPS)
@@ -230,7 +230,7 @@ namespace SolraRel.Reporting
                                 -9999, -9999,
                                 -9999,
                                 perSiteData.NumberOf2DOutOfLimits, "Bit sync time", "sec", false);
-                            ttffTestHash.Add(swListKey, perSiteData.NumberOf2DOutOfLimits);
+                            addVersionResult(ttffTestHash, swListKey, perSiteData.NumberOf2DOutOfLimits);
 
                             // CN0 mean (GPS)
                             additionalText = numOfMeas_tcqi + ",0.5";
@@ -239,13 +239,13 @@ namespace SolraRel.Reporting
                             printSampleData(outputFile, perSiteData.CNOSamples, acc, additionalText, testPowerLevel, -9999,
                                 testPowerLevel,
                                 perSiteData.NumberOfCNoMisses, "CNO mean", "dbHz", false);
-                            cnoMeanTestHash.Add(swListKey, perSiteData.NumberOfCNoMisses);
+                            addVersionResult(cnoMeanTestHash, swListKey, perSiteData.NumberOfCNoMisses);
 
                             // CN0 sigma (GPS)
                             additionalText = numOfMeas_tcqi + "," + maxVal;
                             printSampleData(outputFile, perSiteData.CNOSamples_GPS, "=,&lt;", additionalText, -9999,
                                 -9999, -9999, perSiteData.NumberOfMisses, "CNO sigma", "dbHz", false);
-                            cnoSigmaTestHash.Add(swListKey, perSiteData.NumberOfMisses);
+                            addVersionResult(cnoSigmaTestHash, swListKey, perSiteData.NumberOfMisses);
 
                             // Clock drift rate of change (GPS)
                             additionalText = numOfMeas_tcqi + "," + maxValCNO;
@@ -255,7 +255,7 @@ namespace SolraRel.Reporting
                             printSampleData(outputFile, perSiteData.EphStatusSamples, "=,&lt;", additionalText, -9999,
                                 -9999, -9999,
                                 perSiteData.NumberOfTTFFOutOfLimits, "Clock drift change", "sec", false);
-                            TCFOMTestHash.Add(swListKey, perSiteData.NumberOfTTFFOutOfLimits);
+                            addVersionResult(TCFOMTestHash, swListKey, perSiteData.NumberOfTTFFOutOfLimits);
 
                             // Clock drift in PPM (GPS)
                             additionalText = numOfMeas_tcqi + "," + maxValFreq;
@@ -264,7 +264,7 @@ namespace SolraRel.Reporting
                             printSampleData(outputFile, perSiteData.TTFFSamples, "=,+-", additionalText, 0,
                                 -9999, 0,
                                 perSiteData.NumberOfTTFFMisses, "Clock drift", "ppm", false);
-                            TCDevTestHash.Add(swListKey, perSiteData.NumberOfTTFFMisses);
+                            addVersionResult(TCDevTestHash, swListKey, perSiteData.NumberOfTTFFMisses);
 
                             // Phase lock indicator and response time, TM4 only
                             if (isTM4)
@@ -273,7 +273,7 @@ namespace SolraRel.Reporting
                                 printSampleData(outputFile, perSiteData.Position3DErrorSamples, "=,&gt;", additionalText,
                                     -9999, -9999, -9999,
                                     perSiteData.NumberOf2DMisses, "Phase lock indicator", string.Empty, false);
-                                pliTestHash.Add(swListKey, perSiteData.NumberOf2DMisses);
+                                addVersionResult(pliTestHash, swListKey, perSiteData.NumberOf2DMisses);
 
                                 additionalText = ",";
                                 // The response time has no limit, so the fail count is passed as
@@ -300,7 +300,7 @@ namespace SolraRel.Reporting
                                 var msg46GLOYieldTestResult = printMsg46TMGloSummary(outputFile, perSiteData,
                                     testPowerLevel,
                                     svNumGLOorBDS);
-                                msg46GLOYieldHash.Add(swListKey, msg46GLOYieldTestResult);
+                                addVersionResult(msg46GLOYieldHash, swListKey, msg46GLOYieldTestResult);
 
                                 // Bit sync time (GLO/BDS)
                                 additionalText = numOfMeas_tcqi + "," + minVal;
@@ -310,7 +310,7 @@ namespace SolraRel.Reporting
                                 printSampleData(outputFile, perSiteData.LatErrors, "=,&lt;", additionalText, -9999, -9999,
                                     -9999,
                                     perSiteData.EphFlagSamples[1], "Bit sync time", "sec", false);
-                                ttffGLOTestHash.Add(swListKey, perSiteData.EphFlagSamples[1]);
+                                addVersionResult(ttffGLOTestHash, swListKey, perSiteData.EphFlagSamples[1]);
 
                                 // CN0 mean (GLO/BDS)
                                 additionalText = numOfMeas_tcqi + ",0.5";
@@ -319,7 +319,7 @@ namespace SolraRel.Reporting
                                     -9999,
                                     testPowerLevel,
                                     perSiteData.EphFlagSamples[2], "CNO mean", "dbHz", false);
-                                cnoMeanGLOTestHash.Add(swListKey, perSiteData.EphFlagSamples[2]);
+                                addVersionResult(cnoMeanGLOTestHash, swListKey, perSiteData.EphFlagSamples[2]);
 
                                 // CN0 sigma (GLO/BDS)
                                 additionalText = numOfMeas_tcqi + "," + maxVal;
@@ -327,21 +327,21 @@ namespace SolraRel.Reporting
                                     -9999,
                                     -9999, -9999,
                                     perSiteData.EphFlagSamples[3], "CNO sigma", "dbHz", false);
-                                cnoSigmaGLOTestHash.Add(swListKey, perSiteData.EphFlagSamples[3]);
+                                addVersionResult(cnoSigmaGLOTestHash, swListKey, perSiteData.EphFlagSamples[3]);
 
                                 // Clock drift rate of change (GLO/BDS)
                                 additionalText = numOfMeas_tcqi + "," + maxValCNO;
                                 printSampleData(outputFile, perSiteData.NumE911Resets, "=,&lt;", additionalText, -9999,
                                     -9999, -9999,
                                     perSiteData.EphFlagSamples[4], "Clock drift change", "sec", false);
-                                TCFOMGLOTestHash.Add(swListKey, perSiteData.EphFlagSamples[4]);
+                                addVersionResult(TCFOMGLOTestHash, swListKey, perSiteData.EphFlagSamples[4]);
 
                                 // Clock drift in PPM (GLO/BDS)
                                 additionalText = numOfMeas_tcqi + "," + maxValFreq;
                                 printSampleData(outputFile, perSiteData.VerticalErrorSamples, "=,+-", additionalText, 0,
                                     -9999, 0,
                                     perSiteData.EphFlagSamples[5], "Clock drift", "ppm", false);
-                                TCDevGLOTestHash.Add(swListKey, perSiteData.EphFlagSamples[5]);
+                                addVersionResult(TCDevGLOTestHash, swListKey, perSiteData.EphFlagSamples[5]);
 
                                 if (isTM4)
                                 {
@@ -350,7 +350,7 @@ namespace SolraRel.Reporting
                                         -9999,
                                         -9999,
                                         perSiteData.EphFlagSamples[6], "Phase lock indicator", string.Empty, false);
-                                    pliGLOTestHash.Add(swListKey, perSiteData.EphFlagSamples[6]);
+                                    addVersionResult(pliGLOTestHash, swListKey, perSiteData.EphFlagSamples[6]);
 
                                     additionalText = ",";
                                     printResponseTime(outputFile, perSiteData.TM4GLOOrBDSResponseTime, "=,&gt;",
