@@ -352,7 +352,7 @@ namespace SolraRel.Reporting
                                 {
                                     // A '-' marks a missing value, so this also rejects any
                                     // negative number in these columns.
-                                    if ((!parseData[0].Contains("-")) && (!parseData[svInFixIdx].Contains("-")))
+                                    if ((!parseData[0].Contains("-")) && (!parseData[svInFixIdx - padOffset].Contains("-")))
                                     {
                                         // The variable names do not match their contents: Lat
                                         // holds column 0, Lon holds the 2-D error, HError the next
