@@ -262,9 +262,8 @@ namespace SolraRel.Reporting
                     }
 
                     // This instance is shared across all lines of the file. In the msg2 branch
-                    // that reports four or fewer visible SVs, it still points at whatever
-                    // frequency bucket was used last, or at this unstored object if none was used
-                    // yet.
+                    // that reports four or fewer visible SVs, it is pointed at the line's
+                    // frequency bucket before an invalid SV is counted.
                     Invalid_Data tmpSVData = new Invalid_Data();
 
                     while (readLine != null)
@@ -296,9 +295,9 @@ namespace SolraRel.Reporting
                             case "2":
                                 {
                                     // Column 16 is read before the length check further down. A
-                                    // msg2 line with fewer than 17 fields throws and aborts the
-                                    // whole run.
-                                    string visiableSV = splitData[16];
+                                    // msg2 line with fewer than 17 fields reads it as "0" and is
+                                    // skipped there.
+                                    string visiableSV = splitData.Length > 16 ? splitData[16] : "0";
                                     if (tmpPerEnvData.PerFreqData.Contains("Total"))
                                     {
                                         tmpInvalidSVData = (Invalid_Data)tmpPerEnvData.PerFreqData["Total"];
@@ -342,13 +341,18 @@ namespace SolraRel.Reporting
                                     }
                                     else
                                     {
-                                        for (int i = 0; i < 12; i++)
+                                        for (int i = 0; i < 12 && i + 17 < splitData.Length; i++)
                                         {
                                             if (splitData[i + 17] != "0")
                                             {
                                                 string svid = splitData[i + 17];
                                                 if (!defaultSVIDs.Contains(svid))
                                                 {
+                                                    if (!tmpPerEnvData.PerFreqData.Contains(cal))
+                                                    {
+                                                        tmpPerEnvData.PerFreqData.Add(cal, new Invalid_Data());
+                                                    }
+                                                    tmpSVData = (Invalid_Data)tmpPerEnvData.PerFreqData[cal];
                                                     tmpSVData.InvalidSVsCount++;
                                                     tmpInvalidSVData.InvalidSVsCount++;
                                                 }
@@ -375,6 +379,11 @@ namespace SolraRel.Reporting
                                     // Bit 0 of column 13 gates the line. Lines with the bit clear
                                     // are counted nowhere, but the "Total" bucket is still
                                     // created.
+                                    if (splitData.Length < 24)
+                                    {
+                                        // omit broken line
+                                        break;
+                                    }
                                     int cnoMask = Convert.ToInt16(splitData[13]);
                                     string firstTrackedSV = splitData[7];
                                     if (tmpPerEnvData.PerFreqData.Contains("Total"))
