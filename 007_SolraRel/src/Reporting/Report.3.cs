@@ -665,11 +665,11 @@ namespace SolraRel.Reporting
                         if (!foundOldData)
                         {
                             HighLevelTestStatus hlTS = new HighLevelTestStatus();
-                            hlTS.rawDataPath = string.Format("..\\resetAutonomousWarmNoInit_CGEE\\{0}", file.Name);
+                            hlTS.rawDataPath = string.Format("..\\{0}\\{1}", folder.Name, file.Name);
                             hlTS.swVersion = swVer;
                             // Every new entry starts as PASS. Nothing in this method changes that.
                             hlTS.passFail = eTestStatus.PASS;
-                            hlTS.detailReportPath = string.Format("..\\resetAutonomousWarmNoInit_CGEE\\ResetSummary\\EEResetSummary.html");
+                            hlTS.detailReportPath = string.Format("..\\{0}\\ResetSummary\\EEResetSummary.html", folder.Name);
                             // This keeps the file name up to its last underscore, e.g.
                             // "a_COM15_ttff.csv" becomes "a_COM15".
                             hlTS.rtRaiseFileSubPath = file.Name.Remove(file.Name.LastIndexOf('_'));
