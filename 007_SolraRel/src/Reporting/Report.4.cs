@@ -91,10 +91,10 @@ namespace SolraRel.Reporting
                     line = xmlSr.ReadLine();
                     string[] sTmp3 = line.Split(new string[] { ",", "\"" }, StringSplitOptions.RemoveEmptyEntries);
                     int nukes = Convert.ToInt32 (sTmp3[1]);;
-                    if (nukes > 0)
+                    if (nukes > 0 && index >= 0)
                     {
-                        // The decode-error line is read and added whether or not the pair was
-                        // found. An index of -1 would fail here when the count is positive.
+                        // The decode-error line is always read, but the count is added only when
+                        // the pair was found in the master list.
                         MsgCounts[index].BadCount += nukes;
                     }
                 }
@@ -766,7 +766,7 @@ namespace SolraRel.Reporting
                 {
                     if (xmlNode.NodeType != XmlNodeType.Comment)
                     {
-                        foreach (XmlElement xnode in xmlNode.ChildNodes)
+                        foreach (XmlNode xnode in xmlNode.ChildNodes)
                         {
                             if (xnode.NodeType != XmlNodeType.Comment)
                             {
