@@ -766,6 +766,7 @@ namespace SolraRel.Reporting
 				else
 				{
 					prefixPos = arrOfResps[arrIdx].IndexOf(';');
+					bMulIdMsg = false;
 					//The next character right after the PREFIX STRING value is ';'
 					if (!arrOfResps[arrIdx].Substring(prefixPos + 1).StartsWith("*"))
 					{
@@ -1138,20 +1139,20 @@ namespace SolraRel.Reporting
 						if (hasAck && item.StartsWith(getMidFieldStr(expectResp, ';', ","))
 							|| hasNack && item.StartsWith(getMidFieldStr(sentMsg, ';', ",")))
 						{
-							// Here ack text is always cut to the expected length, and expected
-							// values keep their '*', so a wildcard ack matches only if its '*'
-							// field appears literally.
-							if (hasAck && tempStr.StartsWith(expectResp))
+							// Expected values keep their '*', so only the text before it is
+							// matched, and a wildcard ack is shown in full. Other ack text is
+							// cut to the expected length.
+							if (hasAck && tempStr.StartsWith(expectResp.Split('*')[0]))
 							{
 								ackNack = string.Format("{0} ({1})",
-									tempStr.Substring(0, expectResp.Length),
+									expectResp.Contains("*") ? tempStr : tempStr.Substring(0, expectResp.Length),
 									ackName);
 								recvData = recvData.TrimStart('-') + "|" + tempStr;
 							}
-							else if (hasNack && tempStr.StartsWith(sentMsg))
+							else if (hasNack && tempStr.StartsWith(sentMsg.Split('*')[0]))
 							{
 								ackNack = string.Format("{0} ({1})",
-									tempStr.Substring(0, sentMsg.Length),
+									sentMsg.Contains("*") ? tempStr : tempStr.Substring(0, sentMsg.Length),
 									nackName);
 								recvData = recvData.TrimStart('-') + "|" + tempStr;
 							}
