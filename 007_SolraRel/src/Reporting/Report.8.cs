@@ -497,7 +497,8 @@ namespace SolraRel.Reporting
                 }
             }           
             se = null;
-            l_statsKeys.Clear();
+            if (l_statsKeys != null)
+                l_statsKeys.Clear();
             l_statsKeys = null;
             ini = null;
         }
@@ -734,7 +735,7 @@ namespace SolraRel.Reporting
                 {
                     // With no clock file, svFName is null and this throws. The empty catch leaves
                     // sw null, so the times are still computed but nothing is written to disk.
-                    sw = new StreamWriter(Path.GetFullPath(dir) + svFName[0] + "_response_time.csv");
+                    sw = new StreamWriter(Path.Combine(Path.GetFullPath(dir), svFName[0] + "_response_time.csv"));
                     sw.WriteLine("SVTrackTime,TM4CmdTime,ResponseTime(sec)");
                 }
                 catch { }
