@@ -578,8 +578,8 @@ namespace SolraRel.Reporting
             int numSV = 0;
             int numSVGlonass = 0;
             int period = 0;
-            // Duration is parsed as an int here, so a file name with a decimal duration such as
-            // "2.5" fails conversion and keeps the previous value.
+            // Duration is parsed as a number and rounded to an int here, so a file name with a
+            // decimal duration such as "2.5" is accepted.
             int duration = 0;
 
 
@@ -660,7 +660,7 @@ namespace SolraRel.Reporting
                                 }
                                 period = Convert.ToInt32(back2BackPeriod);
                                 numSV = Convert.ToInt32(numOfSVInPreparation);
-                                duration = Convert.ToInt32(durationValue);
+                                duration = Convert.ToInt32(Convert.ToDouble(durationValue));
 
 
                                 // The Glonass reference is derived from the combined number. With
@@ -1108,8 +1108,8 @@ namespace SolraRel.Reporting
                 if (sr != null)
                     sr.Close();
 
-                // Unlike the other overload, perRxSetupData and reportDataHash are only cleared on
-                // failure here, so after a good run they carry into the next call.
+                // perRxSetupData and reportDataHash are cleared on failure here and again after
+                // the run, so nothing carries into the next call.
                 perRxSetupData.Clear();
                 reportDataHash.Clear();
 
@@ -1126,6 +1126,9 @@ namespace SolraRel.Reporting
             {
                 valueList.Clear();
             }
+
+            perRxSetupData.Clear();
+            reportDataHash.Clear();
 
             GC.Collect();
 
