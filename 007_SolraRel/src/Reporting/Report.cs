@@ -302,7 +302,7 @@ namespace SolraRel.Reporting
             double vv = 0;
 
             string summaryFilePath = dir + "\\summary_e911.xml";
-            StreamWriter summaryFile = new StreamWriter(summaryFilePath);
+            StreamWriter summaryFile = null;
             StreamReader fr = null;
             string fname = string.Empty;
 
@@ -319,6 +319,7 @@ namespace SolraRel.Reporting
                     MessageBox.Show(string.Format("Directory Not Found!\n\n{0}", dir), "Report Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
+                summaryFile = new StreamWriter(summaryFilePath);
                 DirectoryInfo di = new DirectoryInfo(dir);
                 FileInfo[] fileArray = di.GetFiles("*.csv");
                 // With no CSV files, the summary file is left empty and no HTML is written.
