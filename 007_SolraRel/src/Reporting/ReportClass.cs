@@ -27,15 +27,15 @@ namespace SolraRel.Reporting
                 DirectoryInfo di = new DirectoryInfo(dir);
                 FileInfo[] fi = di.GetFiles("*consoleLogs.txt");
                 if (fi.Length == 0) { return; }
-                string prefix = string.Empty;
-                string totalcase = "N/A";
-                string totalfile = "N/A";
-                string phonemodel = "sllConsoleApp";
-                string testfolder = "N/A";
-                string filename = "N/A";
                 // read all files in the current folder
                 foreach (FileInfo f in fi)
                 {
+                    string prefix = string.Empty;
+                    string totalcase = "N/A";
+                    string totalfile = "N/A";
+                    string phonemodel = "sllConsoleApp";
+                    string testfolder = "N/A";
+                    string filename = "N/A";
                     // The file name is split on '-'. The last part is the "consoleLogs.txt" tail,
                     // so the two parts before it always hold the case count and the session count.
                     string[] t = f.Name.Split('-');
@@ -344,6 +344,7 @@ namespace SolraRel.Reporting
             // Marks where "-testcases" starts in the path, so that each per-case output name can
             // reuse the part of the path before it.
             int splitTestcasesCnt = filepath.IndexOf("-" + testcases);
+            if (splitTestcasesCnt < 0) splitTestcasesCnt = filepath.LastIndexOf(testcases);
             outputFile = filepath.Replace(".txt", ".csv");
             string[] testcasesArray = testcases.Split('_');
             string[] expectedFixesArray = expectedFixes.Split('_');
