@@ -111,6 +111,14 @@ namespace SolraRel.Reporting
             CNOSamples_GPS.ClearAllData();
             CNOSamples_Glonass.ClearAllData();
             CNOSamples_BDS.ClearAllData();
+            CNOSamples_GAL.ClearAllData();
+            NumberOfGALInFix.ClearAllData();
+            TTFFWithBDS.ClearAllData();
+            TTFFWithGAL.ClearAllData();
+            AvrBDSCNoWithBDS.ClearAllData();
+            AvrGALCNoWithGAL.ClearAllData();
+            TM4GPSResponseTime.ClearAllData();
+            TM4GLOOrBDSResponseTime.ClearAllData();
             SVInFixSamples.ClearAllData();
             SVInFixSamples_GPS.ClearAllData();
             SVInFixSamples_Glonass.ClearAllData();
@@ -133,7 +141,7 @@ namespace SolraRel.Reporting
             // any reference held elsewhere sees the reset counts.
             Array.Clear(EphFlagSamples, 0, EphFlagSamples.Length);
             Array.Clear(EphFlagSamples_Glonass, 0, EphFlagSamples_Glonass.Length);
-            NumberOfMisses = 0;
+            NumberOfSamples = 0;
             TotalEECount = 0;
 
             NumberOfMisses = 0;
