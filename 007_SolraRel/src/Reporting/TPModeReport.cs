@@ -124,7 +124,7 @@ namespace SolraRel.Reporting
                                         DateTime dt = new DateTime();
                                         // Only the time of day is compared, so a test that crosses
                                         // midnight would skip every reading after 00:00.
-                                        bool bExceed = DateTime.TryParseExact(sp[0], "HH:mm:ss.fff", CultureInfo.InvariantCulture, DateTimeStyles.None, out dt);
+                                        bool bExceed = DateTime.TryParseExact(sp[0].Trim(), new[] { "HH:mm:ss.fff", "HH:mm:ss.fffffff" }, CultureInfo.InvariantCulture, DateTimeStyles.None, out dt);
                                         if (bExceed && TimeSpan.Compare(dt.TimeOfDay,dateTimegpsFile.TimeOfDay) > 0)
                                         {
                                             // The flag latches. Once one reading is later than the
@@ -441,7 +441,7 @@ namespace SolraRel.Reporting
                 cycle = Convert.ToDouble(p[2]);
                 // If a number fails to parse, the values parsed before it stay, and the rest keep
                 // their defaults: logtime 0, ontime 0, cycle 1.
-                cycletime = ontime / (cycle * 10);
+                cycletime = cycle;
             }
             catch
             {
