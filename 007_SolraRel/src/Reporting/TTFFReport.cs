@@ -400,6 +400,15 @@ namespace SolraRel.Reporting
                             }
                             gsaList.Clear();
                             satellitesInFix = fixedsat;
+                            // Once the in-fix set is known, a BDS or GAL time is dropped if that
+                            // system was not used in the fix.
+                            if (!isGGA)
+                            {
+                                if (_withBds && fixedsat.BdsCount() == 0)
+                                    FixedBDS = -9999;
+                                if (_withGal && fixedsat.GalCount() == 0)
+                                    FixedGAL = -9999;
+                            }
                         }
                         catch
                         {
