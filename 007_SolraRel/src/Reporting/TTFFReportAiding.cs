@@ -507,11 +507,19 @@ namespace SolraRel.Reporting
                         getMsg225_7DataFromHash(msgH);
                     }
                 }
-                else if (msg_69_1_byPass != string.Empty)
+                else
                 {
-                    msg_69_1_byPass = msg_69_1_byPass.Replace(" ", "");
-                    getMsg69_1DataFromHash(msg_69_1_byPass);
-                    msg_69_1_byPass = string.Empty;
+                    _rxNavData.Valid = false;
+                    _rxNavData.TTFFData.TTFFReset = -9999;
+                    _rxNavData.TTFFData.TTFFAided = -9999;
+                    _rxNavData.TTFFData.TTFFFirstNav = -9999;
+                    _rxNavData.TTFFData.TTFFReport = -9999;
+                    if (msg_69_1_byPass != string.Empty)
+                    {
+                        msg_69_1_byPass = msg_69_1_byPass.Replace(" ", "");
+                        getMsg69_1DataFromHash(msg_69_1_byPass);
+                        msg_69_1_byPass = string.Empty;
+                    }
                 }
 
                 ++currentResetNum;
