@@ -690,7 +690,7 @@ namespace SolraRel.Reporting
                             // Print BDS In-fix count
                             printSampleData_Value(sw, re.NumberOfBDSInFix.Stats_Mean(), "Mean SV In Fix BDS", "");
 
-                            printPresence(sw, re.SVInFixSamples, re.SVInFixSamples_Glonass, "Glonass Availability in Fixes", "%");
+                            printPresence(sw, re.SVInFixSamples, re.NumberOfGLOInFix, "Glonass Availability in Fixes", "%");
                             printPresence(sw, re.SVInFixSamples, re.NumberOfBDSInFix, "BDS Availability in Fixes", "%");
 
                             // Print TTFF with BDS
