@@ -146,10 +146,11 @@ namespace SolraRel.Utilities
 				status = I2C_OpenChannel(channel, ref FTDIhandler);
 				if (status != FTC_SUCCESS)
 				{
-					// On failure the handle is not reset to zero, so IsOpen() may still report
-					// true afterward.
+					// On failure the handle is reset to zero, so IsOpen() reports false
+					// afterward.
 					strResult = String.Format("FTDI error while open channel " + channel, new object[0]);
 					I2C_CloseChannel(FTDIhandler);
+					FTDIhandler = new IntPtr();
 					return strResult;
 				}
 				// Returns an empty string on success. Any text returned describes an error.
@@ -158,7 +159,9 @@ namespace SolraRel.Utilities
 				if (status != FTC_SUCCESS)
 				{
                     strResult = String.Format("FTDI init {0}  fails with error status {1}", channel, status);
-					I2C_CloseChannel(FTDIhandler);
+					if (FTDIhandler != new IntPtr())
+						I2C_CloseChannel(FTDIhandler);
+					FTDIhandler = new IntPtr();
 					return strResult;
 				}
 			}
@@ -181,9 +184,10 @@ namespace SolraRel.Utilities
             
             if (status != FTC_SUCCESS)
             {
-                // The channel is closed here on failure, and Open closes it a second time on the
-                // same path.
+                // The channel is closed here on failure and the handle is reset, so Open does not
+                // close it again.
                 I2C_CloseChannel(FTDIhandler);
+                FTDIhandler = new IntPtr();
                 return status;
             }
 
