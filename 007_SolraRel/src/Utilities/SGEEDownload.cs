@@ -17,9 +17,8 @@ namespace SolraRel.Utilities
         /// </summary>
         private static string _eeErrorfile = ConfigurationManager.AppSettings["InstalledDirectory"] + @"\EEFiles\eeError.txt";
         /// <summary>
-        /// One shared writer for all instances and threads. Every error path closes it after
-        /// writing, so after the first logged error a later WriteLine on the closed writer throws
-        /// instead of logging.
+        /// One shared writer for all instances and threads. Every error path flushes it after
+        /// writing; closeSGEEErrorFile closes it.
         /// </summary>
         private static StreamWriter _errorMsgStreamWriter = null;
         public Thread SGEEDownloadThread = null;
@@ -199,9 +198,9 @@ namespace SolraRel.Utilities
             catch (Exception z)
             {
                 // Execution continues after a folder failure, so the download below then fails and
-                // also logs, but to the writer just closed here.
+                // also logs.
                 _errorMsgStreamWriter.WriteLine("Error creating SGEE file folder in downloadSGEE(): {0}", z.ToString());
-                _errorMsgStreamWriter.Close();
+                _errorMsgStreamWriter.Flush();
             }
 
             try
@@ -212,7 +211,7 @@ namespace SolraRel.Utilities
             catch (Exception x)
             {
                 _errorMsgStreamWriter.WriteLine("Error downloading SGEE in downloadSGEE(): {0}", x.ToString());
-                _errorMsgStreamWriter.Close();
+                _errorMsgStreamWriter.Flush();
             }
 
             // let other thread catch up.
@@ -247,7 +246,7 @@ namespace SolraRel.Utilities
             catch (Exception x)
             {
                 _errorMsgStreamWriter.WriteLine("Error creating SGEE file folder in createNVM12file(): {0}", x.ToString());
-                _errorMsgStreamWriter.Close();
+                _errorMsgStreamWriter.Flush();
             }
 
             String Nvm12FileName = eeDir + @"\NVM12";
@@ -263,7 +262,7 @@ namespace SolraRel.Utilities
             catch (Exception x)
             {
                 _errorMsgStreamWriter.WriteLine("Error writing NVM12 file in createNVM12file(): {0}", x.ToString());
-                _errorMsgStreamWriter.Close();
+                _errorMsgStreamWriter.Flush();
             }
 
             if (Nvm12 != null)
@@ -302,7 +301,7 @@ namespace SolraRel.Utilities
             catch (Exception x)
             {
                 _errorMsgStreamWriter.WriteLine("Error writing 4E downloader batch file in DownLoadEEtoReceiver(): {0}", x.ToString());
-                _errorMsgStreamWriter.Close();
+                _errorMsgStreamWriter.Flush();
             }
 
             if (StreamWriter != null)
@@ -398,7 +397,7 @@ namespace SolraRel.Utilities
             catch (Exception x)
             {
                 _errorMsgStreamWriter.WriteLine("Error writing 4T batch file in DownLoadEEtoReceiver_4T(): {0}", x.ToString());
-                _errorMsgStreamWriter.Close();
+                _errorMsgStreamWriter.Flush();
             }
 
 			if (StreamWriter != null)
@@ -524,7 +523,7 @@ namespace SolraRel.Utilities
                 if (sw != null)
                     sw.Close();
                 _errorMsgStreamWriter.WriteLine("Error reading and writing 5t config file in DownLoadEEtoReceiver_5T(): {0}", x.ToString());
-                _errorMsgStreamWriter.Close();
+                _errorMsgStreamWriter.Flush();
             }
 
             if (sr != null)
@@ -572,7 +571,7 @@ namespace SolraRel.Utilities
             catch (Exception x)
             {
                 _errorMsgStreamWriter.WriteLine("Error writing 5T batch file in DownLoadEEtoReceiver_5T(): {0}", x.ToString());
-                _errorMsgStreamWriter.Close();
+                _errorMsgStreamWriter.Flush();
             }
 
 			if (StreamWriter != null)
@@ -685,7 +684,7 @@ namespace SolraRel.Utilities
             catch (Exception x)
             {
                 _errorMsgStreamWriter.WriteLine("Error writing downloader batch file in AutoRunSGEEApp(): {0}", x.ToString());
-                _errorMsgStreamWriter.Close();
+                _errorMsgStreamWriter.Flush();
             }
 
 			if (StreamWriter != null)
@@ -752,7 +751,7 @@ namespace SolraRel.Utilities
             catch (Exception x)
             {
                 _errorMsgStreamWriter.WriteLine("Error creating SGEE file folder in downloadSGEE(): {0}", x.ToString());
-                _errorMsgStreamWriter.Close();
+                _errorMsgStreamWriter.Flush();
             }
 
             // let other thread catch up.
@@ -892,7 +891,7 @@ namespace SolraRel.Utilities
             catch (Exception x)
             {
                 _errorMsgStreamWriter.WriteLine("Error writing NVM12 file in createNVM12file(): {0}", x.ToString());
-                _errorMsgStreamWriter.Close();
+                _errorMsgStreamWriter.Flush();
             }
 
             if (Nvm12 != null)
@@ -960,7 +959,7 @@ namespace SolraRel.Utilities
             catch (Exception x)
             {
                 _errorMsgStreamWriter.WriteLine("Error writing 4T batch file in DownLoadEEtoReceiver_4T(): {0}", x.ToString());
-                _errorMsgStreamWriter.Close();
+                _errorMsgStreamWriter.Flush();
             }
 
 			if (StreamWriter != null)
@@ -1079,7 +1078,7 @@ namespace SolraRel.Utilities
                 if (sw != null)
                     sw.Close();
                 _errorMsgStreamWriter.WriteLine("Error reading and writing 5t config file in DownLoadEEtoReceiver_5T(): {0}", x.ToString());
-                _errorMsgStreamWriter.Close();
+                _errorMsgStreamWriter.Flush();
             }
 
             if (sr != null)
@@ -1223,7 +1222,7 @@ namespace SolraRel.Utilities
             catch (Exception x)
             {
                 _errorMsgStreamWriter.WriteLine("Error creating SGEE file folder in CreateNVM9File(): {0}", x.ToString());
-                _errorMsgStreamWriter.Close();
+                _errorMsgStreamWriter.Flush();
             }
 
             String Nvm9FileName = hostDir + @"\NVM9";
@@ -1241,7 +1240,7 @@ namespace SolraRel.Utilities
             catch (Exception x)
             {
                 _errorMsgStreamWriter.WriteLine("Error writing NVM9 file in createNVM12file(): {0}", x.ToString());
-                _errorMsgStreamWriter.Close();
+                _errorMsgStreamWriter.Flush();
             }
 
             if (Nvm9 != null)
@@ -1389,9 +1388,8 @@ namespace SolraRel.Utilities
                     }
                     else if (confLine.Contains("sif_gps_server_port"))
                     {
-                        // The 5xp config takes EEPort for both server ports, where 5t uses
-                        // EEServerPort.
-                        outputLine = "sif_gps_server_port " + SGEEInfoData.EEPort.ToString();
+                        // The 5xp config takes EEServerPort for both server ports, as 5t does.
+                        outputLine = "sif_gps_server_port " + SGEEInfoData.EEServerPort.ToString();
                         sw.WriteLine(outputLine);
                     }
                     else if (confLine.Contains("sif_glonass_server_file"))
@@ -1411,7 +1409,7 @@ namespace SolraRel.Utilities
                     }
                     else if (confLine.Contains("sif_glonass_server_port"))
                     {
-                        outputLine = "sif_glonass_server_port " + SGEEInfoData.EEPort.ToString();
+                        outputLine = "sif_glonass_server_port " + SGEEInfoData.EEServerPort.ToString();
                         sw.WriteLine(outputLine);
                     }
                     else

@@ -48,5 +48,37 @@ namespace SolraRel.Tests.App.Stubs
                 Directory.Delete(root, true);
             }
         }
+
+        [Fact]
+        public void DownloadSGEE_ASecondFailedDownloadIsLoggedWithoutThrowing()
+        {
+            try
+            {
+                clsGlobal.Initialize();
+            }
+            catch (IOException)
+            {
+            }
+            string root = Path.Combine(Path.GetTempPath(), "ee_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(root);
+            int port;
+            Process server = Start(Program("EEServer", "EEServer.exe"), "--port 0 --root \"" + root + "\"", out port);
+            try
+            {
+                // The server holds no pack, so each download fails and is logged.
+                SGEEDownload.initSGEEErrorFile();
+                string target = Path.Combine(root, "rx");
+                SGEEDownload.downloadSGEE(target, 2, "127.0.0.1", "/gps/packedDifference.f2p7enc.ee", port.ToString());
+                Exception second = Record.Exception(() => SGEEDownload.downloadSGEE(target, 2, "127.0.0.1", "/gps/packedDifference.f2p7enc.ee", port.ToString()));
+                SGEEDownload.closeSGEEErrorFile();
+                Assert.Null(second);
+            }
+            finally
+            {
+                server.Kill();
+                server.Dispose();
+                Directory.Delete(root, true);
+            }
+        }
     }
 }
