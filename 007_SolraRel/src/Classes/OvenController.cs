@@ -303,7 +303,7 @@ namespace SolraRel.Classes
                 if (ovenCommand.Contains("RAMP"))
                 {
                     string rampMessage = "Ramping Rate is -" + rampCommand[1];
-                    ovenInterface.RampTemperature(Convert.ToSingle(rampCommand[1]));
+                    ovenInterface.RampTemperature(Convert.ToSingle(rampCommand[1], System.Globalization.CultureInfo.InvariantCulture));
                 }
                 else if (ovenCommand.Contains("SET") || ovenCommand.Contains("SOAK"))
                 {
