@@ -690,7 +690,7 @@ namespace SolraRel.Communication
                 sec = Convert.ToInt32(RMCStr_utcTime.Substring(4, 2));
                 try {
                     string[] tmp2 = RMCStr_utcTime.Split('.');
-                    ms = Convert.ToInt32(tmp2[1]);               
+                    ms = Convert.ToInt32(tmp2[1].PadRight(3, '0').Substring(0, 3));
                 }
                 catch { }
                 day = Convert.ToInt32(RMCStr_Date.Substring(0, 2));
@@ -711,7 +711,7 @@ namespace SolraRel.Communication
                 weekNum = (int)(span.Days / 7);
                 NavSolutionParams.WeekNumber = weekNum;
 
-                // The GPS-UTC leap-second offset is picked by GPS week. It grows from 13 to 17 s
+                // The GPS-UTC leap-second offset is picked by GPS week. It grows from 13 to 18 s
                 // at the listed week boundaries. Week 1851 is split by month, so June keeps 16 and
                 // later months use 17. The value from clsGlobal.UTCOffset is always replaced.
                 if (weekNum <= 1355)
@@ -741,9 +741,13 @@ namespace SolraRel.Communication
                     }
 
                 }
-                else
+                else if (weekNum < 1930)
                 {
                     UTCOffset = 17;
+                }
+                else
+                {
+                    UTCOffset = 18;
                 }
 
 
