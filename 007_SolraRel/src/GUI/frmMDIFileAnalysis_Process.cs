@@ -2603,8 +2603,7 @@ namespace SolraRel.GUI
 
         /// <summary>
         /// Decodes one 41 message. Every output starts at -9999, and only a valid position fix
-        /// overwrites the position, heading and error fields. FirstFix2DPositionError is never
-        /// overwritten here.
+        /// overwrites the position, heading and error fields.
         /// </summary>
         private void getMsg41DataFromHash(Hashtable msgH, ref PlotClass myplotclass)
         {
@@ -2688,6 +2687,7 @@ namespace SolraRel.GUI
                                                     _testParameters.refLon,
                                                     _testParameters.refAlt);
                 myplotclass._navAnaData_41.Nav2DPositionError = calculator.HorizontalError;
+                myplotclass._navAnaData_41.FirstFix2DPositionError = calculator.HorizontalError;
                 myplotclass._navAnaData_41.NavVerticalPositionError = calculator.VerticalErrorInMeter;
                 myplotclass._navAnaData_41.FirstFixVerticalPositionError = calculator.VerticalErrorInMeter;
             }
