@@ -171,7 +171,7 @@ namespace SolraRel.Reporting
 
                                         
                                             DateTime tempTime;
-                                            if (DateTime.TryParseExact(powStrData[0], "HH:mm:ss.fff", CultureInfo.InvariantCulture, DateTimeStyles.None, out tempTime))
+                                            if (DateTime.TryParseExact(powStrData[0].Trim(), new[] { "HH:mm:ss.fff", "HH:mm:ss.fffffff" }, CultureInfo.InvariantCulture, DateTimeStyles.None, out tempTime))
                                             if (TimeSpan.Compare(tempTime.TimeOfDay, dateTimegpsFile.TimeOfDay) > 0)
                                             {
                                             startFile = true;
