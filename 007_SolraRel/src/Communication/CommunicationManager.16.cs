@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO.Ports;
 using System.Net.Sockets;
 using System.Messaging;
@@ -585,7 +586,7 @@ namespace SolraRel.Communication
                 key = "APPROXIMATE_POSITION_LAT";
                 try
                 {
-                    AutoReplyCtrl.ApproxPositionCtrl.Lat = Convert.ToDouble(ini.IniReadValue(section, key));
+                    AutoReplyCtrl.ApproxPositionCtrl.Lat = Convert.ToDouble(ini.IniReadValue(section, key), CultureInfo.InvariantCulture);
                     // The approximate position also becomes the receiver's reference latitude. If
                     // parsing fails, both keep their earlier values.
                     RxCtrl.RxNavData.RefLat = AutoReplyCtrl.ApproxPositionCtrl.Lat;
@@ -599,7 +600,7 @@ namespace SolraRel.Communication
                 key = "APPROXIMATE_POSITION_LON";
                 try
                 {
-                    AutoReplyCtrl.ApproxPositionCtrl.Lon = Convert.ToDouble(ini.IniReadValue(section, key));
+                    AutoReplyCtrl.ApproxPositionCtrl.Lon = Convert.ToDouble(ini.IniReadValue(section, key), CultureInfo.InvariantCulture);
                     RxCtrl.RxNavData.RefLon = AutoReplyCtrl.ApproxPositionCtrl.Lon;
                 }
                 catch (Exception e)
@@ -611,7 +612,7 @@ namespace SolraRel.Communication
                 key = "APPROXIMATE_POSITION_ALT";
                 try
                 {
-                    AutoReplyCtrl.ApproxPositionCtrl.Alt = Convert.ToDouble(ini.IniReadValue(section, key));
+                    AutoReplyCtrl.ApproxPositionCtrl.Alt = Convert.ToDouble(ini.IniReadValue(section, key), CultureInfo.InvariantCulture);
                     RxCtrl.RxNavData.RefAlt = AutoReplyCtrl.ApproxPositionCtrl.Alt;
                 }
                 catch (Exception e)
@@ -623,7 +624,7 @@ namespace SolraRel.Communication
                 key = "APPROXIMATE_POSITION_EST_HOR_ERR";
                 try
                 {
-                    AutoReplyCtrl.ApproxPositionCtrl.EstHorrErr = Convert.ToDouble(ini.IniReadValue(section, key));
+                    AutoReplyCtrl.ApproxPositionCtrl.EstHorrErr = Convert.ToDouble(ini.IniReadValue(section, key), CultureInfo.InvariantCulture);
                 }
                 catch (Exception e)
                 {
@@ -635,7 +636,7 @@ namespace SolraRel.Communication
                 key = "APPROXIMATE_POSITION_EST_VER_ERR";
                 try
                 {
-                    AutoReplyCtrl.ApproxPositionCtrl.EstVertiErr = Convert.ToDouble(ini.IniReadValue(section, key));
+                    AutoReplyCtrl.ApproxPositionCtrl.EstVertiErr = Convert.ToDouble(ini.IniReadValue(section, key), CultureInfo.InvariantCulture);
                 }
                 catch (Exception e)
                 {
@@ -650,7 +651,7 @@ namespace SolraRel.Communication
                     // The LAT_SKEW key feeds DistanceSkew, and LON_SKEW below feeds HeadingSkew.
                     // The key names and the fields do not match, so keep this pairing when editing
                     // the file or the fields.
-                    AutoReplyCtrl.ApproxPositionCtrl.DistanceSkew = Convert.ToDouble(ini.IniReadValue(section, key));
+                    AutoReplyCtrl.ApproxPositionCtrl.DistanceSkew = Convert.ToDouble(ini.IniReadValue(section, key), CultureInfo.InvariantCulture);
                 }
                 catch (Exception e)
                 {
@@ -661,7 +662,7 @@ namespace SolraRel.Communication
                 key = "APPROXIMATE_POSITION_LON_SKEW";
                 try
                 {
-                    AutoReplyCtrl.ApproxPositionCtrl.HeadingSkew = Convert.ToDouble(ini.IniReadValue(section, key));
+                    AutoReplyCtrl.ApproxPositionCtrl.HeadingSkew = Convert.ToDouble(ini.IniReadValue(section, key), CultureInfo.InvariantCulture);
                 }
                 catch (Exception e)
                 {

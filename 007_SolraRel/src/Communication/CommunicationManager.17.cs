@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO.Ports;
 using System.Net.Sockets;
 using System.Timers;
@@ -1227,9 +1228,9 @@ namespace SolraRel.Communication
                     if (strs.Length > 0)
                     {
                         if (strs.Length > index)
-                            AutoReplyCtrl.ApproxPositionCtrl.Lat = Convert.ToDouble(strs[index]);
+                            AutoReplyCtrl.ApproxPositionCtrl.Lat = Convert.ToDouble(strs[index], CultureInfo.InvariantCulture);
                         else
-                            AutoReplyCtrl.ApproxPositionCtrl.Lat = Convert.ToDouble(strs[0]);
+                            AutoReplyCtrl.ApproxPositionCtrl.Lat = Convert.ToDouble(strs[0], CultureInfo.InvariantCulture);
                     }
                     else
                         AutoReplyCtrl.ApproxPositionCtrl.Lat = 0;
@@ -1257,9 +1258,9 @@ namespace SolraRel.Communication
                     if (strs.Length > 0)
                     {
                         if (strs.Length > index)
-                            AutoReplyCtrl.ApproxPositionCtrl.Lon = Convert.ToDouble(strs[index]);
+                            AutoReplyCtrl.ApproxPositionCtrl.Lon = Convert.ToDouble(strs[index], CultureInfo.InvariantCulture);
                         else
-                            AutoReplyCtrl.ApproxPositionCtrl.Lon = Convert.ToDouble(strs[0]);
+                            AutoReplyCtrl.ApproxPositionCtrl.Lon = Convert.ToDouble(strs[0], CultureInfo.InvariantCulture);
                     }
                     else
                         AutoReplyCtrl.ApproxPositionCtrl.Lon = 0;
@@ -1286,9 +1287,9 @@ namespace SolraRel.Communication
                     if (strs.Length > 0)
                     {
                         if (strs.Length > index)
-                            AutoReplyCtrl.ApproxPositionCtrl.Alt = Convert.ToDouble(strs[index]);
+                            AutoReplyCtrl.ApproxPositionCtrl.Alt = Convert.ToDouble(strs[index], CultureInfo.InvariantCulture);
                         else
-                            AutoReplyCtrl.ApproxPositionCtrl.Alt = Convert.ToDouble(strs[0]);
+                            AutoReplyCtrl.ApproxPositionCtrl.Alt = Convert.ToDouble(strs[0], CultureInfo.InvariantCulture);
                     }
                     else
                         AutoReplyCtrl.ApproxPositionCtrl.Alt = 0.0f;
@@ -1314,9 +1315,9 @@ namespace SolraRel.Communication
                     if (strs.Length > 0)
                     {
                         if (strs.Length > index)
-                            AutoReplyCtrl.ApproxPositionCtrl.EstHorrErr = Convert.ToDouble(strs[index]);
+                            AutoReplyCtrl.ApproxPositionCtrl.EstHorrErr = Convert.ToDouble(strs[index], CultureInfo.InvariantCulture);
                         else
-                            AutoReplyCtrl.ApproxPositionCtrl.EstHorrErr = Convert.ToDouble(strs[0]);
+                            AutoReplyCtrl.ApproxPositionCtrl.EstHorrErr = Convert.ToDouble(strs[0], CultureInfo.InvariantCulture);
                     }
                     else
                         AutoReplyCtrl.ApproxPositionCtrl.EstHorrErr = 0.0f;
@@ -1340,9 +1341,9 @@ namespace SolraRel.Communication
                     if (strs.Length > 0)
                     {
                         if (strs.Length > index)
-                            AutoReplyCtrl.ApproxPositionCtrl.EstVertiErr = Convert.ToDouble(strs[index]);
+                            AutoReplyCtrl.ApproxPositionCtrl.EstVertiErr = Convert.ToDouble(strs[index], CultureInfo.InvariantCulture);
                         else
-                            AutoReplyCtrl.ApproxPositionCtrl.EstVertiErr = Convert.ToDouble(strs[0]);
+                            AutoReplyCtrl.ApproxPositionCtrl.EstVertiErr = Convert.ToDouble(strs[0], CultureInfo.InvariantCulture);
                     }
                     else
                         AutoReplyCtrl.ApproxPositionCtrl.EstVertiErr = 0.0f;
@@ -1366,9 +1367,9 @@ namespace SolraRel.Communication
                     if (strs.Length > 0)
                     {
                         if (strs.Length > index)
-                            AutoReplyCtrl.ApproxPositionCtrl.DistanceSkew = Convert.ToDouble(strs[index]);
+                            AutoReplyCtrl.ApproxPositionCtrl.DistanceSkew = Convert.ToDouble(strs[index], CultureInfo.InvariantCulture);
                         else
-                            AutoReplyCtrl.ApproxPositionCtrl.DistanceSkew = Convert.ToDouble(strs[0]);
+                            AutoReplyCtrl.ApproxPositionCtrl.DistanceSkew = Convert.ToDouble(strs[0], CultureInfo.InvariantCulture);
                     }
                     else
                         AutoReplyCtrl.ApproxPositionCtrl.DistanceSkew = 0.0f;
@@ -1392,9 +1393,9 @@ namespace SolraRel.Communication
                     if (strs.Length > 0)
                     {
                         if (strs.Length > index)
-                            AutoReplyCtrl.ApproxPositionCtrl.HeadingSkew = Convert.ToDouble(strs[index]);
+                            AutoReplyCtrl.ApproxPositionCtrl.HeadingSkew = Convert.ToDouble(strs[index], CultureInfo.InvariantCulture);
                         else
-                            AutoReplyCtrl.ApproxPositionCtrl.HeadingSkew = Convert.ToDouble(strs[0]);
+                            AutoReplyCtrl.ApproxPositionCtrl.HeadingSkew = Convert.ToDouble(strs[0], CultureInfo.InvariantCulture);
                     }
                     else
                         AutoReplyCtrl.ApproxPositionCtrl.HeadingSkew = 0.0f;
