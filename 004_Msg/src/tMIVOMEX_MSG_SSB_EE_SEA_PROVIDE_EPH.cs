@@ -7,10 +7,10 @@ namespace Msg
     public class tMIVOMEX_MSG_SSB_EE_SEA_PROVIDE_EPH : BaseDataItem
     {
         /// <summary>
-/// SVID Mask
+/// Week
 /// unit: ""
 /// </summary>
-[DataItem("SVID Mask", "")]
+[DataItem("Week", "")]
 public tMIVOMEX_UINT16 week = new tMIVOMEX_UINT16();
         /// <summary>
 /// SV_MASK
