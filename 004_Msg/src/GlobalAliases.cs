@@ -1,9 +1,6 @@
 // One name for one thing: the files write some types with the tSIRF_ prefix where the class is
-// tMIVOMEX_ (and the other way round), and qualify types with navframe_core., Global. or MsgBase.
+// tMIVOMEX_ (and the other way round).
 // These aliases make each such name the class that exists.
-global using navframe_core = Msg;
-global using Global = Msg;
-global using MsgBase = Msg;
 
 global using tMIVOMEX_DOUBLE = Msg.tSIRF_DOUBLE;
 global using tMIVOMEX_DOUBLE_S = Msg.tSIRF_DOUBLE_S;

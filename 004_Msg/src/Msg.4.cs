@@ -152,7 +152,7 @@ namespace Msg
         /// The binary field order must match SaveToBinary exactly, because the stream carries no
         /// field names. Reading stops at the first failure, leaving later fields untouched.
         /// </summary>
-        public override bool LoadFromBinary(Global.BinaryReaderWriter stream)
+        public override bool LoadFromBinary(Msg.BinaryReaderWriter stream)
         {
             if (!C3prime.LoadFromBinary(stream))
                 return false;
@@ -167,7 +167,7 @@ namespace Msg
             return true;
         }
 
-        public override void SaveToBinary(Global.BinaryReaderWriter stream)
+        public override void SaveToBinary(Msg.BinaryReaderWriter stream)
         {
             C3prime.SaveToBinary(stream);
             C2prime.SaveToBinary(stream);
@@ -289,7 +289,7 @@ namespace Msg
         /// <summary>
         /// The same order applies here as in the string list: channel, SV ID, then the word array.
         /// </summary>
-        public override bool LoadFromBinary(Global.BinaryReaderWriter stream)
+        public override bool LoadFromBinary(Msg.BinaryReaderWriter stream)
         {
             if (!chnl.LoadFromBinary(stream))
                 return false;
@@ -300,7 +300,7 @@ namespace Msg
             return true;
         }
 
-        public override void SaveToBinary(Global.BinaryReaderWriter stream)
+        public override void SaveToBinary(Msg.BinaryReaderWriter stream)
         {
             chnl.SaveToBinary(stream);
             svid.SaveToBinary(stream);
@@ -369,14 +369,14 @@ namespace Msg
             return baseDataItems;
         }
 
-        public override bool LoadFromBinary(Global.BinaryReaderWriter stream)
+        public override bool LoadFromBinary(Msg.BinaryReaderWriter stream)
         {
             if (!ses_close_not.LoadFromBinary(stream))
                 return false;
             return true;
         }
 
-        public override void SaveToBinary(Global.BinaryReaderWriter stream)
+        public override void SaveToBinary(Msg.BinaryReaderWriter stream)
         {
             ses_close_not.SaveToBinary(stream);
         }
@@ -485,7 +485,7 @@ namespace Msg
             return baseDataItems;
         }
 
-        public override bool LoadFromBinary(Global.BinaryReaderWriter stream)
+        public override bool LoadFromBinary(Msg.BinaryReaderWriter stream)
         {
             if (!forceSpiFlashMemTypeSearch.LoadFromBinary(stream))
                 return false;
@@ -496,7 +496,7 @@ namespace Msg
             return true;
         }
 
-        public override void SaveToBinary(Global.BinaryReaderWriter stream)
+        public override void SaveToBinary(Msg.BinaryReaderWriter stream)
         {
             forceSpiFlashMemTypeSearch.SaveToBinary(stream);
             reserved1.SaveToBinary(stream);

@@ -11,13 +11,13 @@ namespace Msg
     {
         //fields
         [DataItemAttribute("Ack MessageId", "mid of msg acked")]
-        public navframe_core.tMIVOMEX_UINT8 ackMsgId = new navframe_core.tMIVOMEX_UINT8();
+        public Msg.tMIVOMEX_UINT8 ackMsgId = new Msg.tMIVOMEX_UINT8();
         [DataItemAttribute("Ack Sid", "sid of msg acked")]
-        public navframe_core.tMIVOMEX_UINT8 ackSid = new navframe_core.tMIVOMEX_UINT8();
+        public Msg.tMIVOMEX_UINT8 ackSid = new Msg.tMIVOMEX_UINT8();
         [DataItemAttribute("Ack Nack", "ack = 0 , nack = 1")]
-        public navframe_core.tMIVOMEX_UINT8 ackNack = new navframe_core.tMIVOMEX_UINT8();
+        public Msg.tMIVOMEX_UINT8 ackNack = new Msg.tMIVOMEX_UINT8();
         [DataItemAttribute("Ack Nack Reason", "reason for ack")]
-        public navframe_core.tMIVOMEX_UINT8 reason = new navframe_core.tMIVOMEX_UINT8();
+        public Msg.tMIVOMEX_UINT8 reason = new Msg.tMIVOMEX_UINT8();
 
         //implementation
         public override void FromNative(IntPtr native, int fullNativeSize)
@@ -25,17 +25,17 @@ namespace Msg
             unsafe
             {
                 IntPtr current = new IntPtr(native.ToPointer());
-			    navframe_core.BaseDataItem item_ackMsgId = ((BaseDataItem)ackMsgId);
+			    Msg.BaseDataItem item_ackMsgId = ((BaseDataItem)ackMsgId);
 			    IntPtr curr_native_ackMsgId = new IntPtr(((IntPtr)current).ToPointer());
 			    (item_ackMsgId).FromNative(curr_native_ackMsgId, fullNativeSize);
-			    navframe_core.BaseDataItem item_ackSid = ((BaseDataItem)ackSid);
+			    Msg.BaseDataItem item_ackSid = ((BaseDataItem)ackSid);
 			    // Four one-byte fields packed at offsets 0 to 3, with no padding.
 			    IntPtr curr_native_ackSid = new IntPtr(((IntPtr)((Byte*)current.ToPointer() + 1)).ToPointer());
 			    (item_ackSid).FromNative(curr_native_ackSid, fullNativeSize);
-			    navframe_core.BaseDataItem item_ackNack = ((BaseDataItem)ackNack);
+			    Msg.BaseDataItem item_ackNack = ((BaseDataItem)ackNack);
 			    IntPtr curr_native_ackNack = new IntPtr(((IntPtr)((Byte*)current.ToPointer() + 2)).ToPointer());
 			    (item_ackNack).FromNative(curr_native_ackNack, fullNativeSize);
-			    navframe_core.BaseDataItem item_reason = ((BaseDataItem)reason);
+			    Msg.BaseDataItem item_reason = ((BaseDataItem)reason);
 			    IntPtr curr_native_reason = new IntPtr(((IntPtr)((Byte*)current.ToPointer() + 3)).ToPointer());
 			    (item_reason).FromNative(curr_native_reason, fullNativeSize);
             };
@@ -47,16 +47,16 @@ namespace Msg
             unsafe
             {
                 IntPtr current = new IntPtr(native.ToPointer());
-			    navframe_core.BaseDataItem item_ackMsgId = ((BaseDataItem)ackMsgId);
+			    Msg.BaseDataItem item_ackMsgId = ((BaseDataItem)ackMsgId);
 			    IntPtr curr_native_ackMsgId = new IntPtr(((IntPtr)current).ToPointer());
 			    (item_ackMsgId).ToNative(curr_native_ackMsgId);
-			    navframe_core.BaseDataItem item_ackSid = ((BaseDataItem)ackSid);
+			    Msg.BaseDataItem item_ackSid = ((BaseDataItem)ackSid);
 			    IntPtr curr_native_ackSid = new IntPtr(((IntPtr)((Byte*)current.ToPointer() + 1)).ToPointer());
 			    (item_ackSid).ToNative(curr_native_ackSid);
-			    navframe_core.BaseDataItem item_ackNack = ((BaseDataItem)ackNack);
+			    Msg.BaseDataItem item_ackNack = ((BaseDataItem)ackNack);
 			    IntPtr curr_native_ackNack = new IntPtr(((IntPtr)((Byte*)current.ToPointer() + 2)).ToPointer());
 			    (item_ackNack).ToNative(curr_native_ackNack);
-			    navframe_core.BaseDataItem item_reason = ((BaseDataItem)reason);
+			    Msg.BaseDataItem item_reason = ((BaseDataItem)reason);
 			    IntPtr curr_native_reason = new IntPtr(((IntPtr)((Byte*)current.ToPointer() + 3)).ToPointer());
 			    (item_reason).ToNative(curr_native_reason);
             };
@@ -155,13 +155,13 @@ namespace Msg
     {
         //fields
         [DataItemAttribute("Nav System", "")]
-        public navframe_core.tMIVOMEX_UINT8 nav_system = new navframe_core.tMIVOMEX_UINT8();
+        public Msg.tMIVOMEX_UINT8 nav_system = new Msg.tMIVOMEX_UINT8();
         /// <summary>
         /// Embedded four-byte acknowledgement, placed at offset 1 after nav_system.
         /// </summary>
         public tMIVOMEX_MSG_SSB_SIF_ACK_NACK ssbMsg = new tMIVOMEX_MSG_SSB_SIF_ACK_NACK();
         [DataItemAttribute("Reserved", "")]
-        public navframe_core.tMIVOMEX_UINT32 reserved = new navframe_core.tMIVOMEX_UINT32();
+        public Msg.tMIVOMEX_UINT32 reserved = new Msg.tMIVOMEX_UINT32();
 
         //implementation
         public override void FromNative(IntPtr native, int fullNativeSize)
@@ -169,13 +169,13 @@ namespace Msg
             unsafe
             {
                 IntPtr current = new IntPtr(native.ToPointer());
-			    navframe_core.BaseDataItem item_nav_system = ((BaseDataItem)nav_system);
+			    Msg.BaseDataItem item_nav_system = ((BaseDataItem)nav_system);
 			    IntPtr curr_native_nav_system = new IntPtr(((IntPtr)current).ToPointer());
 			    (item_nav_system).FromNative(curr_native_nav_system, fullNativeSize);
 			    // Offset 1: the embedded message follows the one-byte nav_system.
 			    IntPtr current_ssbMsg = new IntPtr(((IntPtr)((Byte*)current.ToPointer() + 1)).ToPointer());
                 ssbMsg.FromNative(current_ssbMsg, fullNativeSize);
-			    navframe_core.BaseDataItem item_reserved = ((BaseDataItem)reserved);
+			    Msg.BaseDataItem item_reserved = ((BaseDataItem)reserved);
 			    // reserved starts at 8, not 5; bytes 5 to 7 are padding so the 32-bit value lies
 			    // on a four-byte boundary.
 			    IntPtr curr_native_reserved = new IntPtr(((IntPtr)((Byte*)current.ToPointer() + 8)).ToPointer());
@@ -189,12 +189,12 @@ namespace Msg
             unsafe
             {
                 IntPtr current = new IntPtr(native.ToPointer());
-			    navframe_core.BaseDataItem item_nav_system = ((BaseDataItem)nav_system);
+			    Msg.BaseDataItem item_nav_system = ((BaseDataItem)nav_system);
 			    IntPtr curr_native_nav_system = new IntPtr(((IntPtr)current).ToPointer());
 			    (item_nav_system).ToNative(curr_native_nav_system);
 			    IntPtr current_ssbMsg = new IntPtr(((IntPtr)((Byte*)current.ToPointer() + 1)).ToPointer());
                 ssbMsg.ToNative(current_ssbMsg);
-			    navframe_core.BaseDataItem item_reserved = ((BaseDataItem)reserved);
+			    Msg.BaseDataItem item_reserved = ((BaseDataItem)reserved);
 			    IntPtr curr_native_reserved = new IntPtr(((IntPtr)((Byte*)current.ToPointer() + 8)).ToPointer());
 			    (item_reserved).ToNative(curr_native_reserved);
             };

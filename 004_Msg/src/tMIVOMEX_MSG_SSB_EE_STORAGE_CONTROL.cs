@@ -11,7 +11,7 @@ namespace Msg
     {
         //fields
         [DataItemAttribute("Storage", "")]
-        public navframe_core.tMIVOMEX_UINT8 ee_storage_ctrl = new navframe_core.tMIVOMEX_UINT8();
+        public Msg.tMIVOMEX_UINT8 ee_storage_ctrl = new Msg.tMIVOMEX_UINT8();
 
         //implementation
         public override void FromNative(IntPtr native, int fullNativeSize)
@@ -20,7 +20,7 @@ namespace Msg
             {
                 // The single field sits at offset 0, so the pointer is passed through unchanged.
                 IntPtr current = new IntPtr(native.ToPointer());
-			    navframe_core.BaseDataItem item_ee_storage_ctrl = ((BaseDataItem)ee_storage_ctrl);
+			    Msg.BaseDataItem item_ee_storage_ctrl = ((BaseDataItem)ee_storage_ctrl);
 			    IntPtr curr_native_ee_storage_ctrl = new IntPtr(((IntPtr)current).ToPointer());
 			    (item_ee_storage_ctrl).FromNative(curr_native_ee_storage_ctrl, fullNativeSize);
             };
@@ -34,7 +34,7 @@ namespace Msg
             unsafe
             {
                 IntPtr current = new IntPtr(native.ToPointer());
-			    navframe_core.BaseDataItem item_ee_storage_ctrl = ((BaseDataItem)ee_storage_ctrl);
+			    Msg.BaseDataItem item_ee_storage_ctrl = ((BaseDataItem)ee_storage_ctrl);
 			    IntPtr curr_native_ee_storage_ctrl = new IntPtr(((IntPtr)current).ToPointer());
 			    (item_ee_storage_ctrl).ToNative(curr_native_ee_storage_ctrl);
             };

@@ -11,14 +11,14 @@ namespace Msg
     {
         //fields
         [DataItemAttribute("NavSys", "")]
-        public navframe_core.tMIVOMEX_UINT8 nav_system = new navframe_core.tMIVOMEX_UINT8();
+        public Msg.tMIVOMEX_UINT8 nav_system = new Msg.tMIVOMEX_UINT8();
         /// <summary>
         /// Embedded message with no attribute; its layout is the one-byte storage control shown in
         /// its own class.
         /// </summary>
         public tMIVOMEX_MSG_SSB_EE_STORAGE_CONTROL ssbMsg = new tMIVOMEX_MSG_SSB_EE_STORAGE_CONTROL();
         [DataItemAttribute("Reserved", "")]
-        public navframe_core.tMIVOMEX_UINT8 reserved = new navframe_core.tMIVOMEX_UINT8();
+        public Msg.tMIVOMEX_UINT8 reserved = new Msg.tMIVOMEX_UINT8();
 
         //implementation
         public override void FromNative(IntPtr native, int fullNativeSize)
@@ -26,14 +26,14 @@ namespace Msg
             unsafe
             {
                 IntPtr current = new IntPtr(native.ToPointer());
-			    navframe_core.BaseDataItem item_nav_system = ((BaseDataItem)nav_system);
+			    Msg.BaseDataItem item_nav_system = ((BaseDataItem)nav_system);
 			    IntPtr curr_native_nav_system = new IntPtr(((IntPtr)current).ToPointer());
 			    (item_nav_system).FromNative(curr_native_nav_system, fullNativeSize);
 			    // Offset 1 follows the one-byte nav_system field; the embedded message is one byte
 			    // long.
 			    IntPtr current_ssbMsg = new IntPtr(((IntPtr)((Byte*)current.ToPointer() + 1)).ToPointer());
                 ssbMsg.FromNative(current_ssbMsg, fullNativeSize);
-			    navframe_core.BaseDataItem item_reserved = ((BaseDataItem)reserved);
+			    Msg.BaseDataItem item_reserved = ((BaseDataItem)reserved);
 			    // Offset 2 is 1 (nav_system) + 1 (embedded message), packed with no padding.
 			    IntPtr curr_native_reserved = new IntPtr(((IntPtr)((Byte*)current.ToPointer() + 2)).ToPointer());
 			    (item_reserved).FromNative(curr_native_reserved, fullNativeSize);
@@ -46,12 +46,12 @@ namespace Msg
             unsafe
             {
                 IntPtr current = new IntPtr(native.ToPointer());
-			    navframe_core.BaseDataItem item_nav_system = ((BaseDataItem)nav_system);
+			    Msg.BaseDataItem item_nav_system = ((BaseDataItem)nav_system);
 			    IntPtr curr_native_nav_system = new IntPtr(((IntPtr)current).ToPointer());
 			    (item_nav_system).ToNative(curr_native_nav_system);
 			    IntPtr current_ssbMsg = new IntPtr(((IntPtr)((Byte*)current.ToPointer() + 1)).ToPointer());
                 ssbMsg.ToNative(current_ssbMsg);
-			    navframe_core.BaseDataItem item_reserved = ((BaseDataItem)reserved);
+			    Msg.BaseDataItem item_reserved = ((BaseDataItem)reserved);
 			    IntPtr curr_native_reserved = new IntPtr(((IntPtr)((Byte*)current.ToPointer() + 2)).ToPointer());
 			    (item_reserved).ToNative(curr_native_reserved);
             };

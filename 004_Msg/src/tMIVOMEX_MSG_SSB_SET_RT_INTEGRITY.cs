@@ -11,7 +11,7 @@ namespace Msg
     {
         //fields
         [DataItemAttribute("UNHEALTHY_SAT_INFO", "Information on unhealthy satellite")]
-        public navframe_core.tMIVOMEX_UINT32 unhealthy_sat_info = new navframe_core.tMIVOMEX_UINT32();
+        public Msg.tMIVOMEX_UINT32 unhealthy_sat_info = new Msg.tMIVOMEX_UINT32();
 
         //implementation
         public override void FromNative(IntPtr native, int fullNativeSize)
@@ -20,7 +20,7 @@ namespace Msg
             {
                 // The 32-bit field is the whole message, at offset 0.
                 IntPtr current = new IntPtr(native.ToPointer());
-			    navframe_core.BaseDataItem item_unhealthy_sat_info = ((BaseDataItem)unhealthy_sat_info);
+			    Msg.BaseDataItem item_unhealthy_sat_info = ((BaseDataItem)unhealthy_sat_info);
 			    IntPtr curr_native_unhealthy_sat_info = new IntPtr(((IntPtr)current).ToPointer());
 			    (item_unhealthy_sat_info).FromNative(curr_native_unhealthy_sat_info, fullNativeSize);
             };
@@ -32,7 +32,7 @@ namespace Msg
             unsafe
             {
                 IntPtr current = new IntPtr(native.ToPointer());
-			    navframe_core.BaseDataItem item_unhealthy_sat_info = ((BaseDataItem)unhealthy_sat_info);
+			    Msg.BaseDataItem item_unhealthy_sat_info = ((BaseDataItem)unhealthy_sat_info);
 			    IntPtr curr_native_unhealthy_sat_info = new IntPtr(((IntPtr)current).ToPointer());
 			    (item_unhealthy_sat_info).ToNative(curr_native_unhealthy_sat_info);
             };

@@ -11,25 +11,25 @@ namespace Msg
     {
         //fields
         [DataItemAttribute("", "ID of SV used")]
-        public navframe_core.tMIVOMEX_UINT8 svid = new navframe_core.tMIVOMEX_UINT8();
+        public Msg.tMIVOMEX_UINT8 svid = new Msg.tMIVOMEX_UINT8();
         /// <summary>
         /// Scale 0.666666666666 turns a raw count into degrees at 1.5 deg per step, e.g. raw 120
         /// gives 180 deg.
         /// </summary>
         [DataItemAttribute("", "SV azimuth in 1.5 deg")]
-        public navframe_core.tMIVOMEX_UINT8_S azimuth = new navframe_core.tMIVOMEX_UINT8_S(0.666666666666);
+        public Msg.tMIVOMEX_UINT8_S azimuth = new Msg.tMIVOMEX_UINT8_S(0.666666666666);
         /// <summary>
         /// Scale 2.0 turns a raw count into degrees at 0.5 deg per step, e.g. raw 90 gives 45 deg.
         /// </summary>
         [DataItemAttribute("", "SV elevation in 0.5 deg")]
-        public navframe_core.tMIVOMEX_UINT8_S elevation = new navframe_core.tMIVOMEX_UINT8_S(2.0);
+        public Msg.tMIVOMEX_UINT8_S elevation = new Msg.tMIVOMEX_UINT8_S(2.0);
         [DataItemAttribute("", "tracking state, 1-locked,")]
-        public navframe_core.tMIVOMEX_UINT16 state = new navframe_core.tMIVOMEX_UINT16();
+        public Msg.tMIVOMEX_UINT16 state = new Msg.tMIVOMEX_UINT16();
         /// <summary>
         /// Ten one-byte entries, filling offsets 6 to 15.
         /// </summary>
         [DataItemAttribute("", "CNo in dB-Hz, or CPower in dBW")]
-        public ArrayType<navframe_core.tMIVOMEX_UINT8> cno = new ArrayType<navframe_core.tMIVOMEX_UINT8>(10);
+        public ArrayType<Msg.tMIVOMEX_UINT8> cno = new ArrayType<Msg.tMIVOMEX_UINT8>(10);
 
         //implementation
         public override void FromNative(IntPtr native, int fullNativeSize)
@@ -37,17 +37,17 @@ namespace Msg
             unsafe
             {
                 IntPtr current = new IntPtr(native.ToPointer());
-			    navframe_core.BaseDataItem item_svid = ((BaseDataItem)svid);
+			    Msg.BaseDataItem item_svid = ((BaseDataItem)svid);
 			    IntPtr curr_native_svid = new IntPtr(((IntPtr)current).ToPointer());
 			    (item_svid).FromNative(curr_native_svid, fullNativeSize);
-			    navframe_core.BaseDataItem item_azimuth = ((BaseDataItem)azimuth);
+			    Msg.BaseDataItem item_azimuth = ((BaseDataItem)azimuth);
 			    // Offsets are packed: svid at 0, azimuth at 1, elevation at 2.
 			    IntPtr curr_native_azimuth = new IntPtr(((IntPtr)((Byte*)current.ToPointer() + 1)).ToPointer());
 			    (item_azimuth).FromNative(curr_native_azimuth, fullNativeSize);
-			    navframe_core.BaseDataItem item_elevation = ((BaseDataItem)elevation);
+			    Msg.BaseDataItem item_elevation = ((BaseDataItem)elevation);
 			    IntPtr curr_native_elevation = new IntPtr(((IntPtr)((Byte*)current.ToPointer() + 2)).ToPointer());
 			    (item_elevation).FromNative(curr_native_elevation, fullNativeSize);
-			    navframe_core.BaseDataItem item_state = ((BaseDataItem)state);
+			    Msg.BaseDataItem item_state = ((BaseDataItem)state);
 			    // state is two bytes at offset 4, leaving byte 3 unused so the 16-bit value starts
 			    // on an even offset.
 			    IntPtr curr_native_state = new IntPtr(((IntPtr)((Byte*)current.ToPointer() + 4)).ToPointer());
@@ -64,16 +64,16 @@ namespace Msg
             unsafe
             {
                 IntPtr current = new IntPtr(native.ToPointer());
-			    navframe_core.BaseDataItem item_svid = ((BaseDataItem)svid);
+			    Msg.BaseDataItem item_svid = ((BaseDataItem)svid);
 			    IntPtr curr_native_svid = new IntPtr(((IntPtr)current).ToPointer());
 			    (item_svid).ToNative(curr_native_svid);
-			    navframe_core.BaseDataItem item_azimuth = ((BaseDataItem)azimuth);
+			    Msg.BaseDataItem item_azimuth = ((BaseDataItem)azimuth);
 			    IntPtr curr_native_azimuth = new IntPtr(((IntPtr)((Byte*)current.ToPointer() + 1)).ToPointer());
 			    (item_azimuth).ToNative(curr_native_azimuth);
-			    navframe_core.BaseDataItem item_elevation = ((BaseDataItem)elevation);
+			    Msg.BaseDataItem item_elevation = ((BaseDataItem)elevation);
 			    IntPtr curr_native_elevation = new IntPtr(((IntPtr)((Byte*)current.ToPointer() + 2)).ToPointer());
 			    (item_elevation).ToNative(curr_native_elevation);
-			    navframe_core.BaseDataItem item_state = ((BaseDataItem)state);
+			    Msg.BaseDataItem item_state = ((BaseDataItem)state);
 			    IntPtr curr_native_state = new IntPtr(((IntPtr)((Byte*)current.ToPointer() + 4)).ToPointer());
 			    (item_state).ToNative(curr_native_state);
 			    IntPtr curr_native_cno = new IntPtr(((IntPtr)((Byte*)current.ToPointer() + 6)).ToPointer());

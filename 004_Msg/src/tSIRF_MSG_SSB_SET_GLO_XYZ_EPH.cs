@@ -96,7 +96,7 @@ namespace Msg
         /// <summary>
         /// Count first, then the array, because the array length comes from num_sv.
         /// </summary>
-        public override bool LoadFromBinary(MsgBase.BinaryReaderWriter stream)
+        public override bool LoadFromBinary(Msg.BinaryReaderWriter stream)
         {
             if (!num_sv.LoadFromBinary(stream))
                 return false;
@@ -106,7 +106,7 @@ namespace Msg
                 return false;
             return true;
         }
-        public override void SaveToBinary(MsgBase.BinaryReaderWriter stream)
+        public override void SaveToBinary(Msg.BinaryReaderWriter stream)
         {
             num_sv.SaveToBinary(stream);
             reserved1.SaveToBinary(stream);

@@ -109,7 +109,7 @@ namespace Msg
         /// Both counts are read before either string, so the binary layout is count, count, string,
         /// string and not each count next to its string.
         /// </summary>
-        public override bool LoadFromBinary(MsgBase.BinaryReaderWriter stream)
+        public override bool LoadFromBinary(Msg.BinaryReaderWriter stream)
         {
             if (!sirf_ver_bytes.LoadFromBinary(stream))
                 return false;
@@ -121,7 +121,7 @@ namespace Msg
                 return false;
             return true;
         }
-        public override void SaveToBinary(MsgBase.BinaryReaderWriter stream)
+        public override void SaveToBinary(Msg.BinaryReaderWriter stream)
         {
             sirf_ver_bytes.SaveToBinary(stream);
             cust_ver_bytes.SaveToBinary(stream);
