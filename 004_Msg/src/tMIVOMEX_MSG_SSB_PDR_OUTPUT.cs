@@ -4,10 +4,6 @@ namespace Msg
 	using System.Collections.Generic;
 	using System.Runtime.InteropServices;
 	
-	using Enum = System.Enum;
-	using String = System.String;
-	using IntPtr = System.IntPtr;
-	
 	[DataItemAttribute("Sensor Pedestrian DR Info", "")]
 	public class tMIVOMEX_MSG_SSB_PDR_OUTPUT : BaseDataItem
 	{
