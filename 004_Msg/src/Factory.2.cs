@@ -2266,9 +2266,9 @@ namespace Msg
         /// <param name="subId">消息子id</param>
         public override bool IsNativeSerializationSupported(byte id, byte subId)
         {
-            // Passes both bytes straight to Module1.vw and returns its answer unchanged. Nothing
+            // Passes both bytes straight to Module1.HasNativeLayout and returns its answer unchanged. Nothing
             // here checks that CreateMessageById accepts the same pair.
-            return Module1.vw(id, subId);
+            return Module1.HasNativeLayout(id, subId);
         }
 
         /// <summary>

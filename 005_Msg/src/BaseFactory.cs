@@ -69,7 +69,7 @@ namespace Msg
 
         public static bool IsGp2OutputMessageLine(string gp2message)
         {
-            int begin_index = Module1.ft(gp2message);
+            int begin_index = Module1.FindFrameStart(gp2message);
             return begin_index >= 0;
         }
 
@@ -79,7 +79,7 @@ namespace Msg
         /// </summary>
         public static Byte[] Gp2OutputMessageLineToBinary(string gp2message)
         {
-            int begin_index = Module1.ft(gp2message);
+            int begin_index = Module1.FindFrameStart(gp2message);
             if (begin_index < 0)
             {
                 throw new EWrongFormat("Cannot find message begin in " + gp2message);
@@ -272,7 +272,7 @@ namespace Msg
                 Byte s2 = binary[last_index - 3];
                 UInt16 checksum = ((UInt16)(((UInt16)s1) << 8 | (UInt16)s2));
                 // The checksum covers only the payload, not the header, length or trailer.
-                UInt16 cleanBinaryChecksum = Module1.fu(res);
+                UInt16 cleanBinaryChecksum = Module1.PayloadChecksum(res);
                 if (checksum != cleanBinaryChecksum)
                     throw new EWrongFormat("Invalid check sum " + checksum + " instead of " + cleanBinaryChecksum +
                         " in " + BinaryToGp2(binary));
@@ -300,7 +300,7 @@ namespace Msg
             res[2] = (Byte)(binary.Length >> 8);
             res[3] = (Byte)(binary.Length);
 
-            UInt16 checkSummInDataBlock = Module1.fu(binary);
+            UInt16 checkSummInDataBlock = Module1.PayloadChecksum(binary);
             res[res.Length - 4] = (Byte)(checkSummInDataBlock >> 8);
             res[res.Length - 3] = (Byte)(checkSummInDataBlock);
 

@@ -19,7 +19,7 @@ namespace Msg
         /// Index of the frame start "A0 A2" in a GP2 line such as "(0)\tA0 A2 00 02 ...", or -1
         /// when the line holds no frame.
         /// </summary>
-        public static int ft(string gp2line)
+        public static int FindFrameStart(string gp2line)
         {
             if (gp2line == null) return -1;
             return gp2line.IndexOf("A0 A2", StringComparison.OrdinalIgnoreCase);
@@ -28,7 +28,7 @@ namespace Msg
         /// <summary>
         /// Checksum of a payload: the sum of its bytes kept to 15 bits.
         /// </summary>
-        public static ushort fu(byte[] payload)
+        public static ushort PayloadChecksum(byte[] payload)
         {
             ushort sum = 0;
             for (int i = 0; i < payload.Length; ++i)
@@ -44,7 +44,7 @@ namespace Msg
         /// True when a loaded message class (in an assembly built on MsgBase) carries
         /// [Message(id, subId)] and its data has a fixed native layout (anything but VariableData).
         /// </summary>
-        public static bool vw(byte id, byte subId)
+        public static bool HasNativeLayout(byte id, byte subId)
         {
             int key = (id << 8) | subId;
             lock (_nativeSupport)
