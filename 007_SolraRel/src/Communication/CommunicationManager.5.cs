@@ -395,35 +395,35 @@ namespace SolraRel.Communication
                         // is 0 the loop does not run.
                         for (int mycount = 10; mycount <= (numDataSet * 10); mycount = mycount + 10)
                         {
-                            dataGui.XValue_Mag = SolraRel.GUI.Commmunication.frmMEMSView.convertHiLow2value(fullMsgArr[mycount + 5], fullMsgArr[mycount + 6]);
+                            dataGui.XValue_Mag = SolraRel.GUI.Communication.frmMEMSView.convertHiLow2value(fullMsgArr[mycount + 5], fullMsgArr[mycount + 6]);
                             // 600 counts per engineering unit, so 1200 raw gives 2.0.
                             dataGui.XValue_MagEU = dataGui.XValue_Mag / 600.0f;
-                            dataGui.YValue_Mag = SolraRel.GUI.Commmunication.frmMEMSView.convertHiLow2value(fullMsgArr[mycount + 7], fullMsgArr[mycount + 8]);
+                            dataGui.YValue_Mag = SolraRel.GUI.Communication.frmMEMSView.convertHiLow2value(fullMsgArr[mycount + 7], fullMsgArr[mycount + 8]);
                             dataGui.YValue_MagEU = dataGui.YValue_Mag / 600.0f;
-                            dataGui.ZValue_Mag = SolraRel.GUI.Commmunication.frmMEMSView.convertHiLow2value(fullMsgArr[mycount + 9], fullMsgArr[mycount + 10]);
+                            dataGui.ZValue_Mag = SolraRel.GUI.Communication.frmMEMSView.convertHiLow2value(fullMsgArr[mycount + 9], fullMsgArr[mycount + 10]);
                             dataGui.ZValue_MagEU = dataGui.ZValue_Mag / 600.0f;
                         }
                         break;
                     case 130:
                         for (int mycount = 10; mycount <= (numDataSet * 10); mycount = mycount + 10)
                         {
-                            dataGui.XValue_Mag = SolraRel.GUI.Commmunication.frmMEMSView.convertHiLow2value(fullMsgArr[mycount + 5], fullMsgArr[mycount + 6]);
+                            dataGui.XValue_Mag = SolraRel.GUI.Communication.frmMEMSView.convertHiLow2value(fullMsgArr[mycount + 5], fullMsgArr[mycount + 6]);
                             dataGui.XValue_MagEU = dataGui.XValue_Mag / 600.0f;
-                            dataGui.YValue_Mag = SolraRel.GUI.Commmunication.frmMEMSView.convertHiLow2value(fullMsgArr[mycount + 7], fullMsgArr[mycount + 8]);
+                            dataGui.YValue_Mag = SolraRel.GUI.Communication.frmMEMSView.convertHiLow2value(fullMsgArr[mycount + 7], fullMsgArr[mycount + 8]);
                             dataGui.YValue_MagEU = dataGui.YValue_Mag / 600.0f;
-                            dataGui.ZValue_Mag = SolraRel.GUI.Commmunication.frmMEMSView.convertHiLow2value(fullMsgArr[mycount + 9], fullMsgArr[mycount + 10]);
+                            dataGui.ZValue_Mag = SolraRel.GUI.Communication.frmMEMSView.convertHiLow2value(fullMsgArr[mycount + 9], fullMsgArr[mycount + 10]);
                             dataGui.ZValue_MagEU = dataGui.ZValue_Mag / 600.0f;
                         }
                         break;
                     case 32769:
                         for (int mycount = 10; mycount <= (numDataSet * 10); mycount = mycount + 10)
                         {
-                            dataGui.XValue_Acc = SolraRel.GUI.Commmunication.frmMEMSView.convertHiLow2value(fullMsgArr[mycount + 5], fullMsgArr[mycount + 6]);
+                            dataGui.XValue_Acc = SolraRel.GUI.Communication.frmMEMSView.convertHiLow2value(fullMsgArr[mycount + 5], fullMsgArr[mycount + 6]);
                             // 1024 counts per g, scaled by 9.8; 512 raw gives 4.9.
                             dataGui.XValue_AccEU = (float)(dataGui.XValue_Acc * 9.8 / 1024);
-                            dataGui.YValue_Acc = SolraRel.GUI.Commmunication.frmMEMSView.convertHiLow2value(fullMsgArr[mycount + 7], fullMsgArr[mycount + 8]);
+                            dataGui.YValue_Acc = SolraRel.GUI.Communication.frmMEMSView.convertHiLow2value(fullMsgArr[mycount + 7], fullMsgArr[mycount + 8]);
                             dataGui.YValue_AccEU = (float)(dataGui.YValue_Acc * 9.8 / 1024);
-                            dataGui.ZValue_Acc = SolraRel.GUI.Commmunication.frmMEMSView.convertHiLow2value(fullMsgArr[mycount + 9], fullMsgArr[mycount + 10]);
+                            dataGui.ZValue_Acc = SolraRel.GUI.Communication.frmMEMSView.convertHiLow2value(fullMsgArr[mycount + 9], fullMsgArr[mycount + 10]);
                             dataGui.ZValue_AccEU = (float)(dataGui.ZValue_Acc * 9.8 / 1024);
                         }
                         break;
@@ -433,13 +433,13 @@ namespace SolraRel.Communication
                             // Raw counts are scaled by 0.000122 and then truncated to short, so
                             // any raw value below 8197 in magnitude stores 0. The EU values are
                             // computed from the unrounded scaled value.
-                            double myx = 0.000122 * SolraRel.GUI.Commmunication.frmMEMSView.convertHiLow2value(fullMsgArr[mycount + 5], fullMsgArr[mycount + 6]);
+                            double myx = 0.000122 * SolraRel.GUI.Communication.frmMEMSView.convertHiLow2value(fullMsgArr[mycount + 5], fullMsgArr[mycount + 6]);
                             dataGui.XValue_Acc = (short)myx;
                             dataGui.XValue_AccEU = (float)(myx * 9.8);
-                            double myy = 0.000122 * SolraRel.GUI.Commmunication.frmMEMSView.convertHiLow2value(fullMsgArr[mycount + 7], fullMsgArr[mycount + 8]);
+                            double myy = 0.000122 * SolraRel.GUI.Communication.frmMEMSView.convertHiLow2value(fullMsgArr[mycount + 7], fullMsgArr[mycount + 8]);
                             dataGui.YValue_Acc = (short)myy;
                             dataGui.YValue_AccEU = (float)(myy * 9.8);
-                            double myz = 0.000122 * SolraRel.GUI.Commmunication.frmMEMSView.convertHiLow2value(fullMsgArr[mycount + 9], fullMsgArr[mycount + 10]);
+                            double myz = 0.000122 * SolraRel.GUI.Communication.frmMEMSView.convertHiLow2value(fullMsgArr[mycount + 9], fullMsgArr[mycount + 10]);
                             dataGui.ZValue_Acc = (short)myz;
                             dataGui.ZValue_AccEU = (float)(myz * 9.8);
                         }
@@ -448,23 +448,23 @@ namespace SolraRel.Communication
                     case 32772:
                         for (int mycount = 10; mycount <= (numDataSet * 10); mycount = mycount + 10)
                         {
-                            dataGui.XValue_Gyro = SolraRel.GUI.Commmunication.frmMEMSView.convertHiLow2value(fullMsgArr[mycount + 5], fullMsgArr[mycount + 6]);
+                            dataGui.XValue_Gyro = SolraRel.GUI.Communication.frmMEMSView.convertHiLow2value(fullMsgArr[mycount + 5], fullMsgArr[mycount + 6]);
                             // Dividing by 114.286 and truncating to short: 1143 raw gives 10.
                             dataGui.XValue_GyroEU = (short)((dataGui.XValue_Gyro / 114.286));
-                            dataGui.YValue_Gyro = SolraRel.GUI.Commmunication.frmMEMSView.convertHiLow2value(fullMsgArr[mycount + 7], fullMsgArr[mycount + 8]);
+                            dataGui.YValue_Gyro = SolraRel.GUI.Communication.frmMEMSView.convertHiLow2value(fullMsgArr[mycount + 7], fullMsgArr[mycount + 8]);
                             dataGui.YValue_GyroEU = (short)((dataGui.YValue_Gyro / 114.286));
-                            dataGui.ZValue_Gyro = SolraRel.GUI.Commmunication.frmMEMSView.convertHiLow2value(fullMsgArr[mycount + 9], fullMsgArr[mycount + 10]);
+                            dataGui.ZValue_Gyro = SolraRel.GUI.Communication.frmMEMSView.convertHiLow2value(fullMsgArr[mycount + 9], fullMsgArr[mycount + 10]);
                             dataGui.ZValue_GyroEU = (short)((dataGui.ZValue_Gyro / 114.286));
                         }
                         break;
                     case 132:
                         for (int mycount = 10; mycount <= (numDataSet * 10); mycount = mycount + 10)
                         {
-                            dataGui.XValue_Gyro = SolraRel.GUI.Commmunication.frmMEMSView.convertHiLow2value(fullMsgArr[mycount + 5], fullMsgArr[mycount + 6]);
+                            dataGui.XValue_Gyro = SolraRel.GUI.Communication.frmMEMSView.convertHiLow2value(fullMsgArr[mycount + 5], fullMsgArr[mycount + 6]);
                             dataGui.XValue_GyroEU = (short)((dataGui.XValue_Gyro / 114.286));
-                            dataGui.YValue_Gyro = SolraRel.GUI.Commmunication.frmMEMSView.convertHiLow2value(fullMsgArr[mycount + 7], fullMsgArr[mycount + 8]);
+                            dataGui.YValue_Gyro = SolraRel.GUI.Communication.frmMEMSView.convertHiLow2value(fullMsgArr[mycount + 7], fullMsgArr[mycount + 8]);
                             dataGui.YValue_GyroEU = (short)((dataGui.YValue_Gyro / 114.286));
-                            dataGui.ZValue_Gyro = SolraRel.GUI.Commmunication.frmMEMSView.convertHiLow2value(fullMsgArr[mycount + 9], fullMsgArr[mycount + 10]);
+                            dataGui.ZValue_Gyro = SolraRel.GUI.Communication.frmMEMSView.convertHiLow2value(fullMsgArr[mycount + 9], fullMsgArr[mycount + 10]);
                             dataGui.ZValue_GyroEU = (short)((dataGui.ZValue_Gyro / 114.286));
                         }
                         break;
@@ -472,7 +472,7 @@ namespace SolraRel.Communication
                         for (int mycount = 10; mycount <= (numDataSet * 10); mycount = mycount + 10)
                         {
                             // Pressure is a four-byte value at +5 through +8 of each data set.
-                            ulong pres = SolraRel.GUI.Commmunication.frmMEMSView.convertHiLow4value(fullMsgArr[mycount + 5], fullMsgArr[mycount + 6], fullMsgArr[mycount + 7], fullMsgArr[mycount + 8]);
+                            ulong pres = SolraRel.GUI.Communication.frmMEMSView.convertHiLow4value(fullMsgArr[mycount + 5], fullMsgArr[mycount + 6], fullMsgArr[mycount + 7], fullMsgArr[mycount + 8]);
                             dataGui.Pressure = pres;
                         }
                         break;
@@ -527,7 +527,7 @@ namespace SolraRel.Communication
                 {
                     lowByte = Convert.ToByte(((SolraRel.MessageHandling.OutputMsg)msgH[myItem]).decodeValue);
                 }
-                xData = SolraRel.GUI.Commmunication.frmMEMSView.convertHiLow2value(hiByte, lowByte);
+                xData = SolraRel.GUI.Communication.frmMEMSView.convertHiLow2value(hiByte, lowByte);
 
                 myItem = string.Format("{0}{1}_{2}", "DATA_AXS_SB", mycount, myIndex++);
                 if (msgH.ContainsKey(myItem))
@@ -539,7 +539,7 @@ namespace SolraRel.Communication
                 {
                     lowByte = Convert.ToByte(((SolraRel.MessageHandling.OutputMsg)msgH[myItem]).decodeValue);
                 }
-                yData = SolraRel.GUI.Commmunication.frmMEMSView.convertHiLow2value(hiByte, lowByte);
+                yData = SolraRel.GUI.Communication.frmMEMSView.convertHiLow2value(hiByte, lowByte);
 
                 myItem = string.Format("{0}{1}_{2}", "DATA_AXS_SB", mycount, myIndex++);
                 if (msgH.ContainsKey(myItem))
@@ -551,7 +551,7 @@ namespace SolraRel.Communication
                 {
                     lowByte = Convert.ToByte(((SolraRel.MessageHandling.OutputMsg)msgH[myItem]).decodeValue);
                 }
-                zData = SolraRel.GUI.Commmunication.frmMEMSView.convertHiLow2value(hiByte, lowByte);
+                zData = SolraRel.GUI.Communication.frmMEMSView.convertHiLow2value(hiByte, lowByte);
             }
 
             if (dataGui.sensID != 24)

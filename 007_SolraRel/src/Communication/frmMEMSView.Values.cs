@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 
-namespace SolraRel.GUI.Commmunication
+namespace SolraRel.GUI.Communication
 {
     /// <summary>
     /// The MEMS sensor view; these are its conversions of the sensor message bytes, which

@@ -4,7 +4,7 @@ using System.IO;
 using System.Windows.Forms;
 using SolraRel.General;
 using SolraRel.Communication;
-using SolraRel.GUI.Commmunication;
+using SolraRel.GUI.Communication;
 using SolraRel.GUI.DlgsInputMsg;
 
 namespace SolraRel.GUI.General

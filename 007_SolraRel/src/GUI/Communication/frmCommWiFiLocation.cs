@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using SolraRel.Communication;
 using SolraRel.General;
 
-namespace SolraRel.GUI.Commmunication
+namespace SolraRel.GUI.Communication
 {
     /// <summary>
     /// MDI child window that shows one CommunicationManager's Wi-Fi solution as text, lists its

@@ -10,7 +10,7 @@ using ReadOnlyByteArray = System.ArraySegment<byte>;
 
 #endregion
 
-namespace SolraRel.GUI.Commmunication
+namespace SolraRel.GUI.Communication
 {
     public partial class frmCommRawByteView : Form
     {

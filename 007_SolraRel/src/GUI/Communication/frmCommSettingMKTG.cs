@@ -13,7 +13,7 @@ using CommMgrClassLibrary;
 using SolraRel.Communication;
 using SolraRel.General;
 
-namespace SolraRel.GUI.Commmunication
+namespace SolraRel.GUI.Communication
 {
     public partial class frmCommSettingMKTG : System.Windows.Forms.Form
     {

@@ -1,4 +1,4 @@
-namespace SolraRel.GUI.Commmunication
+namespace SolraRel.GUI.Communication
 {
     partial class frmCommRawByteView
     {
