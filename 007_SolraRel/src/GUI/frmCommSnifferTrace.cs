@@ -25,17 +25,17 @@ namespace SolraRel.GUI
         public CommMgrClassLibrary.CommMgrClass CMC;
 
         public delegate void updateParentEventHandler(string titleString);
-        private updateParentEventHandler aas;
+        private updateParentEventHandler _updateMainWindow;
 
         public event updateParentEventHandler updateMainWindow
         {
             add
             {
-                aas += value;
+                _updateMainWindow += value;
             }
             remove
             {
-                aas -= value;
+                _updateMainWindow -= value;
             }
         }
 
@@ -91,10 +91,10 @@ namespace SolraRel.GUI
 
         protected override void OnClosed(EventArgs e)
         {
-            if (this.aas != null)
+            if (this._updateMainWindow != null)
             {
                 // Tells the main window this form closed, by its class name.
-                aas("frmCommSnifferTrace");
+                _updateMainWindow("frmCommSnifferTrace");
             }
             base.OnClosed(e);
         }

@@ -15,8 +15,8 @@ namespace SolraRel.GUI
         public int WinLeft;
         public int WinWidth;
         public int WinHeight;
-        private updateParentEventHandler rt;
-        private UpdateWindowEventHandler ru;
+        private updateParentEventHandler _updateMainWindow;
+        private UpdateWindowEventHandler _updatePortManager;
         public delegate void updateParentEventHandler(string titleString);
 
         public delegate void UpdateWindowEventHandler(
@@ -32,11 +32,11 @@ namespace SolraRel.GUI
         {
             add
             {
-                rt = (updateParentEventHandler)System.Delegate.Combine(rt, value);
+                _updateMainWindow = (updateParentEventHandler)System.Delegate.Combine(_updateMainWindow, value);
             }
             remove
             {
-                rt = (updateParentEventHandler)System.Delegate.Remove(rt, value);
+                _updateMainWindow = (updateParentEventHandler)System.Delegate.Remove(_updateMainWindow, value);
             }
         }
 
@@ -44,11 +44,11 @@ namespace SolraRel.GUI
         {
             add
             {
-                ru = (UpdateWindowEventHandler)System.Delegate.Combine(ru, value);
+                _updatePortManager = (UpdateWindowEventHandler)System.Delegate.Combine(_updatePortManager, value);
             }
             remove
             {
-                ru = (UpdateWindowEventHandler)System.Delegate.Remove(ru, value);
+                _updatePortManager = (UpdateWindowEventHandler)System.Delegate.Remove(_updatePortManager, value);
             }
         }
 
@@ -124,13 +124,13 @@ namespace SolraRel.GUI
         {
             if (comm != null)
             {
-                if (rt != null)
+                if (_updateMainWindow != null)
                 {
-                    rt(Name);
+                    _updateMainWindow(Name);
                 }
-                if (ru != null)
+                if (_updatePortManager != null)
                 {
-                    ru(Name, Left, Top, Width, Height, false);
+                    _updatePortManager(Name, Left, Top, Width, Height, false);
                 }
             }
         }
