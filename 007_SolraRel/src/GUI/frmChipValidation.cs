@@ -99,20 +99,20 @@ namespace SolraRel.GUI
             // second row for the same chip.
             this._updateViewNow = false;
             int index = this.chipValidateDataGridView.Rows.Add();
-            int num2 = 0;
+            int column = 0;
             // Cells are filled by position and must follow the column order: lot, unit, then five
             // values for cold and five for hot, twelve in all.
-            this.chipValidateDataGridView.Rows[index].Cells[num2++].Value = this.lotNumber;
+            this.chipValidateDataGridView.Rows[index].Cells[column++].Value = this.lotNumber;
             // The unit number is shown before it is incremented, so the next chip gets the next
             // number.
-            this.chipValidateDataGridView.Rows[index].Cells[num2++].Value = this._rxCount++;
+            this.chipValidateDataGridView.Rows[index].Cells[column++].Value = this._rxCount++;
             foreach (chipValidateData data in this.testData)
             {
-                this.chipValidateDataGridView.Rows[index].Cells[num2++].Value = data.avgCNo.ToString("F2");
-                this.chipValidateDataGridView.Rows[index].Cells[num2++].Value = data.numSVsInFix.ToString("D");
-                this.chipValidateDataGridView.Rows[index].Cells[num2++].Value = data.agcGain.ToString("F2");
-                this.chipValidateDataGridView.Rows[index].Cells[num2++].Value = data.ttff.ToString("F1");
-                this.chipValidateDataGridView.Rows[index].Cells[num2++].Value = data.navAcc.ToString("F2");
+                this.chipValidateDataGridView.Rows[index].Cells[column++].Value = data.avgCNo.ToString("F2");
+                this.chipValidateDataGridView.Rows[index].Cells[column++].Value = data.numSVsInFix.ToString("D");
+                this.chipValidateDataGridView.Rows[index].Cells[column++].Value = data.agcGain.ToString("F2");
+                this.chipValidateDataGridView.Rows[index].Cells[column++].Value = data.ttff.ToString("F1");
+                this.chipValidateDataGridView.Rows[index].Cells[column++].Value = data.navAcc.ToString("F2");
             }
         }
 
@@ -134,14 +134,14 @@ namespace SolraRel.GUI
                     //Switches protocol if currently NMEA
                     if (comm.MessageProtocol == "NMEA")
                     {
-                        string str2 = string.Empty;
+                        string command = string.Empty;
                         StringBuilder builder = new StringBuilder();
                         // 0x1c200 is 115200. The fields after it are 8 data bits, 1 stop bit and
                         // no parity.
                         builder.Append("$PSRF100,0,");
                         builder.Append(0x1c200);
                         builder.Append(",8,1,0");
-                        str2 = NMEAReceiver.NMEA_AddCheckSum(builder.ToString());
+                        command = NMEAReceiver.NMEA_AddCheckSum(builder.ToString());
                         // The target protocol and baud are stored on both clsGlobal and comm
                         // before SwitchProtocol is called.
                         clsGlobal.ToSwitchProtocol = "OSP";
@@ -149,7 +149,7 @@ namespace SolraRel.GUI
                         clsGlobal.ToSwitchBaudRate = "115200";
                         comm.ToSwitchProtocol = clsGlobal.ToSwitchProtocol;
                         comm.ToSwitchBaud = clsGlobal.ToSwitchBaudRate;
-                        comm.WriteData(str2);
+                        comm.WriteData(command);
                         // Waits 500 ms after the command is written before the port is switched,
                         // and again before the operator is asked.
                         Thread.Sleep(500);
@@ -269,8 +269,8 @@ namespace SolraRel.GUI
                 {
                     throw exception;
                 }
-                string str2 = string.Format("Chip Validation Data from SolraRel Version {0}...", versionNum);
-                writer.WriteLine(str2);
+                string line = string.Format("Chip Validation Data from SolraRel Version {0}...", versionNum);
+                writer.WriteLine(line);
                 writer.WriteLine();
                 StringBuilder builder = new StringBuilder();
                 for (int i = 0; i < this.chipValidateDataGridView.ColumnCount; i++)
@@ -280,8 +280,8 @@ namespace SolraRel.GUI
                 }
                 // TrimEnd removes every trailing comma, so empty cells at the end of a line drop
                 // out of that line.
-                str2 = builder.ToString().TrimEnd(new char[] { ',' });
-                writer.WriteLine(str2);
+                line = builder.ToString().TrimEnd(new char[] { ',' });
+                writer.WriteLine(line);
                 builder.Remove(0, builder.Length);
                 for (int j = 0; j < this.chipValidateDataGridView.Rows.Count; j++)
                 {
@@ -290,8 +290,8 @@ namespace SolraRel.GUI
                         builder.Append(this.chipValidateDataGridView.Rows[j].Cells[k].Value);
                         builder.Append(",");
                     }
-                    str2 = builder.ToString().TrimEnd(new char[] { ',' });
-                    writer.WriteLine(str2);
+                    line = builder.ToString().TrimEnd(new char[] { ',' });
+                    writer.WriteLine(line);
                     builder.Remove(0, builder.Length);
                 }
                 writer.Close();
@@ -318,8 +318,8 @@ namespace SolraRel.GUI
         {
             string[] bauds = new string[10];
             string[] protocols = new string[10];
-            string str = string.Empty;
-            string str2 = string.Empty;
+            string protocolList = string.Empty;
+            string baudList = string.Empty;
             comm.portDataInit();
             if (comm.MessageProtocol == "NMEA")
             {
@@ -333,8 +333,8 @@ namespace SolraRel.GUI
                 {
                     // The two lists are paired by index, so protocol i goes with baud i: OSP at
                     // 115200 and NMEA at 4800.
-                    str = "OSP,NMEA";
-                    str2 = "115200,4800";
+                    protocolList = "OSP,NMEA";
+                    baudList = "115200,4800";
                 }
             }
             else if (comm.MessageProtocol == "OSP")
@@ -347,8 +347,8 @@ namespace SolraRel.GUI
                 }
                 else
                 {
-                    str = "NMEA,OSP";
-                    str2 = "4800,115200";
+                    protocolList = "NMEA,OSP";
+                    baudList = "4800,115200";
                 }
             }
             else
@@ -357,8 +357,8 @@ namespace SolraRel.GUI
                 return 2; // not NMEA and not OSP, unknown. stop the process. 
             }
             //try the opposite protocol/baud 
-            bauds = str2.Split(',');
-            protocols = str.Split(',');
+            bauds = baudList.Split(',');
+            protocols = protocolList.Split(',');
 
             for(int i=0; i<protocols.Length; i++) //2 different states (NMEA, OSP)
             {
