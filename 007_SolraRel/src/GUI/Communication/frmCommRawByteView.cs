@@ -5,8 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using CommonUtilsClassLibrary;
 using SolraRel.General;
-using GTC=SolraRel.General.clsGlobal;
-using ReadOnlyByteArray = System.ArraySegment<byte>;
 
 #endregion
 
@@ -31,7 +29,7 @@ namespace SolraRel.GUI.Communication
         public frmCommRawByteView()
         {
             InitializeComponent();
-            this.MdiParent = GTC.g_objfrmMDIMain;
+            this.MdiParent = clsGlobal.g_objfrmMDIMain;
         }
 
         #endregion
