@@ -97,7 +97,7 @@ namespace SolraRel.GUI
                     // The cnos list for an SV can be shorter than numTows, so the count check must
                     // come before the index. Only samples with C/N0 above 1 count as tracked and
                     // get a point.
-                    if (dataforPlot.cnos[i].Count > j && dataforPlot.cnos[i][j] > 1) // Add this check as it may go out of bounds, see issue 638
+                    if (dataforPlot.cnos[i].Count > j && dataforPlot.cnos[i][j] > 1) // Add this check as it may go out of bounds
                     {
                         if (_isPlotBySequenceNum)
                         {
