@@ -82,11 +82,11 @@ namespace SolraRel.GUI
                     isSBASWaas = true;
                 }
 
-                else if (svprn >= 120 && svprn <= 138)
+                else if (svprn >= clsGlobal.MIN_SVID_SBAS && svprn <= clsGlobal.MAX_SVID_SBAS)
                 {
                     isSBASGal = true;
                 }
-                else if (svprn >= 193 && svprn <= 202)
+                else if (svprn >= clsGlobal.MIN_SVID_QZSS && svprn <= clsGlobal.MAX_SVID_QZSS)
                 {
                     isQZSS = true;
                 }
@@ -172,7 +172,7 @@ namespace SolraRel.GUI
 
                 // PRNs 1..32 go on the GPS chart. Anything else goes on the second chart only if
                 // it matched one of the four groups above; other PRNs are collected but dropped.
-                if (svprn <= 32)
+                if (svprn <= clsGlobal.MAX_SVID_GPS)
                 {
                     for (int k = 0; k < zero_tows.Count; k++)
                     {
