@@ -788,7 +788,7 @@ namespace SolraRel.GUI
                         // line is reused.
                         if (msgH2.ContainsKey("Mode 1"))
                         {
-                            mode1 = (byte)Convert.ToByte(((OutputMsg)msgH2["Mode 1"]).decodeValue);
+                            mode1 = Convert.ToByte(((OutputMsg)msgH2["Mode 1"]).decodeValue);
                         }
                         if (msgH2.ContainsKey("GPS TOW"))
                         {
