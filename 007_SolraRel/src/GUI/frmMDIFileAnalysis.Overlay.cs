@@ -247,7 +247,7 @@ namespace SolraRel.GUI
                 button_Refresh_SVCNO.Visible = false;
                 var newYPlot = new List<double>();
                 var newTTFFList = new List<double>();
-                var hashtable = new List<double>();
+                var towList = new List<double>();
                 var ttffList = new List<double>();
                 for (int i = 0; i < numpoints; i++)
                 {
@@ -255,13 +255,13 @@ namespace SolraRel.GUI
                     // from the time list and from the value list.
                     if (navplotdata.DataList_ttff[i] != -9999)
                     {
-                        hashtable.Add(navplotdata.DataList_tow[i]);
+                        towList.Add(navplotdata.DataList_tow[i]);
                         ttffList.Add(navplotdata.DataList_ttff[i]);
                     }
                 }
 
                 int num = 0;
-                int count = hashtable.Count;
+                int count = towList.Count;
 
                 // The TTFF samples are walked in runs of equal sign. Positive runs are drawn in
                 // BlueViolet and the others in DeepPink. In sequence mode, num keeps counting
@@ -279,7 +279,7 @@ namespace SolraRel.GUI
                             }
                             else
                             {
-                                newYPlot.Add(hashtable[i]);
+                                newYPlot.Add(towList[i]);
                             }
 
                             newTTFFList.Add(ttffList[i]);
@@ -310,7 +310,7 @@ namespace SolraRel.GUI
                             }
                             else
                             {
-                                newYPlot.Add(hashtable[i]);
+                                newYPlot.Add(towList[i]);
                             }
 
                             newTTFFList.Add(ttffList[i]);
