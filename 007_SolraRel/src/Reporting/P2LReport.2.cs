@@ -36,7 +36,7 @@ namespace SolraRel.Reporting
             // check must exist with the exact boxed type, or the nearest enclosing catch skips the
             // rest of that block.
             var myData = (P2LData)myH["P2L data"];
-            bool flag1 = false, flag2 = false, flag4 = false;
+            bool hasMsg72Sid7Stats = false, hasWiFiSolution = false, isSSV = false;
 
             //Build an active table of internal stats
             var myPerSWData = new ReportElements();
@@ -82,24 +82,24 @@ namespace SolraRel.Reporting
                 string msg72sid7Name = "MID72_SID7";
                 string msgWiFiSid133Name = "MID69_SID133";
                 
-                // The other 72sid7 entries are read only when this key is present, and flag1 then
+                // The other 72sid7 entries are read only when this key is present, and hasMsg72Sid7Stats then
                 // decides whether every MID72_SID7 section prints values or dashes.
                 if (myH.ContainsKey("Msg 72sid7 Report Strings"))
                 {
                     myXtrackStr2X = (List<string>)myH["Msg 72sid7 Report Strings"];
                     myXtrackStats2X = (Stats)myH["Msg 72sid7 Stats xTrack"];
                     nSample2X = myXtrackStats2X.Samples;
-                    flag1 = true;
+                    hasMsg72Sid7Stats = true;
                 }
 
                 List<P2LFields> SLASData = m_context.Data.Where(d => d.Message.Value == P2LFields.DataSourceTag.Msg222Sid128).ToList<P2LFields>();
 
                 var wifiHarvesterData = m_context.Data.Where(d => d.Message.Value == P2LFields.DataSourceTag.Msg69Sid133).ToList<P2LFields>();
                 // Statistics for the WiFi solution are built only when such records exist. With no
-                // records, flag2 stays false and all MID69_SID133 lines print as dashes.
+                // records, hasWiFiSolution stays false and all MID69_SID133 lines print as dashes.
                 if (wifiHarvesterData.Count > 0)
                 {
-                    flag2 = true;
+                    hasWiFiSolution = true;
                     myXtrackWiFiSolution = new Stats();
                     myHzWiFiSolution = new Stats();
 
@@ -279,7 +279,7 @@ namespace SolraRel.Reporting
                     if (f72sid7v.Contains("GSD5") || f72sid7v.Contains("HOST-5") || f72sid7v.Contains("5xp") ||
                         f72sid7v.Contains("Host_5") || f72sid7v.Contains("5t"))
                     {
-                        flag4 = true;
+                        isSSV = true;
                     }
                 }
 
@@ -536,7 +536,7 @@ namespace SolraRel.Reporting
                                 swScore.WriteLine("Tracking Availability %= {0:F1}", trackAvail);
                             }                            
                             swScore.WriteLine("Tracking Availability GPS %= {0:F1}", trackAvailGPS);
-                            if (flag4)
+                            if (isSSV)
                             {
                                 swScore.WriteLine("Tracking Availability GLONASS(SSV only) %= {0:F1}", trackAvailGLO);
                             }
@@ -552,7 +552,7 @@ namespace SolraRel.Reporting
                             {
                                 swScore.WriteLine("Satellite Number Avg = -");
                             }
-                            if (flag4)
+                            if (isSSV)
                             {
                                 // The per-system means are guarded only by the overall count, so
                                 // these stats entries must exist whenever mySatNum does.
@@ -647,7 +647,7 @@ namespace SolraRel.Reporting
                                 swScore.WriteLine("Aided TTFF Max|m=  -");
                             }
 
-                            if (flag1)
+                            if (hasMsg72Sid7Stats)
                             {
                                 swScore.WriteLine("Samples {0} = {1:} ", msg72sid7Name, nSample2X);
                                 swScore.WriteLine("Cross Track Error 50% |m {0} = {1:F1} ", msg72sid7Name, myXtrackStats2X.GetPercentile(50, -9999));
@@ -664,7 +664,7 @@ namespace SolraRel.Reporting
                                 swScore.WriteLine("Cross Track Error Max|m {0} = -", msg72sid7Name);
                             }
 
-                            if (flag2)
+                            if (hasWiFiSolution)
                             {
                                 swScore.WriteLine("Samples {0} = {1} ", msgWiFiSid133Name, nSampleWiFiSolution);
 
@@ -728,7 +728,7 @@ namespace SolraRel.Reporting
                                 swScore.WriteLine("Altitude Error 95% |m= {0:F1}", myAltErrorStats72sid7.GetPercentile(95, -9999));
                                 swScore.WriteLine("Altitude Error Max|m= {0:F1}", myAltErrorStats72sid7.Stats_Max(-9999));
                             }
-                            if (flag1)
+                            if (hasMsg72Sid7Stats)
                             {
                                 var myAltErrorStats2X = (Stats)myH["Msg 72sid7 Altitude Error"];
                                 swScore.WriteLine("Altitude Error 50% |m {0} = {1:F1} ", msg72sid7Name, myAltErrorStats2X.GetPercentile(50, -9999));
@@ -744,7 +744,7 @@ namespace SolraRel.Reporting
                                 swScore.WriteLine("Altitude Error Max|m {0} = -", msg72sid7Name);
                             }
 
-                            if (flag2)
+                            if (hasWiFiSolution)
                             {
                                 var myAltErrorStatsWiFiSolution = new Stats();
                                 foreach (var data in wifiHarvesterData)
@@ -772,7 +772,7 @@ namespace SolraRel.Reporting
                             swScore.WriteLine("Exceed10mCount= {0}", myExceed10Stats72sid7pass);
                             swScore.WriteLine("Exceed10m3sNotPullInCount= {0}", myExceed10Stats72sid7);
 
-                            if (flag1)
+                            if (hasMsg72Sid7Stats)
                             {
                                 swScore.WriteLine("Exceed50mCount {0} = {1}", msg72sid7Name, (int)myH["Msg 72sid7 Exceed 50"]);
                                 swScore.WriteLine("Exceed50m3sNotPullInCount {0} = {1} ", msg72sid7Name, (int)myH["Msg 72sid7 Exceed 50 3s"]);
@@ -892,13 +892,13 @@ namespace SolraRel.Reporting
                             }
 
                             // The overall C/N0 lines are always written. The per-system lines
-                            // follow flag4, like the other SSV-only figures.
+                            // follow isSSV, like the other SSV-only figures.
                             writeCN0ToCSVFile(maxCN0, true, swScore, "Avg Max CN0|dBHz");
-                            writeCN0ToCSVFile(maxCN0_GPS, flag4, swScore, "Avg Max CN0_GPS|dBHz(SSV only)");
-                            writeCN0ToCSVFile(maxCN0_GLONASS, flag4, swScore, "Avg Max CN0_Glonass|dBHz(SSV only)");
+                            writeCN0ToCSVFile(maxCN0_GPS, isSSV, swScore, "Avg Max CN0_GPS|dBHz(SSV only)");
+                            writeCN0ToCSVFile(maxCN0_GLONASS, isSSV, swScore, "Avg Max CN0_Glonass|dBHz(SSV only)");
                             writeCN0ToCSVFile(avgCN0, true, swScore, "Avg CN0|dBHz");
-                            writeCN0ToCSVFile(avgCN0_GPS, flag4, swScore, "Avg CN0_GPS|dBHz(SSV only)");
-                            writeCN0ToCSVFile(avgCN0_GLONASS, flag4, swScore, "Avg CN0_Glonass|dBHz(SSV only)");
+                            writeCN0ToCSVFile(avgCN0_GPS, isSSV, swScore, "Avg CN0_GPS|dBHz(SSV only)");
+                            writeCN0ToCSVFile(avgCN0_GLONASS, isSSV, swScore, "Avg CN0_Glonass|dBHz(SSV only)");
                         }
                         catch (Exception except)
                         {
@@ -921,7 +921,7 @@ namespace SolraRel.Reporting
                     }
                     // Rows are appended in source order: primary messages, then MID72_SID7, WiFi
                     // and SLAS, all under the one caption line.
-                    if (flag1)
+                    if (hasMsg72Sid7Stats)
                     {
                         foreach (var strXTrack in myXtrackStr2X)
                         {
