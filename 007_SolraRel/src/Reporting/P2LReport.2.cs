@@ -269,15 +269,13 @@ namespace SolraRel.Reporting
                     trackavailGLO[i] = (track[i] / (endT - startT + 1)) * 100;
                 }
 
-                string f72sid7v = swVersion;
-
                 // GLONASS-only and per-system figures are printed only when some samples exist and
                 // the version string names one of these hosts. In every other case those lines
                 // show dashes.
                 if ((nNav + nSample2X + nSampleWiFiSolution) > 0)
                 {
-                    if (f72sid7v.Contains("GSD5") || f72sid7v.Contains("HOST-5") || f72sid7v.Contains("5xp") ||
-                        f72sid7v.Contains("Host_5") || f72sid7v.Contains("5t"))
+                    if (swVersion.Contains("GSD5") || swVersion.Contains("HOST-5") || swVersion.Contains("5xp") ||
+                        swVersion.Contains("Host_5") || swVersion.Contains("5t"))
                     {
                         isSSV = true;
                     }
