@@ -25,11 +25,11 @@ namespace SolraRel.Reporting
                 Directory.CreateDirectory(sdoPath);
             }
             
-            // Column indexes into each data row: offSh = 9, offP = 12, offSQ = 15, offDetail = 20.
+            // Column indexes into each data row: offsetVerticalError = 9, offP = 12, offSQ = 15, offDetail = 20.
             // The per-channel values start at column offDetail.
-            int offS = 8; // offset value index on ttff file (orginal - 1)
-            int offSh = offS + 1;
-            int offP = offSh + 3;
+            int offset2DError = 8; // offset value index on ttff file (orginal - 1)
+            int offsetVerticalError = offset2DError + 1;
+            int offP = offsetVerticalError + 3;
             int offSQ = offP + 3;
             int offDetail = offSQ + 5;
             // Upper bound on how many per-channel columns are read from each row.
@@ -140,7 +140,7 @@ namespace SolraRel.Reporting
                             int off = 0;
                             // _ttffReportType selects which column holds the fix time.
                             ttff_ms = Convert.ToDouble(vals[_ttffReportType]);
-                            pos2DError = Convert.ToDouble(vals[offS]);
+                            pos2DError = Convert.ToDouble(vals[offset2DError]);
                             // A fix time of zero or below, or one exactly equal to the timeout
                             // text, counts as a miss rather than as over the limit. The else-if
                             // chain counts each row in at most one of these.

@@ -285,12 +285,12 @@ namespace SolraRel.Reporting
         /// <param name="dir">Directory path</param>
         public void E911_Summary(string dir)
         {
-            // These CSV column positions are derived from one another: SBAS 8, CEP2D 9, separation
+            // These CSV column positions are derived from one another: 2-D error 8, vertical error 9, separation
             // 12, vertical location 15, first CNO column 20. The network, reset, aiding and
             // lat/lon columns come after the CNO block, so they move with clsGlobal.MAX_CHAN_MSG4.
-            int offSetSBAS = 8;
-            int offsetCEP2D = offSetSBAS + 1;
-            int offsetCEPSeperation = offsetCEP2D + 3;
+            int offset2DError = 8;
+            int offsetVerticalError = offset2DError + 1;
+            int offsetCEPSeperation = offsetVerticalError + 3;
             int offsetVerLocationError = offsetCEPSeperation + 3;
             int offsetMsg4 = offsetVerLocationError + 5;
             int maxMsg4SVReport = clsGlobal.MAX_CHAN_MSG4;
@@ -564,7 +564,7 @@ namespace SolraRel.Reporting
                             // _ttffReportType is used directly as the column index, so the TTFF
                             // sample comes from column 1 to 4 depending on the fix type.
                             double cepTTFF = Convert.ToDouble(a[_ttffReportType]);
-                            double cep2D = Convert.ToDouble(a[offSetSBAS]);
+                            double cep2D = Convert.ToDouble(a[offset2DError]);
                             double cepSeperation = Convert.ToDouble(a[offsetCEPSeperation]);
                             int extraFields = 0;
 
