@@ -763,7 +763,6 @@ namespace SolraRel.Reporting
                             continue;
                         }
 
-                        //fix issue:defect#15959
                         if (isStartLogging && strLine.Contains("(1)") && strLine.Contains("A0 A2")
                             && (strLine.Contains("B1 40") || strLine.Contains("B1 42") || strLine.Contains("B1 43")))
                         {
@@ -791,7 +790,6 @@ namespace SolraRel.Reporting
                         else if (isStartLogging && strLine.Contains("(1)")
                             && (strLine.Contains("$PSRF121,") || strLine.Contains("$PSRF123,") || strLine.Contains("$PSRF124,")))
                         {
-                            //fix issue:defect#15959
                             if (strLine.Contains("$PSRF121,3,") || strLine.Contains("$PSRF121,4,"))
                             {
                                 continue;
