@@ -80,7 +80,7 @@ namespace SolraRel.Reporting
 
                     line = xmlSr.ReadLine();
                     string[] sTmp2 = line.Split(new string[] { ",", "\"" }, StringSplitOptions.RemoveEmptyEntries);
-                    uint msgCount = Convert.ToUInt32(sTmp2[1]);;
+                    uint msgCount = Convert.ToUInt32(sTmp2[1]);
                     // Counts for a mid/subID pair that is not in the OSP master list are dropped.
                     int index = MidSubIDMsgCountsIndexOf(msgMid, msgSubID);
                     if (index >= 0)
@@ -90,7 +90,7 @@ namespace SolraRel.Reporting
 
                     line = xmlSr.ReadLine();
                     string[] sTmp3 = line.Split(new string[] { ",", "\"" }, StringSplitOptions.RemoveEmptyEntries);
-                    int nukes = Convert.ToInt32 (sTmp3[1]);;
+                    int nukes = Convert.ToInt32 (sTmp3[1]);
                     if (nukes > 0 && index >= 0)
                     {
                         // The decode-error line is always read, but the count is added only when
