@@ -90,12 +90,12 @@ namespace SolraRel.Reporting
 
                     line = xmlSr.ReadLine();
                     string[] sTmp3 = line.Split(new string[] { ",", "\"" }, StringSplitOptions.RemoveEmptyEntries);
-                    int nukes = Convert.ToInt32 (sTmp3[1]);
-                    if (nukes > 0 && index >= 0)
+                    int badCount = Convert.ToInt32 (sTmp3[1]);
+                    if (badCount > 0 && index >= 0)
                     {
                         // The decode-error line is always read, but the count is added only when
                         // the pair was found in the master list.
-                        MsgCounts[index].BadCount += nukes;
+                        MsgCounts[index].BadCount += badCount;
                     }
                 }
             }
