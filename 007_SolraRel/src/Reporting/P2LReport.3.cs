@@ -422,8 +422,7 @@ namespace SolraRel.Reporting
             {
                 foreach (double cn0 in ((SolraRel.Analysis.Stats)myH[keyName]).DataList)
                 {
-                    double industrytechVariable = Convert.ToDouble(cn0);
-                    workingElements.CNOSamples.InsertSample(industrytechVariable);
+                    workingElements.CNOSamples.InsertSample(cn0);
                 }
             }
             keyName = "Accel Cal";
@@ -431,8 +430,7 @@ namespace SolraRel.Reporting
             {
                 foreach (double cn0 in ((SolraRel.Analysis.Stats)myH[keyName]).DataList)
                 {
-                    double industrytechVariable = Convert.ToDouble(cn0);
-                    workingElements.CNOSamples_Glonass.InsertSample(industrytechVariable);
+                    workingElements.CNOSamples_Glonass.InsertSample(cn0);
                 }
             }
             keyName = "Gyro Cal";
@@ -440,8 +438,7 @@ namespace SolraRel.Reporting
             {
                 foreach (double cn0 in ((SolraRel.Analysis.Stats)myH[keyName]).DataList)
                 {
-                    double industrytechVariable = Convert.ToDouble(cn0);
-                    workingElements.CNOSamples_GPS.InsertSample(industrytechVariable);
+                    workingElements.CNOSamples_GPS.InsertSample(cn0);
                 }
             }
 
@@ -451,8 +448,7 @@ namespace SolraRel.Reporting
                 foreach (double epe in ((SolraRel.Analysis.Stats)myH[keyName]).DataList)
                 {
 
-                    double epe2D = Convert.ToDouble(epe);
-                    workingElements.Position2DErrorSamples.InsertSample(epe2D);
+                    workingElements.Position2DErrorSamples.InsertSample(epe);
                 }
             }
             keyName = "Msg 41 Stats xTrack";
@@ -461,8 +457,7 @@ namespace SolraRel.Reporting
                 foreach (double xtrack in ((SolraRel.Analysis.Stats)myH[keyName]).DataList)
                 {
 
-                    double epe3D = Convert.ToDouble(xtrack);
-                    workingElements.Position3DErrorSamples.InsertSample(epe3D);
+                    workingElements.Position3DErrorSamples.InsertSample(xtrack);
                 }
             }
             keyName = "TOW";
@@ -470,8 +465,7 @@ namespace SolraRel.Reporting
             {
                 foreach (double tow in ((SolraRel.Analysis.Stats)myH[keyName]).DataList)
                 {
-                    double industrytechVariable = Convert.ToDouble(tow);
-                    workingElements.TTFFSamples.InsertSample(industrytechVariable);
+                    workingElements.TTFFSamples.InsertSample(tow);
                 }
             }
 
@@ -480,8 +474,7 @@ namespace SolraRel.Reporting
             {
                 foreach (double floorsamples in ((SolraRel.Analysis.Stats)myH[keyName]).DataList)
                 {
-                    double industrytechVariable = Convert.ToDouble(floorsamples);
-                    workingElements.VerticalErrorSamples.InsertSample(industrytechVariable);
+                    workingElements.VerticalErrorSamples.InsertSample(floorsamples);
                 }
             }
             keyName = "Context";
@@ -490,9 +483,7 @@ namespace SolraRel.Reporting
                 foreach (double E911count in ((SolraRel.Analysis.Stats)myH[keyName]).DataList)
                 {
                    
-                    double industrytechVariable = Convert.ToDouble(E911count);
-                   
-                    workingElements.NumE911Resets.InsertSample(industrytechVariable);
+                    workingElements.NumE911Resets.InsertSample(E911count);
                 }
             }
             keyName = "Body Pos";
@@ -501,9 +492,7 @@ namespace SolraRel.Reporting
                 foreach (double bodypos in ((SolraRel.Analysis.Stats)myH[keyName]).DataList)
                 {
                     
-                    double industrytechVariable = Convert.ToDouble(bodypos);
-                    
-                    workingElements.BodyPosSamples.InsertSample(industrytechVariable);
+                    workingElements.BodyPosSamples.InsertSample(bodypos);
                 }
             }
             keyName = "Step Count";
@@ -512,9 +501,7 @@ namespace SolraRel.Reporting
                 foreach (double pedSteps in ((SolraRel.Analysis.Stats)myH[keyName]).DataList)
                 {
                     
-                    double industrytechVariable = Convert.ToDouble(pedSteps);
-                    
-                    workingElements.NotReceivedAiding.InsertSample(industrytechVariable);
+                    workingElements.NotReceivedAiding.InsertSample(pedSteps);
                 }
             }
             keyName = "Distance";
@@ -523,9 +510,7 @@ namespace SolraRel.Reporting
                 foreach (double motionDistance in ((SolraRel.Analysis.Stats)myH[keyName]).DataList)
                 {
                     
-                        double industrytechVariable = Convert.ToDouble(motionDistance);
-                    
-                    workingElements.NetworkFailures.InsertSample(industrytechVariable);
+                    workingElements.NetworkFailures.InsertSample(motionDistance);
                 }
             }
             
