@@ -25,329 +25,329 @@ namespace SolraRel.Reporting
         // Static Methods
         private static bool validateOtherNMEA(XmlElement node, string valStr)
         {
-            bool flag = false;
-            bool flag2 = false;
-            int num = 0;
+            bool isInvalid = false;
+            bool hasRange = false;
+            int matchCount = 0;
             // An empty field is never reported as an error. Optional NMEA fields may be blank.
             if (string.IsNullOrEmpty(valStr))
             {
-                return flag;
+                return isInvalid;
             }
-            string attribute = node.GetAttribute("datatype");
+            string dataType = node.GetAttribute("datatype");
             if (node.GetAttribute("value") == string.Empty)
             {
-                flag2 = true;
+                hasRange = true;
             }
-            if (flag2)
+            if (hasRange)
             {
-                string[] strArray = node.GetAttribute("min").Split(new char[] { '|' });
-                string[] strArray2 = node.GetAttribute("max").Split(new char[] { '|' });
-                int length = strArray.Length;
-                int num4 = strArray2.Length;
-                if (length != num4)
+                string[] mins = node.GetAttribute("min").Split(new char[] { '|' });
+                string[] maxs = node.GetAttribute("max").Split(new char[] { '|' });
+                int minCount = mins.Length;
+                int maxCount = maxs.Length;
+                if (minCount != maxCount)
                 {
                     AppLog(string.Format("XML node: {0} has min and max fields defined Error!!!", node.Name));
                 }
-                if (attribute == "INT")
+                if (dataType == "INT")
                 {
-                    int num5 = -1;
-                    int num10 = 0x270f;
-                    int num11 = -9999;
+                    int fieldValue = -1;
+                    int min = 0x270f;
+                    int max = -9999;
                     try
                     {
-                        num5 = Convert.ToInt32(valStr);
+                        fieldValue = Convert.ToInt32(valStr);
                     }
                     catch
                     {
-                        num5 = -9999;
+                        fieldValue = -9999;
                     }
-                    num = 0;
-                    for (int i = 0; i < length; i++)
+                    matchCount = 0;
+                    for (int i = 0; i < minCount; i++)
                     {
                         try
                         {
-                            num10 = Convert.ToInt32(strArray[i]);
-                            num11 = Convert.ToInt32(strArray2[i]);
+                            min = Convert.ToInt32(mins[i]);
+                            max = Convert.ToInt32(maxs[i]);
                         }
                         catch
                         {
                             // Unparsable bounds become an inverted range (min 9999, max -9999), so
                             // that pair can never match.
-                            num10 = 0x270f;
-                            num11 = -9999;
+                            min = 0x270f;
+                            max = -9999;
                         }
                         // The -9999 sentinel marks a field that did not parse, so it never counts
                         // as in range, even when a configured range contains -9999.
-                        if ((num5 != -9999) && ((num5 >= num10) && (num5 <= num11)))
+                        if ((fieldValue != -9999) && ((fieldValue >= min) && (fieldValue <= max)))
                         {
-                            num++;
+                            matchCount++;
                         }
                     }
                 }
-                else if (attribute == "DOUBLE")
+                else if (dataType == "DOUBLE")
                 {
-                    double num8 = -9999.0;
-                    double num9 = 9999.0;
-                    double num12 = -9999.0;
+                    double fieldValue = -9999.0;
+                    double min = 9999.0;
+                    double max = -9999.0;
                     try
                     {
-                        num8 = Convert.ToDouble(valStr);
+                        fieldValue = Convert.ToDouble(valStr);
                     }
                     catch
                     {
                     }
-                    num = 0;
-                    for (int num7 = 0; num7 < length; num7++)
+                    matchCount = 0;
+                    for (int i = 0; i < minCount; i++)
                     {
                         try
                         {
-                            num9 = Convert.ToDouble(strArray[num7]);
-                            num12 = Convert.ToDouble(strArray2[num7]);
+                            min = Convert.ToDouble(mins[i]);
+                            max = Convert.ToDouble(maxs[i]);
                         }
                         catch
                         {
                             // The bounds are inverted here the same way as in the INT branch, so a
                             // bad pair never matches.
-                            num9 = 9999.0;
-                            num12 = -9999.0;
+                            min = 9999.0;
+                            max = -9999.0;
                         }
-                        if ((num8 != -9999.0) && ((num8 >= num9) && (num8 <= num12)))
+                        if ((fieldValue != -9999.0) && ((fieldValue >= min) && (fieldValue <= max)))
                         {
-                            num++;
+                            matchCount++;
                         }
                     }
                 }
             }
             else
             {
-                string[] strArray3 = node.GetAttribute("value").Split(new char[] { '|' });
-                int num3 = strArray3.Length;
-                if (attribute == "INT")
+                string[] values = node.GetAttribute("value").Split(new char[] { '|' });
+                int valueCount = values.Length;
+                if (dataType == "INT")
                 {
-                    int num13 = -9999;
-                    int num14 = -9999;
+                    int allowed = -9999;
+                    int fieldValue = -9999;
                     try
                     {
-                        num14 = Convert.ToInt32(valStr);
+                        fieldValue = Convert.ToInt32(valStr);
                     }
                     catch
                     {
                     }
-                    num = 0;
-                    for (int num6 = 0; num6 < num3; num6++)
+                    matchCount = 0;
+                    for (int i = 0; i < valueCount; i++)
                     {
                         try
                         {
-                            num13 = Convert.ToInt32(strArray3[num6]);
+                            allowed = Convert.ToInt32(values[i]);
                         }
                         catch
                         {
                             // An unparsable allowed value becomes 9999, so a field that reads 9999
                             // would match it.
-                            num13 = 0x270f;
+                            allowed = 0x270f;
                         }
                         // This check has no sentinel guard, so a field that fails to parse (left
                         // at -9999) matches a configured value of -9999.
-                        if (num14 == num13)
+                        if (fieldValue == allowed)
                         {
-                            num++;
+                            matchCount++;
                         }
                     }
                 }
-                else if (attribute == "DOUBLE")
+                else if (dataType == "DOUBLE")
                 {
-                    double num16 = -9999.0;
-                    double num17 = -9999.0;
+                    double fieldValue = -9999.0;
+                    double allowed = -9999.0;
                     try
                     {
-                        num16 = Convert.ToDouble(valStr);
+                        fieldValue = Convert.ToDouble(valStr);
                     }
                     catch
                     {
                     }
-                    num = 0;
-                    for (int num15 = 0; num15 < num3; num15++)
+                    matchCount = 0;
+                    for (int i = 0; i < valueCount; i++)
                     {
                         try
                         {
-                            num17 = Convert.ToDouble(strArray3[num15]);
+                            allowed = Convert.ToDouble(values[i]);
                         }
                         catch
                         {
-                            num17 = -9999.0;
+                            allowed = -9999.0;
                         }
-                        if ((num16 != -9999.0) && (num16 == num17))
+                        if ((fieldValue != -9999.0) && (fieldValue == allowed))
                         {
-                            num++;
+                            matchCount++;
                         }
                     }
                 }
-                else if (attribute == "TEXT")
+                else if (dataType == "TEXT")
                 {
-                    num = 0;
+                    matchCount = 0;
                     char[] ch = valStr.ToCharArray();
-                    for (int num18 = 0; num18 < ch.Length; num18++)
+                    for (int charIndex = 0; charIndex < ch.Length; charIndex++)
                     {
-                        for (int i = 0; i < strArray3.Length; i++)
+                        for (int i = 0; i < values.Length; i++)
                         {
-                            if (ch[num18].ToString() == strArray3[i])
+                            if (ch[charIndex].ToString() == values[i])
                             {
-                                num++;
+                                matchCount++;
                             }
                         }
                     }
                     // Every character of the field must appear among the allowed "|" values; only
                     // then is the count collapsed to 1 so the single-match test below passes.
-                    if (num == ch.Length)
+                    if (matchCount == ch.Length)
                     {
-                        num = 1;
+                        matchCount = 1;
                     }
                 }
             }
             // The field counts as valid only when exactly one range or value matched. Zero matches
             // fail, and so do two or more overlapping ranges or duplicate listed values.
-            if (num != 1)
+            if (matchCount != 1)
             {
-                flag = true;
+                isInvalid = true;
             }
-            return flag;
+            return isInvalid;
         }
 
         private static bool validateDateNMEA(string valStr)
         {
-            bool flag = false;
+            bool isInvalid = false;
             if (string.IsNullOrEmpty(valStr))
             {
-                return flag;
+                return isInvalid;
             }
-            int num = -1;
+            int value = -1;
             try
             {
-                num = Convert.ToInt32(valStr);
+                value = Convert.ToInt32(valStr);
             }
             catch
             {
                 // After a parse failure, -9999 splits into day 0 and month -99, so the range
                 // checks below flag it.
-                num = -9999;
+                value = -9999;
             }
             // The value is read as DDMMYY, for example 230415 gives day 23, month 4, year 15.
             // Parsing is numeric, so a leading zero adds nothing: 010115 reads as 10115 and gives
             // day 1, month 1, year 15.
-            int num2 = num / 0x2710;
-            num -= num2 * 0x2710;
-            int num3 = num / 100;
-            int num4 = num - (num3 * 100);
-            if ((num2 < 1) || (num2 > 0x1f))
+            int day = value / 0x2710;
+            value -= day * 0x2710;
+            int month = value / 100;
+            int year = value - (month * 100);
+            if ((day < 1) || (day > 0x1f))
             {
-                flag = true;
+                isInvalid = true;
             }
-            if ((num3 < 1) || (num3 > 12))
+            if ((month < 1) || (month > 12))
             {
-                flag = true;
+                isInvalid = true;
             }
-            if ((num4 < 0) || (num4 > 0x63))
+            if ((year < 0) || (year > 0x63))
             {
-                flag = true;
+                isInvalid = true;
             }
-            return flag;
+            return isInvalid;
         }
 
         private static bool validateLatLonNMEA(XmlElement node, string valStr)
         {
-            bool flag = false;
+            bool isInvalid = false;
             if (string.IsNullOrEmpty(valStr))
             {
-                return flag;
+                return isInvalid;
             }
-            int num = -1;
-            double num2 = 0.0;
-            double num3 = 0.0;
-            double num4 = -1.0;
-            double num5 = -1.0;
+            int degreesPart = -1;
+            double minDegrees = 0.0;
+            double maxDegrees = 0.0;
+            double degrees = -1.0;
+            double value = -1.0;
             // Keys starting with "Lat" get the 90 degree limit, and every other key is treated as
             // longitude with a 180 limit.
             if (node.GetAttribute("key").StartsWith("Lat"))
             {
-                num3 = 90.0;
+                maxDegrees = 90.0;
             }
             else
             {
-                num3 = 180.0;
+                maxDegrees = 180.0;
             }
             try
             {
-                num5 = Convert.ToDouble(valStr);
+                value = Convert.ToDouble(valStr);
             }
             catch
             {
-                num5 = -9999.0;
+                value = -9999.0;
             }
             // NMEA coordinates are given as (d)ddmm.mmmm. For 4807.038: 48 + 7.038/60 = 48.1173
             // degrees. The hemisphere is a separate field, so only the 0 to 90 or 0 to 180 range
             // is checked.
-            num = (int)(num5 / 100.0);
-            num *= 100;
-            num4 = (((double)num) / 100.0) + ((num5 - ((double)num)) / 60.0);
-            if ((num4 < num2) || (num4 > num3))
+            degreesPart = (int)(value / 100.0);
+            degreesPart *= 100;
+            degrees = (((double)degreesPart) / 100.0) + ((value - ((double)degreesPart)) / 60.0);
+            if ((degrees < minDegrees) || (degrees > maxDegrees))
             {
-                flag = true;
+                isInvalid = true;
             }
-            return flag;
+            return isInvalid;
         }
 
         private static bool validateUTCNMEA(string valStr)
         {
-            int num;
-            bool flag = false;
+            int hours;
+            bool isInvalid = false;
             if (string.IsNullOrEmpty(valStr))
             {
-                return flag;
+                return isInvalid;
             }
-            double num2 = -1.0;
-            double num3 = 0.0;
-            double num4 = -1.0;
+            double value = -1.0;
+            double seconds = 0.0;
+            double minutesAndSeconds = -1.0;
             try
             {
-                num2 = Convert.ToDouble(valStr);
+                value = Convert.ToDouble(valStr);
             }
             catch
             {
                 // The -9999 fallback gives a negative hour, so an unparsable time is always
                 // flagged.
-                num2 = -9999.0;
+                value = -9999.0;
             }
             // The value is read as hhmmss.sss, for example 123519.25 gives 12 h, 35 min, 19.25 s.
             // Seconds must fall in [0, 60), so a leap second of 60 is flagged.
-            num = (int)(num2 / 10000.0);
-            num4 = num2 % 10000.0;
-            int num5 = (int)(num4 / 100.0);
-            num3 = num4 % 100.0;
-            if ((num < 0) || (num > 0x17))
+            hours = (int)(value / 10000.0);
+            minutesAndSeconds = value % 10000.0;
+            int minutes = (int)(minutesAndSeconds / 100.0);
+            seconds = minutesAndSeconds % 100.0;
+            if ((hours < 0) || (hours > 0x17))
             {
-                flag = true;
+                isInvalid = true;
             }
-            if ((num5 < 0) || (num5 > 0x3b))
+            if ((minutes < 0) || (minutes > 0x3b))
             {
-                flag = true;
+                isInvalid = true;
             }
-            if ((num3 < 0.0) || (num3 >= 60.0))
+            if ((seconds < 0.0) || (seconds >= 60.0))
             {
-                flag = true;
+                isInvalid = true;
             }
-            return flag;
+            return isInvalid;
         }
 
         private static int validateNumberOfFieldsNMEA(XmlElement myElement, StreamWriter sw, int cnt, string msgID, string message)
         {
-            string[] strArray = message.Split(new char[] { ',' });
-            int num = 0;
-            int item = 0;
+            string[] fields = message.Split(new char[] { ',' });
+            int expectedCount = 0;
+            int errorCount = 0;
             // GSV sentences vary in length with the satellites in view, so the fixed count of XML
             // child elements cannot be used for them.
             if ((msgID == "GPGSV") || (msgID == "GLGSV"))
             {
-                item = validateNumOfFieldsMsgGSV(msgID, strArray);
+                errorCount = validateNumOfFieldsMsgGSV(msgID, fields);
             }
             else
             {
@@ -357,81 +357,81 @@ namespace SolraRel.Reporting
                 {
                     if (myElement.ChildNodes[i].NodeType != XmlNodeType.Comment)
                     {
-                        num++;
+                        expectedCount++;
                     }
                 }
-                if (strArray.Length != num)
+                if (fields.Length != expectedCount)
                 {
-                    item++;
+                    errorCount++;
                 }
             }
-            if (item > 0)
+            if (errorCount > 0)
             {
                 // Commas are replaced with ";" so the raw sentence stays in a single CSV column.
-                sw.WriteLine(string.Format("{0},{1},Total Fields Error,{2},{3}", new object[] { msgID, cnt, num, message.Replace(",", ";") }));
+                sw.WriteLine(string.Format("{0},{1},Total Fields Error,{2},{3}", new object[] { msgID, cnt, expectedCount, message.Replace(",", ";") }));
             }
-            return item;
+            return errorCount;
         }
 
         private static int validateNumOfFieldsMsgGSV(string msgID, string[] fields)
         {
-            int num = 0;
+            int errorCount = 0;
             int length = fields.Length;
-            int num2 = 0;
-            int num3 = -1;
+            int groups = 0;
+            int remainder = -1;
             if (length < 3)
             {
-                num++;
-                return num;
+                errorCount++;
+                return errorCount;
             }
             // Fields 1 and 2 are the total message count and this message's number. When both are
             // empty, the sentence cannot be placed in its sequence.
             if ((fields[1] == string.Empty) && (fields[2] == string.Empty))
             {
-                num++;
-                return num;
+                errorCount++;
+                return errorCount;
             }
             // The split length must be a multiple of 4 (the header plus 4-field satellite blocks),
             // and the quotient is compared with 5. A full sentence, 4 satellites plus the header
             // group, gives 20 fields and 5 groups.
-            num2 = length / 4;
-            num3 = length % 4;
-            if (num3 != 0)
+            groups = length / 4;
+            remainder = length % 4;
+            if (remainder != 0)
             {
-                num++;
-                return num;
+                errorCount++;
+                return errorCount;
             }
             // Only the last message of a group (number == total) may carry fewer satellites. Every
             // earlier one must be full.
             if (fields[2] == fields[1])
             {
-                if (num2 > 5)
+                if (groups > 5)
                 {
-                    num++;
+                    errorCount++;
                 }
-                return num;
+                return errorCount;
             }
-            if (num2 != 5)
+            if (groups != 5)
             {
-                num++;
+                errorCount++;
             }
-            return num;
+            return errorCount;
         }
 
         private static int validateChecksumNMEA(StreamWriter sw, int cnt, string msgID, string message)
         {
-            string str = HelperFunctions.GetNMEAChecksum(message);
+            string checksum = HelperFunctions.GetNMEAChecksum(message);
             if (!message.Contains("*"))
             {
-                writeErrorToFileCSV(sw, string.Format("{0},{1},Checksum Error,{2},{3}", new object[] { msgID, cnt, str, message.Replace(",", ";") }));
+                writeErrorToFileCSV(sw, string.Format("{0},{1},Checksum Error,{2},{3}", new object[] { msgID, cnt, checksum, message.Replace(",", ";") }));
                 return 1;
             }
             // The text after "*" is compared as-is with the computed checksum, so any case
             // difference or trailing characters count as an error.
-            string str2 = message.Substring(message.IndexOf('*') + 1);
-            if (str2 != str)
+            string givenChecksum = message.Substring(message.IndexOf('*') + 1);
+            if (givenChecksum != checksum)
             {
-                writeErrorToFileCSV(sw, string.Format("{0},{1},Checksum Error,{2},{3}", new object[] { msgID, cnt, str, message.Replace(",", ";") }));
+                writeErrorToFileCSV(sw, string.Format("{0},{1},Checksum Error,{2},{3}", new object[] { msgID, cnt, checksum, message.Replace(",", ";") }));
                 return 1;
             }
             return 0;
