@@ -288,7 +288,7 @@ namespace SolraRel.Reporting
             // is checked.
             degreesPart = (int)(value / 100.0);
             degreesPart *= 100;
-            degrees = (((double)degreesPart) / 100.0) + ((value - ((double)degreesPart)) / 60.0);
+            degrees = (degreesPart / 100.0) + ((value - degreesPart) / 60.0);
             if ((degrees < minDegrees) || (degrees > maxDegrees))
             {
                 isInvalid = true;
