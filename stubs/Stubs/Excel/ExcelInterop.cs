@@ -1,5 +1,5 @@
 // Stand-in for Microsoft.Office.Interop.Excel, the COM interop of the Excel host program, which
-// cannot run here. Only the members SolraRel calls (P2LReport.3/.4, frmProcessQDR) are declared.
+// cannot run here. Only the members SolraRel calls (P2LReport.SmokeTestAndPlots/.TypesAndPMSheet, frmProcessQDR) are declared.
 // Workbooks and sheets live in memory; SaveAs writes each sheet's cells as tab-separated text.
 using System;
 using System.Collections.Generic;
