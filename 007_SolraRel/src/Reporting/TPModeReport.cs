@@ -240,7 +240,7 @@ namespace SolraRel.Reporting
             s = string.Empty;// # 395628 (18:53:37.000) -
             string headerString = string.Empty;
             int j2 = 0;
-            bool flag = false;
+            bool foundStartFrame = false;
             try
             {
                 while (!w.EndOfStream)
@@ -261,11 +261,11 @@ namespace SolraRel.Reporting
 
                     // Fixes are ignored until the first start frame is seen. That frame's
                     // timestamp becomes dateTimegpsFile, which later filters the power readings.
-                    if (!flag)
+                    if (!foundStartFrame)
                     {
                         if (s.StartsWith(startOfSSB1) || s.StartsWith(startOfSSB2) || (s.StartsWith(simulationControlSignal) && !s.Contains(DummyFrameOfSSB3)))
                         {
-                            flag = true;
+                            foundStartFrame = true;
                             int firstPosition = headerString.Trim().IndexOf("(1)");
                             // This assumes a single character, normally a space, comes before
                             // "(1)". If "(1)" is at index 0, the length is -1 and the call throws,
@@ -276,7 +276,7 @@ namespace SolraRel.Reporting
                         }
                     }
 
-                    if (flag)
+                    if (foundStartFrame)
                     {
                         if (s.StartsWith("41,"))
                         {
