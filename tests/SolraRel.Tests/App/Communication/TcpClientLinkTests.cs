@@ -149,7 +149,10 @@ namespace SolraRel.Tests.App.Communication
                 Func<int> decoded = () => CommTestData.ReadShared(server.Log.filename).Split('\n').Count(l => l.TrimEnd('\r') == CommTestData.Line41);
                 for (int connection = 1; connection <= 2; connection++)
                 {
-                    using (TcpClient receiver = new TcpClient(IPAddress.Loopback.ToString(), port))
+                    // The server listens from its own thread, so the first connection may come early.
+                    TcpClient receiver = null;
+                    Assert.True(WaitFor(() => { try { receiver = new TcpClient(IPAddress.Loopback.ToString(), port); return true; } catch (SocketException) { return false; } }));
+                    using (receiver)
                     {
                         receiver.GetStream().Write(frame, 0, frame.Length);
                         Assert.True(WaitFor(() => decoded() == connection));
