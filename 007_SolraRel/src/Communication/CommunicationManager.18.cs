@@ -66,10 +66,10 @@ namespace SolraRel.Communication
                 DebugPrint(CommonClassLibrary.CommonClass.MessageType.App, text);
 
                 _myWindowTitle = "Main " + _portName + ": Connected";
-                // za is optional; the window title updates only when a handler is set.
-                if (za != null)
+                // updateWindowTitle is optional; the window title updates only when a handler is set.
+                if (updateWindowTitle != null)
                 {
-                    za(_myWindowTitle);
+                    updateWindowTitle(_myWindowTitle);
                 }
 
                 return true;
@@ -111,9 +111,9 @@ namespace SolraRel.Communication
                 DebugPrint(CommonClassLibrary.CommonClass.MessageType.App, text);
 
                 _myWindowTitle = "Main " + _portName + ": Connected";
-                if (za != null)
+                if (updateWindowTitle != null)
                 {
-                    za(_myWindowTitle);
+                    updateWindowTitle(_myWindowTitle);
                 }
 
                 return true;
@@ -161,9 +161,9 @@ namespace SolraRel.Communication
                 _log.WriteLine(text);
                 
                 _myWindowTitle = "Main " + _portName + ": Connected";
-                if (za != null)
+                if (updateWindowTitle != null)
                 {
-                    za(_myWindowTitle);
+                    updateWindowTitle(_myWindowTitle);
                 }
 
                 return true;

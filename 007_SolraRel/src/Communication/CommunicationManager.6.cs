@@ -285,9 +285,9 @@ namespace SolraRel.Communication
                     case (int)RxMessageID48_SubID.MULTI_RX_DR_STATE:
                         {
                             // Listeners are told the port name before the state is formatted.
-                            if (ze != null)
+                            if (message48_20Received != null)
                             {
-                                ze.Invoke(this.PortName);
+                                message48_20Received.Invoke(this.PortName);
                             }
 
                             RxCtrl.FormatDRState_1_String(msgStr, out DriveTestData_48_20Lst);

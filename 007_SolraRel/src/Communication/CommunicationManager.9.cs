@@ -98,27 +98,27 @@ namespace SolraRel.Communication
         {
             add
             {
-                // The handler list is updated without a lock. If another thread changes ze between
+                // The handler list is updated without a lock. If another thread changes message48_20Received between
                 // the read and the swap, the combine is retried on the new value.
-                Message_48_20 current = ze;
+                Message_48_20 current = message48_20Received;
                 Message_48_20 expected;
                 do
                 {
                     expected = current;
                     Message_48_20 combined = (Message_48_20)Delegate.Combine(expected, value);
-                    current = Interlocked.CompareExchange(ref ze, combined, expected);
+                    current = Interlocked.CompareExchange(ref message48_20Received, combined, expected);
                 } while (!ReferenceEquals(current, expected));
             }
             remove
             {
                 // Removal uses the same retry loop, so a concurrent add or remove is never lost.
-                Message_48_20 current = ze;
+                Message_48_20 current = message48_20Received;
                 Message_48_20 expected;
                 do
                 {
                     expected = current;
                     Message_48_20 reduced = (Message_48_20)Delegate.Remove(expected, value);
-                    current = Interlocked.CompareExchange(ref ze, reduced, expected);
+                    current = Interlocked.CompareExchange(ref message48_20Received, reduced, expected);
                 } while (!ReferenceEquals(current, expected));
             }
         }

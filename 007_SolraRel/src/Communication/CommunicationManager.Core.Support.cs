@@ -20,7 +20,7 @@ namespace SolraRel.Communication
         /// <summary>Shows the port's title (port and receiver version) through the title handler.</summary>
         private void UpdateWindowTitleBar(string title)
         {
-            UpdateParentEventHandler handler = za;
+            UpdateParentEventHandler handler = updateWindowTitle;
             if (handler != null)
                 handler(title);
         }

@@ -430,8 +430,8 @@ namespace SolraRel.Communication
         #region Events
         /// <summary>Told the new title when a link opens or closes.</summary>
         public UpdateParentEventHandler openPortInvoke;
-        private UpdateParentEventHandler za;
-        private Message_48_20 ze;
+        private UpdateParentEventHandler updateWindowTitle;
+        private Message_48_20 message48_20Received;
         public event Message_48_20 DRNavStateUpdated;
         public event DataUpdatedEventHandler OnDataUpdated;
         public event PatchManagerEventHandler PatchManagerEvent;
