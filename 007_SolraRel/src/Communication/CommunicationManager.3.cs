@@ -5,10 +5,6 @@ namespace SolraRel.Communication
     using Microsoft.Scripting.Runtime;
     using Microsoft.Scripting.Utils;
     using Msg;
-    // The item types of the message 67/1 fields these casts are applied to.
-    using __n5c7fe054a642bbdd145044d7 = Msg.tMIVOMEX_UINT32;
-    using __ne04affedc7fc28e290b00168 = Msg.tMIVOMEX_UINT8;
-    using __nf92af44c1c98792dd488a214 = Msg.tMIVOMEX_UINT16;
     using QMap;
     using SolraRel;
     using SolraRel.Analysis;
@@ -32,12 +28,12 @@ namespace SolraRel.Communication
             if (msg6701 != null)
             {
                 SolraRel.MessageHandling.PositionInfo.PositionStruct CurrentPosition = new SolraRel.MessageHandling.PositionInfo.PositionStruct();
-                CurrentPosition.NavValid = (ushort)((__n5c7fe054a642bbdd145044d7)msg6701.Data.solution_validity).Value;
+                CurrentPosition.NavValid = (ushort)msg6701.Data.solution_validity.Value;
                
                 //Time
                 CurrentPosition.TOW = ((ScaledDataItem)msg6701.Data.tow).Value;
-                CurrentPosition.TOWSubmsec = ((__n5c7fe054a642bbdd145044d7)msg6701.Data.tow_sub_ms).Value;
-                CurrentPosition.TimeAccuracy = ((__ne04affedc7fc28e290b00168)msg6701.Data.time_accuracy).Value;
+                CurrentPosition.TOWSubmsec = msg6701.Data.tow_sub_ms.Value;
+                CurrentPosition.TimeAccuracy = msg6701.Data.time_accuracy.Value;
 
                 //Position 2d
                 CurrentPosition.Latitude = ((ScaledDataItem)msg6701.Data.lat).Value;
@@ -49,22 +45,22 @@ namespace SolraRel.Communication
 
                 //Position errors
                 CurrentPosition.HDOP = ((ScaledDataItem)msg6701.Data.hdop).Value;
-                CurrentPosition.TotalDistance = ((__n5c7fe054a642bbdd145044d7)msg6701.Data.distance_travel).Value;
+                CurrentPosition.TotalDistance = msg6701.Data.distance_travel.Value;
 
 
                 SatellitesInFix = SatellitesInFixData.GetDataFromMsg6701(msg6701);
                 CopySatellitesInFixInformation();
 
-                CurrentPosition.RxTime_Hour = ((__ne04affedc7fc28e290b00168)msg6701.Data.utc_hour).Value;
-                CurrentPosition.RxTime_Minute = ((__ne04affedc7fc28e290b00168)msg6701.Data.utc_min).Value;
+                CurrentPosition.RxTime_Hour = msg6701.Data.utc_hour.Value;
+                CurrentPosition.RxTime_Minute = msg6701.Data.utc_min.Value;
                 CurrentPosition.RxTime_second = (ushort)((ScaledDataItem)msg6701.Data.utc_sec).Value;
-                CurrentPosition.RxTime_Year = ((__nf92af44c1c98792dd488a214)msg6701.Data.utc_year).Value;
+                CurrentPosition.RxTime_Year = msg6701.Data.utc_year.Value;
                 
-                CurrentPosition.Speed = ((__nf92af44c1c98792dd488a214)msg6701.Data.sog).Value/100.0;
+                CurrentPosition.Speed = msg6701.Data.sog.Value/100.0;
                 CurrentPosition.Heading = ((ScaledDataItem)msg6701.Data.cog).Value;
-                CurrentPosition.ExtWeek = ((__nf92af44c1c98792dd488a214)msg6701.Data.gps_week).Value;
+                CurrentPosition.ExtWeek = msg6701.Data.gps_week.Value;
 
-                m_NavData.NumSVsInFix_Msg67 = ((__ne04affedc7fc28e290b00168)msg6701.Data.num_svs_in_sol).Value;
+                m_NavData.NumSVsInFix_Msg67 = msg6701.Data.num_svs_in_sol.Value;
                 CurrentPosition.NumSVInFix_MID67 = (ushort)m_NavData.NumSVsInFix_Msg67;
 
                 CurrentPosition.EHrzPError = ((ScaledDataItem)msg6701.Data.ehpe).Value;
@@ -77,14 +73,14 @@ namespace SolraRel.Communication
 
                 sbyte SolSource = -1;
 
-                CurrentPosition.NavType = (ushort)((__n5c7fe054a642bbdd145044d7)msg6701.Data.solution_info).Value;
+                CurrentPosition.NavType = (ushort)msg6701.Data.solution_info.Value;
                 // The low three bits give the fix mode 0 to 7; 0 and any unmatched value display
                 // as "No Fix".
                 bInternalNavigationMode = (byte)((CurrentPosition.NavType) & 0x0007);
                 CurrentPosition.FixMode = bInternalNavigationMode;
                 // SolSource takes bits 16 to 19 of solution_info, giving 0 to 15; for example
                 // 0x00030104 yields 3. Only source 0 is stored and drawn further down.
-                SolSource = (sbyte)((((__n5c7fe054a642bbdd145044d7)msg6701.Data.solution_info).Value & 0x000F0000) >> 16);
+                SolSource = (sbyte)((msg6701.Data.solution_info.Value & 0x000F0000) >> 16);
 
                 // The first message after lastMsg67_1Nav is zero calls isValidFix once with the
                 // result discarded; the real check follows, so any state that call keeps is primed
@@ -321,7 +317,7 @@ namespace SolraRel.Communication
                 }
 
                 UInt16 solutionvalidity = 0;
-                solutionvalidity = (UInt16)((__n5c7fe054a642bbdd145044d7)msg6701.Data.solution_validity).Value;
+                solutionvalidity = (UInt16)msg6701.Data.solution_validity.Value;
                 // Bit 0x0100 of solution_validity flags ABP; the flag is stored and " ABP" is
                 // appended to the mode text.
                 if ((solutionvalidity & 0x0100) == 0x0100)
