@@ -159,7 +159,7 @@ namespace SolraRel.Communication
                 QXDMAutoWnd.UnregisterClient(ulHandle_LOG);
             }
 
-            InitmateQXDMConnectStatus(false);
+            SetQXDMConnectStatus(false);
         }
 
         /// <summary>
@@ -167,7 +167,7 @@ namespace SolraRel.Communication
         /// the progress form on its own UI thread via BeginInvoke, since callers run on worker
         /// threads.
         /// </summary>
-        private void InitmateQXDMConnectStatus(bool status)
+        private void SetQXDMConnectStatus(bool status)
         {
             _QXDMDiagMsEventReturn = status;
             // The result is stored before the event is set so a waiter woken by Set reads the
@@ -224,7 +224,7 @@ namespace SolraRel.Communication
             if (ClientConfig == null)
             {
                 MessageBox.Show("Error:  Failed to Get IClientConfig Interface\r\n");
-                InitmateQXDMConnectStatus(false);
+                SetQXDMConnectStatus(false);
                 return;
             }
             ClientConfig.AddLog(0x147E);
@@ -245,7 +245,7 @@ namespace SolraRel.Communication
             IsQXDMOpen = true;
             // Signals success before entering the endless poll loop, because this method does not
             // return while polling.
-            InitmateQXDMConnectStatus(true);
+            SetQXDMConnectStatus(true);
 
             bool Done = false;
             UInt32 NextClientEntryNumber = 0;
@@ -338,7 +338,7 @@ namespace SolraRel.Communication
         /// Connect sequence run on a worker thread: check QPST, create the automation object,
         /// validate the QXDM version against the config list, set the COM port, load the DMC,
         /// register a log client, and start polling. Every failure path reports false through
-        /// InitmateQXDMConnectStatus.
+        /// SetQXDMConnectStatus.
         /// </summary>
         private void OnQXDMDiagMsEvent()
         {
@@ -346,7 +346,7 @@ namespace SolraRel.Communication
                 if (!IsQSPTInstalled())
                 {
                     MessageBox.Show("No QPST found. Please install QPST", "QPST not found", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    InitmateQXDMConnectStatus(false);
+                    SetQXDMConnectStatus(false);
                     return;
                 }
 
@@ -364,7 +364,7 @@ namespace SolraRel.Communication
                 catch (Exception)
                 {
                     MessageBox.Show("No QXDM found." + Environment.NewLine + "Please find the supported versions in \\Config\\QXDMVersions.cfg", "QXDM not found", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    InitmateQXDMConnectStatus(false);
+                    SetQXDMConnectStatus(false);
                     return;
                 }
 
@@ -374,7 +374,7 @@ namespace SolraRel.Communication
                 if (!sTempMsg.Contains("QXDM04"))
                 {
                     MessageBox.Show("Installed QXDM is not QXDM04." + Environment.NewLine + "Please find the supported versions in \\Config\\QXDMVersions.cfg", "QXDM Version", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    InitmateQXDMConnectStatus(false);
+                    SetQXDMConnectStatus(false);
                 }
                 else
                 {
@@ -383,7 +383,7 @@ namespace SolraRel.Communication
                     if (!(versionlist.Contains(sTempMsg)))
                     {
                         MessageBox.Show(sTempMsg + " version is not compatible." + Environment.NewLine + "Please find the supported versions in \\Config\\QXDMVersions.cfg", "QXDM Version", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        InitmateQXDMConnectStatus(false);
+                        SetQXDMConnectStatus(false);
                     }
                     else
                     {
@@ -397,7 +397,7 @@ namespace SolraRel.Communication
                         if (bRetStatus == false)
                         {
                             MessageBox.Show("Unable to set the port in QXDM and Could not continue", "QXDM Port failure", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                            InitmateQXDMConnectStatus(false);
+                            SetQXDMConnectStatus(false);
                             return;
                         }
                         else
@@ -414,7 +414,7 @@ namespace SolraRel.Communication
                         if (QXDMAutoWnd == null)
                         {
                             MessageBox.Show("Error:  Failed to initialize QXDMAutoWnd interface", "QXDM interface failure", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                            InitmateQXDMConnectStatus(false);
+                            SetQXDMConnectStatus(false);
                         }
                         else
                         {
@@ -438,7 +438,7 @@ namespace SolraRel.Communication
                             if (ulHandle_LOG == uint.MaxValue)
                             {
                                 MessageBox.Show("Error:  Failed to Register a Queue Client\r\n", "QXDM interface failure", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                                InitmateQXDMConnectStatus(false);
+                                SetQXDMConnectStatus(false);
                             }
                             else
                             {
@@ -459,7 +459,7 @@ namespace SolraRel.Communication
                 // are not signalled twice.
                 if (!_QXDMDiagMsEventReturn)
                 {
-                    InitmateQXDMConnectStatus(false);
+                    SetQXDMConnectStatus(false);
                 }
             }
         }

@@ -635,7 +635,7 @@ namespace SolraRel.Communication
             }
         }
 
-        private bool ProsessSatellitesInTrackData(BaseMessage msg)
+        private bool ProcessSatellitesInTrackData(BaseMessage msg)
         {
             Message_67_16 trkmsg = msg as Message_67_16;
             // A message of another type or one that tracks no satellites returns false without

@@ -633,7 +633,7 @@ namespace SolraRel.Communication
         /// lon, height", or "-1,-1,-1" on failure; the failure string has no spaces after its
         /// commas.
         /// </summary>
-        public string GetPositionFormMeasureCSV(string csvMeasurementString)
+        public string GetPositionFromMeasureCSV(string csvMeasurementString)
         {
 
             NavLibInterface _NavLibInt = new NavLibInterface();

@@ -22,7 +22,7 @@ namespace SolraRel.Communication
 
     public partial class CommunicationManager : IDisposable
     {
-        private bool ProsessNavigatinData(BaseMessage msgBase)
+        private bool ProcessNavigationData(BaseMessage msgBase)
         {
             Message_67_1 msg6701 = msgBase as Message_67_1;
             if (msg6701 != null)
@@ -467,12 +467,12 @@ namespace SolraRel.Communication
         {
             try
             {
-                if (ProsessSatellitesInTrackData(msg))
+                if (ProcessSatellitesInTrackData(msg))
                 {
                     return true;
                 }
 
-                if (ProsessNavigatinData(msg))
+                if (ProcessNavigationData(msg))
                 {
                     return true;
                 }
