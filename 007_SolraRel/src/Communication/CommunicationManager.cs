@@ -525,19 +525,17 @@ namespace SolraRel.Communication
                     continue;
                 }
 
-                int cknd = i;
-
                 dataGui_ALL.PRN_Arr_ID[prn] = prn;
-                dataGui_ALL.SignalDataForGUI_All.CHAN_Arr_ID_All[cknd] = prn;
+                dataGui_ALL.SignalDataForGUI_All.CHAN_Arr_ID_All[i] = prn;
                 dataGui_ALL.PRN_Arr_Info[prn] = satelliteData.SVInfo;
-                dataGui_ALL.SignalDataForGUI_All.CHAN_SV_Info[cknd] = dataGui_ALL.PRN_Arr_Info[prn];
+                dataGui_ALL.SignalDataForGUI_All.CHAN_SV_Info[i] = dataGui_ALL.PRN_Arr_Info[prn];
                 dataGui_ALL.PRN_Arr_Status[prn] = satelliteData.Status;
                 // State is the low byte of Status. For example, Status 0x1234 gives State 0x34.
                 dataGui_ALL.PRN_Arr_State[prn] = (ushort)(dataGui_ALL.PRN_Arr_Status[prn] & 0xFFu);
-                dataGui_ALL.SignalDataForGUI_All.CHAN_Arr_Status_All[cknd] = (uint)dataGui_ALL.PRN_Arr_Status[prn];
+                dataGui_ALL.SignalDataForGUI_All.CHAN_Arr_Status_All[i] = (uint)dataGui_ALL.PRN_Arr_Status[prn];
 
                 dataGui_ALL.PRN_Arr_CNO[prn] = (float)satelliteData.AverageCNo;
-                dataGui_ALL.SignalDataForGUI_All.CHAN_Arr_CNO_All[cknd] = dataGui_ALL.PRN_Arr_CNO[prn];
+                dataGui_ALL.SignalDataForGUI_All.CHAN_Arr_CNO_All[i] = dataGui_ALL.PRN_Arr_CNO[prn];
 
                 int svInPlot = -1;
                 if (dataPlot != null)
@@ -551,7 +549,7 @@ namespace SolraRel.Communication
                 }
 
                 dataGui_ALL.PRN_Arr_Elev[prn] = (float)satelliteData.Elevation;
-                dataGui_ALL.SignalDataForGUI_All.CHAN_Arr_Elev_All[cknd] = dataGui_ALL.PRN_Arr_Elev[prn];
+                dataGui_ALL.SignalDataForGUI_All.CHAN_Arr_Elev_All[i] = dataGui_ALL.PRN_Arr_Elev[prn];
                 if (dataPlot != null)
                 {
                     if (dataGui_ALL.PRN_Arr_CNO[prn] > 1.0f)
@@ -572,7 +570,7 @@ namespace SolraRel.Communication
                 }
 
                 dataGui_ALL.PRN_Arr_Azimuth[prn] = (float)satelliteData.Azimuth;
-                dataGui_ALL.SignalDataForGUI_All.CHAN_Arr_Azimuth_All[cknd] = dataGui_ALL.PRN_Arr_Azimuth[prn];
+                dataGui_ALL.SignalDataForGUI_All.CHAN_Arr_Azimuth_All[i] = dataGui_ALL.PRN_Arr_Azimuth[prn];
                 if (dataPlot != null)
                 {
                     if (dataGui_ALL.PRN_Arr_CNO[prn] > 1.0f)
