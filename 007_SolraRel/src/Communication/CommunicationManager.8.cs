@@ -401,9 +401,9 @@ namespace SolraRel.Communication
                                 break;
                             // PSRF150 OK_TO_SEND INFO
                             case "$PSRF150":
-                                int num1 = messageText.IndexOf(",") + 1;
-                                int num2 = (int)(messageText.IndexOf("*"));
-                                string str = messageText.Substring(num1, num2 - num1);
+                                int valueStart = messageText.IndexOf(",") + 1;
+                                int checksumPos = messageText.IndexOf("*");
+                                string str = messageText.Substring(valueStart, checksumPos - valueStart);
                                 if (!string.IsNullOrEmpty(str))
                                 {
                                     if (str.Equals("1") || str.Equals("2") || str.Equals("5") || str.Equals("6"))
