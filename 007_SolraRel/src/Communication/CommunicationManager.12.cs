@@ -673,7 +673,7 @@ namespace SolraRel.Communication
                 if (openPortInvoke != null)
                     openPortInvoke(_myWindowTitle);
 
-                #region add RST pin Init 20090921
+                #region RST pin Init
                 // The wakeup pin is set up only for WIDGET4E products when a reset port is
                 // configured. "-1" means none, and the port name must reduce to a number after
                 // "COM" is removed.
@@ -689,7 +689,7 @@ namespace SolraRel.Communication
                 }
                 #endregion
 
-                #region ADD CURREBT MEAS
+                #region CURRENT MEAS Init
                 // The current-measurement port follows the same rule: it must not be empty or
                 // "-1", and it must be numeric after "COM" is removed.
                 if (CurrentMeasEnable == true)
@@ -747,7 +747,6 @@ namespace SolraRel.Communication
                 if (EAP != null && EAP.IsOpen)
                     EAP.Close();
 
-                //add RST pin issue
                 if (MPMWakeupPort != null && MPMWakeupPort.IsOpen)
                 {
                     // The wakeup pin is toggled before its port closes, so the control line is

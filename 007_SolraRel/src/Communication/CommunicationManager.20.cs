@@ -643,7 +643,6 @@ namespace SolraRel.Communication
             double RefAlt = m_NavData.RefAlt;//meters
             int HorErrCriterion = (int)AutoReplyCtrl.ApproxPositionCtrl.EstHorrErr;
 
-            //Bug# 21696
             //pass ephmeris message as well. Can't pass the ephemeris by getting the DLE directly from port. 
             //since that only provides ephemeris for SV's in view at that time. may cause "NavMsg pos calc failed #2"
             _NavLibInt.MeasRespMsg = csvMeasurementString;

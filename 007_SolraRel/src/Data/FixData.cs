@@ -471,7 +471,7 @@ namespace SolraRel.Data
                 //Handling for boundary cases E.g 421800>x>422400(604800 s/week)
                 gpsTOW = gpsTOW % (7 * 24 * 60 * 60);
 
-                //Add one second to compensate for second missing - during leap second - bug:35530
+                //Add one second to compensate for second missing - during leap second
                 if (isLeapSecond)
                 {
                     gpsTOW = gpsTOW + 1;

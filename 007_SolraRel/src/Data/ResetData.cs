@@ -44,7 +44,7 @@ namespace SolraRel.Data
             {
                 // Raw TTFF is in tenths of a second, so 123 becomes 12.3 s.
                 toReturn.TTFFReset = (Convert.ToDouble(message.TTFFReset) / 10);
-                // Added for Bug 2334 note:225.6's TTFF Reset is in 100ms resolution, but the TTFF is 1sec
+                // 225.6's TTFF Reset is in 100ms resolution, but the TTFF is 1sec
                 if (clsGlobal.IsResetDelayRF == true)
                 {
                     // The configured RF reset delay is taken off, so 12.3 with a delay of 2 gives
@@ -56,7 +56,7 @@ namespace SolraRel.Data
             if (message.TTFFAided != null)
             {
                 toReturn.TTFFAided = (Convert.ToDouble(message.TTFFAided) / 10);
-                // Added for Bug 2334 note:225.6's TTFF Reset is in 100ms resolution, but the TTFF is 1sec
+                // 225.6's TTFF Reset is in 100ms resolution, but the TTFF is 1sec
                 if (clsGlobal.IsResetDelayRF == true)
                 {
                     toReturn.TTFFAided -= clsGlobal.DelayTimeRF;
