@@ -3,8 +3,6 @@ using System.Collections;
 using SolraRel.MessageHandling;
 using SolraRel.General;
 
-using Array = System.Array;
-
 namespace SolraRel.Data
 {
     // extracted from Fix Table

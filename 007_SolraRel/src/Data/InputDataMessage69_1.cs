@@ -67,8 +67,8 @@ namespace SolraRel.Data
             ret.meas_gps_seconds = Convert.ToDouble(tokens[9]) / 1000.0;
             // Raw 1073741824 gives 45 degrees latitude here and 90 degrees longitude on the next
             // line.
-            ret.meas_lat = (double)Convert.ToDouble(tokens[10]) * 180 / 0x000100000000;
-            ret.meas_lon = (double)Convert.ToDouble(tokens[11]) * 360 / 0x000100000000;
+            ret.meas_lat = Convert.ToDouble(tokens[10]) * 180 / 0x000100000000;
+            ret.meas_lon = Convert.ToDouble(tokens[11]) * 360 / 0x000100000000;
             ret.other_sections = Convert.ToInt32(tokens[12]);
 
             // Each bit says whether that section's tokens were filled. Tokens 13 to 15, 17 and 27
