@@ -219,14 +219,14 @@ namespace SolraRel.Communication
 
             if (msgH.ContainsKey("Altitude from MSL"))
             {
-                currentPosition.Altitude_MSL = (double)(Convert.ToDouble(((OutputMsg)msgH["Altitude from MSL"]).decodeValue) / 100);
+                currentPosition.Altitude_MSL = Convert.ToDouble(((OutputMsg)msgH["Altitude from MSL"]).decodeValue) / 100;
             }
 
             //HDOP
             if (msgH.ContainsKey("HDOP"))
             {
                 // HDOP arrives scaled by 5, e.g. a raw 7 gives 1.4.
-                currentPosition.HDOP = (double)(Convert.ToDouble(((OutputMsg)msgH["HDOP"]).decodeValue) / 5);
+                currentPosition.HDOP = Convert.ToDouble(((OutputMsg)msgH["HDOP"]).decodeValue) / 5;
 				m_NavData.HDOP = currentPosition.HDOP;
             }
             if (msgH.ContainsKey("Satellite ID List"))
@@ -267,12 +267,12 @@ namespace SolraRel.Communication
             }
             if (msgH.ContainsKey("Speed Over Ground (SOG)"))
             {
-                currentPosition.Speed = (double)(Convert.ToDouble(((OutputMsg)msgH["Speed Over Ground (SOG)"]).decodeValue) / 100); // m/sec
+                currentPosition.Speed = Convert.ToDouble(((OutputMsg)msgH["Speed Over Ground (SOG)"]).decodeValue) / 100; // m/sec
 
             }
             if (msgH.ContainsKey("Course Over Ground (COG True)"))
             {
-                currentPosition.Heading = (double)(Convert.ToDouble(((OutputMsg)msgH["Course Over Ground (COG True)"]).decodeValue) / 100); // Deg
+                currentPosition.Heading = Convert.ToDouble(((OutputMsg)msgH["Course Over Ground (COG True)"]).decodeValue) / 100; // Deg
 
             }
             if (msgH.ContainsKey("Extended Week Number"))
@@ -288,12 +288,12 @@ namespace SolraRel.Communication
             }
             if (msgH.ContainsKey("Estimated Horizontal Position Error"))
             {
-                currentPosition.EHrzPError = (double)(Convert.ToDouble(((OutputMsg)msgH["Estimated Horizontal Position Error"]).decodeValue) / 100);
+                currentPosition.EHrzPError = Convert.ToDouble(((OutputMsg)msgH["Estimated Horizontal Position Error"]).decodeValue) / 100;
 
             }
             if (msgH.ContainsKey("Estimated Vertical Position Error"))
             {
-                currentPosition.EVertPError = (double)(Convert.ToDouble(((OutputMsg)msgH["Estimated Vertical Position Error"]).decodeValue) / 100);
+                currentPosition.EVertPError = Convert.ToDouble(((OutputMsg)msgH["Estimated Vertical Position Error"]).decodeValue) / 100;
             }
 
 			// TTFF and position error are measured only for non-SS5 receivers and when auto reply

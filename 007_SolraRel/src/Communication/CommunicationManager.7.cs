@@ -269,9 +269,9 @@ namespace SolraRel.Communication
                             RxCtrl.ResetCtrl.ResetTTFFAvailable = true;
                             if (m_NavData.ValidatePosition)
                             {
-                                double iRefLat = Convert.ToDouble((object)m_NavData.RefLat);
-                                double iRefLon = Convert.ToDouble((object)m_NavData.RefLon);
-                                double iRefAlt = Convert.ToDouble((object)m_NavData.RefAlt);
+                                double iRefLat = Convert.ToDouble(m_NavData.RefLat);
+                                double iRefLon = Convert.ToDouble(m_NavData.RefLon);
+                                double iRefAlt = Convert.ToDouble(m_NavData.RefAlt);
 
                                 var objPositionError = new PositionErrorCalc();
                                 objPositionError.GetPositionErrorsInMeter(CurrentPositionNMEA.Latitude, CurrentPositionNMEA.Longitude, CurrentPositionNMEA.Altitude, iRefLat, iRefLon, iRefAlt);
