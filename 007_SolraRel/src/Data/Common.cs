@@ -35,11 +35,11 @@ namespace SolraRel.Data
         /// </summary>
         public static SatelliteType GetSatelliteType(int prn)
         {
-            if (prn >= 1 && prn <= 32)
+            if (prn >= SolraRel.General.clsGlobal.MIN_SVID_GPS && prn <= SolraRel.General.clsGlobal.MAX_SVID_GPS)
             {
                 return SatelliteType.GPS;
             }
-            else if (prn >= 120 && prn <= 138)
+            else if (prn >= SolraRel.General.clsGlobal.MIN_SVID_SBAS && prn <= SolraRel.General.clsGlobal.MAX_SVID_SBAS)
             {
                 return SatelliteType.SBAS;
             }
@@ -52,14 +52,14 @@ namespace SolraRel.Data
                 return SatelliteType.Glonass;
             }
             else if (
-                (prn >= 193 && prn <= 202) ||
+                (prn >= SolraRel.General.clsGlobal.MIN_SVID_QZSS && prn <= SolraRel.General.clsGlobal.MAX_SVID_QZSS) ||
                 (prn >= 173 && prn <= 182) ||
                 (prn >= 183 && prn <= 187))
             {
                 return SatelliteType.QZSS;
             }
             // Established that BDS BDS_GEOS PRN 150 - 154  Geostationary GEO
-            else if ((prn >= 150 && prn <= 154))
+            else if ((prn >= SolraRel.General.clsGlobal.MIN_SVID_BDS_GEO && prn <= SolraRel.General.clsGlobal.MAX_SVID_BDS_GEO))
             {
                 return SatelliteType.BDS_GEO;
             }
@@ -126,26 +126,26 @@ namespace SolraRel.Data
             switch (type)
             {
                 case SatelliteType.GPS:
-                    firstPrn = 1;
-                    lastPrn = 32;
+                    firstPrn = SolraRel.General.clsGlobal.MIN_SVID_GPS;
+                    lastPrn = SolraRel.General.clsGlobal.MAX_SVID_GPS;
                     break;
                 case SatelliteType.SBAS:
-                    firstPrn = 120;
-                    lastPrn = 138;
+                    firstPrn = SolraRel.General.clsGlobal.MIN_SVID_SBAS;
+                    lastPrn = SolraRel.General.clsGlobal.MAX_SVID_SBAS;
                     break;
                 case SatelliteType.Glonass:
                     // Glonass bounds come from slot 1 and slot 24, so the list assumes slot
                     // numbering maps to a contiguous ascending PRN block.
-                    firstPrn = SolraRel.General.clsGlobal.GlonassSlotToPrn(1);
-                    lastPrn = SolraRel.General.clsGlobal.GlonassSlotToPrn(24);
+                    firstPrn = SolraRel.General.clsGlobal.GlonassSlotToPrn(SolraRel.General.clsGlobal.MIN_SLOT_GLO);
+                    lastPrn = SolraRel.General.clsGlobal.GlonassSlotToPrn(SolraRel.General.clsGlobal.MAX_SLOT_GLO);
                     break;
                 case SatelliteType.QZSS:
-                    firstPrn = 193;
-                    lastPrn = 202;
+                    firstPrn = SolraRel.General.clsGlobal.MIN_SVID_QZSS;
+                    lastPrn = SolraRel.General.clsGlobal.MAX_SVID_QZSS;
                     break;
                 case SatelliteType.BDS_GEO:
-                    firstPrn = 150;
-                    lastPrn = 154;
+                    firstPrn = SolraRel.General.clsGlobal.MIN_SVID_BDS_GEO;
+                    lastPrn = SolraRel.General.clsGlobal.MAX_SVID_BDS_GEO;
                     break;
                 case SatelliteType.BDS_IGSO:
                     firstPrn = 155;
