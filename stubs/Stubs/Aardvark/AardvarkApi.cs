@@ -1,6 +1,7 @@
 // Stand-in for AardvarkI2CClassLibrary, the .NET wrapper of the Total Phase Aardvark I2C/SPI host
 // adapter API (aardvark.dll and its USB driver), which cannot be had here. Only the calls SolraRel
-// makes (CommunicationManager.12/.18/.19/.20, CommMgrClass.HostAppAardvark, frmCommSettingMKTG) are
+// makes (CommunicationManager.SetupAndOpenClose/.I2cSpiTcpIp/.UartQxdm/.ProtocolAndBaud,
+// CommMgrClass.HostAppAardvark, frmCommSettingMKTG) are
 // declared. It behaves as the library does on a machine with no adapter plugged in: device search
 // finds none, opening a port fails with AA_UNABLE_TO_OPEN, and every call on a handle that was
 // never opened returns AA_INVALID_HANDLE.
@@ -43,7 +44,7 @@ namespace AardvarkI2CClassLibrary
         AA_ASYNC_SPI = 4,
     }
 
-    /// <summary>The aa_async_poll results under the name CommunicationManager.18 uses.</summary>
+    /// <summary>The aa_async_poll results under the name CommunicationManager.I2cSpiTcpIp uses.</summary>
     public enum AA_STATUS
     {
         AA_ASYNC_NO_DATA = AardvarkStatus.AA_ASYNC_NO_DATA,

@@ -1,6 +1,6 @@
 // Stand-in for the receiver maker's navigation library (NavLib) and its .NET interface, which
 // compute a position fix from a receiver's measurement response and the ephemeris it was aided
-// with. The library can't be had here. Only the members CommunicationManager.20
+// with. The library can't be had here. Only the members CommunicationManager.ProtocolAndBaud
 // (GetPositionFromMeasureCSV, which no job of the program calls) names are declared, so that file
 // compiles. Without the library no fix can be computed: GetPositionFromCSV reports "no fix"
 // (false) and Ai3ResultValues stays zero.
