@@ -615,7 +615,7 @@ namespace SolraRel.Communication
 
             if (!bFoundNMEA) return string.Empty;
 
-            if (msgType_temp == (int)1)
+            if (msgType_temp == 1)
                 return NMEAResult;
 
             //otherwise
@@ -660,10 +660,10 @@ namespace SolraRel.Communication
             {
 
                 // Raw units are 90/2^31 degrees per count, so 1073741824 gives 45.0 degrees.
-                double _latitude_In_Degree = _NavLibInt.Ai3ResultValues.lat * ((double)(90.0) / (double)(1u << 31));
+                double _latitude_In_Degree = _NavLibInt.Ai3ResultValues.lat * (90.0 / (1u << 31));
                 // lon is cast to int, so raw values of 2^31 and above read as negative. For
                 // example, 3221225472 becomes -1073741824, which gives -90.0 degrees.
-                double _longitude_In_Degree = ((int)_NavLibInt.Ai3ResultValues.lon) * ((double)(180.0) / (double)(1u << 31));
+                double _longitude_In_Degree = ((int)_NavLibInt.Ai3ResultValues.lon) * (180.0 / (1u << 31));
                 // Height is in 0.1 m steps offset by 500 m: raw 6234 gives 123.4 m, and raw 5000
                 // gives 0 m.
                 double _height_In_Meter = _NavLibInt.Ai3ResultValues.height * 0.1 - 500; //Height in meter
