@@ -603,11 +603,9 @@ namespace SolraRel.Communication
             
             OpenTCPIP();
 
-            string str1 = "TCP/IP Server: ";
             string TCPHost = CMC.HostAppServer.TCPServerHostName;
-            string str3 = ":";
             int TCPPort = CMC.HostAppServer.TCPServerPortNum;
-            ret = str1 + TCPHost + str3 + TCPPort.ToString();
+            ret = "TCP/IP Server: " + TCPHost + ":" + TCPPort.ToString();
 
             string s = String.Format(clsGlobal.MyCulture, "{0}, Rx Type: {1}", ret, _rxType);
             DebugPrint(CommonClass.MessageType.Debug, s);
@@ -634,11 +632,9 @@ namespace SolraRel.Communication
 
             OpenTCPIP();
 
-            string str1 = "TCP/IP Client: ";
             string TCPHost = CMC.HostAppClient.TCPClientHostName;
-            string str3 = ":";
             int TCPPort = CMC.HostAppClient.TCPClientPortNum;
-            ret = str1 + TCPHost + str3 + TCPPort.ToString();
+            ret = "TCP/IP Client: " + TCPHost + ":" + TCPPort.ToString();
 
             string s = String.Format(clsGlobal.MyCulture, "{0}, Rx Type: {1}", ret, _rxType);
             DebugPrint(CommonClass.MessageType.Debug, s);
