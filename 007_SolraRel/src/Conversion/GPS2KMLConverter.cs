@@ -1735,7 +1735,7 @@ namespace SolraRel.Conversion
                     svList = 0;
                 }
 
-                FillBitsToSatelites(svList, 1, 32, gpsSVList);
+                FillBitsToSatelites(svList, clsGlobal.MIN_SVID_GPS, clsGlobal.MAX_SVID_GPS, gpsSVList);
             }
 
             if (msgH.ContainsKey("SV List 2"))
@@ -1754,10 +1754,10 @@ namespace SolraRel.Conversion
                 // upper 13 bits are shifted down by 19 and map to PRNs 205..217. Example:
                 // 0x00080001 sets PRN 120 and PRN 205.
                 uint sbassvlist = (svList & 0x0007ffff);
-                FillBitsToSatelites(sbassvlist, 120, 138, sbasSVList);
+                FillBitsToSatelites(sbassvlist, clsGlobal.MIN_SVID_SBAS, clsGlobal.MAX_SVID_SBAS, sbasSVList);
 
                 uint galileosvlist = ((svList & 0xFFF80000) >> 19);
-                FillBitsToSatelites(galileosvlist, 205, 217, galileoSVList);
+                FillBitsToSatelites(galileosvlist, clsGlobal.MIN_SVID_GAL_SV2, clsGlobal.MAX_SVID_GAL_SV2, galileoSVList);
             }
 
             if (msgH.ContainsKey("SV List 3"))
@@ -1776,10 +1776,10 @@ namespace SolraRel.Conversion
                 // from the slot-to-PRN mapping. The top 8 bits, shifted down by 24, continue the
                 // Galileo list with PRNs 218..225.
                 uint glosvlist = (svList & 0x00FFFFFF);
-                FillBitsToSatelites(glosvlist, clsGlobal.GlonassSlotToPrn(1), clsGlobal.GlonassSlotToPrn(24), glonassSVList);
+                FillBitsToSatelites(glosvlist, clsGlobal.GlonassSlotToPrn(clsGlobal.MIN_SLOT_GLO), clsGlobal.GlonassSlotToPrn(clsGlobal.MAX_SLOT_GLO), glonassSVList);
 
                 uint gale2svlist = ((svList & 0xFF000000) >> 24);
-                FillBitsToSatelites(gale2svlist, 218, 225, galileoSVList);
+                FillBitsToSatelites(gale2svlist, clsGlobal.MIN_SVID_GAL_SV3, clsGlobal.MAX_SVID_GAL_SV3, galileoSVList);
             }
 
             if (msgH.ContainsKey("SV List 4"))
@@ -1798,13 +1798,13 @@ namespace SolraRel.Conversion
                 // Bits 10..14 map to PRNs 150..154 (5 bits). Bits 15..31 map to PRNs 226..242 (17
                 // bits).
                 uint qzsssvlist = (svList & 0x000003FF);
-                FillBitsToSatelites(qzsssvlist, 193, 202, qzssSVList);
+                FillBitsToSatelites(qzsssvlist, clsGlobal.MIN_SVID_QZSS, clsGlobal.MAX_SVID_QZSS, qzssSVList);
 
                 uint bdsgeosvlist = ((svList & 0x00007c00) >> 10);
-                FillBitsToSatelites(bdsgeosvlist, 150, 154, bdsgeoSVList);
+                FillBitsToSatelites(bdsgeosvlist, clsGlobal.MIN_SVID_BDS_GEO, clsGlobal.MAX_SVID_BDS_GEO, bdsgeoSVList);
 
                 uint gale3svlist = ((svList & 0xFFFF8000) >> 15);
-                FillBitsToSatelites(gale3svlist, 226, 242, galileoSVList);
+                FillBitsToSatelites(gale3svlist, clsGlobal.MIN_SVID_GAL_SV4, clsGlobal.MAX_SVID_GAL_SV4, galileoSVList);
             }
 
             if (msgH.ContainsKey("Additional Info"))
@@ -1823,7 +1823,7 @@ namespace SolraRel.Conversion
                 // list with PRNs 243..254. The same field is read again further down as
                 // AdditionInfo.
                 uint gale4svlist = ((addInfo & 0xFFF00000) >> 20);
-                FillBitsToSatelites(gale4svlist, 243, 254, galileoSVList);
+                FillBitsToSatelites(gale4svlist, clsGlobal.MIN_SVID_GAL_SV6, clsGlobal.MAX_SVID_GAL_SV6, galileoSVList);
             }
             _rxNavData.SVIDUsedInFixGPS = gpsSVList.ToString().TrimEnd(',');
             _rxNavData.SVIDUsedInFixSBAS = sbasSVList.ToString().TrimEnd(',');

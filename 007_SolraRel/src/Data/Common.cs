@@ -63,11 +63,11 @@ namespace SolraRel.Data
             {
                 return SatelliteType.BDS_GEO;
             }
-            else if ((prn >= 155 && prn <= 159))
+            else if ((prn >= SolraRel.General.clsGlobal.MIN_SVID_BDS_HR_MEOorIGSO && prn <= SolraRel.General.clsGlobal.MAX_SVID_BDS_HR_MEOorIGSO))
             {
                 return SatelliteType.BDS_IGSO;
             }
-            else if ((prn >= 38 && prn <= 64))
+            else if ((prn >= SolraRel.General.clsGlobal.MIN_SVID_BDS_LR_MEOorIGSO && prn <= SolraRel.General.clsGlobal.MAX_SVID_BDS_LR_MEOorIGSO))
             {
                 return SatelliteType.BDS_MEO;
             }
@@ -148,12 +148,12 @@ namespace SolraRel.Data
                     lastPrn = SolraRel.General.clsGlobal.MAX_SVID_BDS_GEO;
                     break;
                 case SatelliteType.BDS_IGSO:
-                    firstPrn = 155;
-                    lastPrn = 159;
+                    firstPrn = SolraRel.General.clsGlobal.MIN_SVID_BDS_HR_MEOorIGSO;
+                    lastPrn = SolraRel.General.clsGlobal.MAX_SVID_BDS_HR_MEOorIGSO;
                     break;
                 case SatelliteType.BDS_MEO:
-                    firstPrn = 38;
-                    lastPrn = 64;
+                    firstPrn = SolraRel.General.clsGlobal.MIN_SVID_BDS_LR_MEOorIGSO;
+                    lastPrn = SolraRel.General.clsGlobal.MAX_SVID_BDS_LR_MEOorIGSO;
                     break;
                 case SatelliteType.Galileo:
                     firstPrn = 205;

@@ -383,7 +383,7 @@ namespace SolraRel.Data
 
             uint satMask = msg41.Data.sv_used;
             // Bit 0 of the mask maps to PRN 1, and so on up to PRN 32.
-            FillBitsToSatelites((uint) satMask, 1, 32, satData.Satellites);
+            FillBitsToSatelites((uint) satMask, clsGlobal.MIN_SVID_GPS, clsGlobal.MAX_SVID_GPS, satData.Satellites);
             // Glonass is not there (no slots only freqs is using in msg 41, so 24 more will be always false
             return satData;
         }
@@ -403,32 +403,32 @@ namespace SolraRel.Data
             Msg.tSIRF_MSG_SSB_GNSS_NAV_DATA data = msg.Data;
             data.num_svs_in_sol = (byte)this.TotalCount();
             uint list1 = 0;
-            FillSatelitesToBits(ref list1, 1, 32, this.Satellites, 0);
+            FillSatelitesToBits(ref list1, clsGlobal.MIN_SVID_GPS, clsGlobal.MAX_SVID_GPS, this.Satellites, 0);
             data.sv_list_1 = list1; // msg 41 also uses 32 spaces.
 
             uint list2 = 0;
-            FillSatelitesToBits(ref list2, 120, 138, this.Satellites, 0);
-            FillSatelitesToBits(ref list2, 205, 217, this.Satellites, 19);
+            FillSatelitesToBits(ref list2, clsGlobal.MIN_SVID_SBAS, clsGlobal.MAX_SVID_SBAS, this.Satellites, 0);
+            FillSatelitesToBits(ref list2, clsGlobal.MIN_SVID_GAL_SV2, clsGlobal.MAX_SVID_GAL_SV2, this.Satellites, 19);
             data.sv_list_2 = list2;
 
             uint list3 = 0;
-            FillSatelitesToBits(ref list3, clsGlobal.GlonassSlotToPrn(1), clsGlobal.GlonassSlotToPrn(24), this.Satellites, 0);
-            FillSatelitesToBits(ref list3, 218, 225, this.Satellites, 24);
+            FillSatelitesToBits(ref list3, clsGlobal.GlonassSlotToPrn(clsGlobal.MIN_SLOT_GLO), clsGlobal.GlonassSlotToPrn(clsGlobal.MAX_SLOT_GLO), this.Satellites, 0);
+            FillSatelitesToBits(ref list3, clsGlobal.MIN_SVID_GAL_SV3, clsGlobal.MAX_SVID_GAL_SV3, this.Satellites, 24);
             data.sv_list_3 = list3;
 
             uint list4 = 0;
-            FillSatelitesToBits(ref list4, 193, 202, this.Satellites, 0);
-            FillSatelitesToBits(ref list4, 150, 154, this.Satellites, 10);
-            FillSatelitesToBits(ref list4, 226, 242, this.Satellites, 15);
+            FillSatelitesToBits(ref list4, clsGlobal.MIN_SVID_QZSS, clsGlobal.MAX_SVID_QZSS, this.Satellites, 0);
+            FillSatelitesToBits(ref list4, clsGlobal.MIN_SVID_BDS_GEO, clsGlobal.MAX_SVID_BDS_GEO, this.Satellites, 10);
+            FillSatelitesToBits(ref list4, clsGlobal.MIN_SVID_GAL_SV4, clsGlobal.MAX_SVID_GAL_SV4, this.Satellites, 15);
             data.sv_list_4 = list4;
 
             uint list5 = 0;
-            FillSatelitesToBits(ref list5, 155, 159, this.Satellites, 0);
-            FillSatelitesToBits(ref list5, 38, 64, this.Satellites, 5);
+            FillSatelitesToBits(ref list5, clsGlobal.MIN_SVID_BDS_HR_MEOorIGSO, clsGlobal.MAX_SVID_BDS_HR_MEOorIGSO, this.Satellites, 0);
+            FillSatelitesToBits(ref list5, clsGlobal.MIN_SVID_BDS_LR_MEOorIGSO, clsGlobal.MAX_SVID_BDS_LR_MEOorIGSO, this.Satellites, 5);
             data.sv_list_5 = list5;
 
             uint list6 = 0;
-            FillSatelitesToBits(ref list6, 243, 254, this.Satellites, 20);
+            FillSatelitesToBits(ref list6, clsGlobal.MIN_SVID_GAL_SV6, clsGlobal.MAX_SVID_GAL_SV6, this.Satellites, 20);
             data.additional_info = list6;
         }
 
