@@ -76,7 +76,7 @@ namespace SolraRel.Data
         public string ToRawString(CommunicationManager comm)
         {
             //use protocolmanager's conversion method to build the message
-            string tmpMsg = clsGlobal.g_Protocols.ConvertFieldsToRaw((string)this.ToGPS(), "Location Technology Constraints Request", "OSP");
+            string tmpMsg = clsGlobal.g_Protocols.ConvertFieldsToRaw(this.ToGPS(), "Location Technology Constraints Request", "OSP");
             return tmpMsg;
         }
     
