@@ -201,7 +201,7 @@ namespace SolraRel.Communication
         /// <summary>The data logger status sentence ($PSRF192): its fields, without the checksum.</summary>
         private string getFlashLogStatusNMEA(string msg)
         {
-            string fields = removeChecksummNMEA(msg);
+            string fields = removeChecksumNMEA(msg);
             int comma = fields.IndexOf(',');
             return "Data Logger Status: " + (comma >= 0 ? fields.Substring(comma + 1) : string.Empty);
         }

@@ -552,7 +552,7 @@ namespace SolraRel.Communication
                     ByteToMsgQueue();
                     break;
             }
-            guiDisplayProccess();
+            guiDisplayProcess();
         }
         #endregion
 
@@ -588,7 +588,7 @@ namespace SolraRel.Communication
                         type = CommonClassLibrary.CommonClass.MessageType.Tx;
                 }
                 File_DataReceived(type, data, false, string.Empty, timeStamp);
-                guiDisplayProccess();
+                guiDisplayProcess();
                 played++;
             }
             return played;

@@ -26,7 +26,7 @@ namespace SolraRel.Communication
         /// Drains the whole display queue in one pass and builds one block of text. Every decoded
         /// line is logged. When ViewAll is false, only message IDs E1, FF, 40 and 44 are shown.
         /// </summary>
-        private void guiDisplayProccess()
+        private void guiDisplayProcess()
         {
             MessageQData msgQdata = new MessageQData();
                 

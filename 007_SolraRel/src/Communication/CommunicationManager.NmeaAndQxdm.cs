@@ -337,7 +337,7 @@ namespace SolraRel.Communication
                                 break;
 
                             case "$PSRF131":
-                                string retContent = removeChecksummNMEA(messageText);
+                                string retContent = removeChecksumNMEA(messageText);
                                 ResponsePrint(retContent);
                                 break;
 

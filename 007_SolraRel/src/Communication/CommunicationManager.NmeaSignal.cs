@@ -786,7 +786,7 @@ namespace SolraRel.Communication
             return temp;
         }
 
-        string removeChecksummNMEA(string msg)
+        string removeChecksumNMEA(string msg)
         {
             int pos = msg.IndexOf('*');
             string temp = msg;
