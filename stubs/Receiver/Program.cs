@@ -118,7 +118,7 @@ namespace Stubs.Receiver
     {
         const int MID_ACK = 0x0B, MID_NAK = 0x0C, OSP_MID_ACKNAK = 0x4B, OSP_SID_ACK = 0x01;
 
-        // Input messages that carry a sub ID after the MID, as the Msg library (004_Msg) declares them.
+        // Input messages that carry a sub ID after the MID, as the Msg library (Msg) declares them.
         static readonly HashSet<int> MidsWithSubId = new HashSet<int> {
             161, 172, 177, 178, 205, 211, 212, 213, 215, 216, 218, 220, 221, 222, 225, 232, 234, 235, 236 };
 
@@ -264,7 +264,7 @@ namespace Stubs.Receiver
 
     /// <summary>
     /// The receiver settings the program sets and polls, with the answer to each poll. The byte
-    /// layouts are those of the Msg library (004_Msg): mode control 136 and navigation parameters
+    /// layouts are those of the Msg library (Msg): mode control 136 and navigation parameters
     /// 19 (tMIVOMEX_MSG_SSB_RECEIVER_PARAMS), location technology constraints 222,16
     /// (tMIVOMEX_MSG_SSB_LOC_TECH_CONST_REQ) and usage status 78,17.
     /// </summary>

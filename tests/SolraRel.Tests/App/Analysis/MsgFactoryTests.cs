@@ -21,7 +21,7 @@ namespace SolraRel.Tests.App.Analysis
             DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
             while (dir != null)
             {
-                string path = Path.Combine(dir.FullName, "007_SolraRel", "Protocols", name);
+                string path = Path.Combine(dir.FullName, "SolraRel", "Protocols", name);
                 if (File.Exists(path))
                 {
                     return path;

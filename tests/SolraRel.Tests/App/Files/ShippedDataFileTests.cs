@@ -46,7 +46,7 @@ namespace SolraRel.Tests.App.Files
         }
 
         /// <summary>
-        /// Puts the shipped file (a path under 007_SolraRel) in the installed folder, where the
+        /// Puts the shipped file (a path under SolraRel) in the installed folder, where the
         /// report tests may have removed the Protocol_Coverage folder.
         /// </summary>
         private static void Install(params string[] path)

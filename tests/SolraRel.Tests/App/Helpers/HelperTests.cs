@@ -79,7 +79,7 @@ namespace SolraRel.Tests.App.Helpers
         {
             for (DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); dir != null; dir = dir.Parent)
             {
-                string path = Path.Combine(dir.FullName, "007_SolraRel", "Protocols", "Protocols.xml");
+                string path = Path.Combine(dir.FullName, "SolraRel", "Protocols", "Protocols.xml");
                 if (File.Exists(path))
                     return path;
             }

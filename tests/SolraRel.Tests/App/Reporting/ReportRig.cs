@@ -25,11 +25,11 @@ namespace SolraRel.Tests.App.Reporting
         public ReportRig()
         {
             DirectoryInfo up = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (!Directory.Exists(Path.Combine(up.FullName, "007_SolraRel")))
+            while (!Directory.Exists(Path.Combine(up.FullName, "SolraRel")))
             {
                 up = up.Parent;
             }
-            string repo = Path.Combine(up.FullName, "007_SolraRel");
+            string repo = Path.Combine(up.FullName, "SolraRel");
             try
             {
                 clsGlobal.Initialize();

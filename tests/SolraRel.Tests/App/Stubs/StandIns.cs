@@ -25,7 +25,7 @@ namespace SolraRel.Tests.App.Stubs
         /// <summary>A host tool in SupportApps beside the program's installed folder.</summary>
         public static string SupportApp(string exe)
         {
-            return Existing(Path.Combine(Root, "007_SolraRel", Framework.Parent.Parent.Name, Framework.Parent.Name, "SupportApps", exe));
+            return Existing(Path.Combine(Root, "SolraRel", Framework.Parent.Parent.Name, Framework.Parent.Name, "SupportApps", exe));
         }
 
         static string Existing(string path)
