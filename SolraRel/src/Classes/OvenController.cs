@@ -234,8 +234,7 @@ namespace SolraRel.Classes
                  FinalOvenTemperature = ovenInterface.GetFinalTemperature();
                  TemperatureEventArgs e = new TemperatureEventArgs(CurrentOvenTemperature,
                                                                     FinalOvenTemperature);
-                 // With no subscriber, raising the event throws and the exception is ignored here.
-                 NotifyTemperature(this, e);
+                 if (NotifyTemperature != null) NotifyTemperature(this, e);
              }
              catch (System.Exception)
              {
@@ -527,9 +526,7 @@ namespace SolraRel.Classes
                     TemperatureEventArgs e = new TemperatureEventArgs(CurrentOvenTemperature, 
                                                                         FinalOvenTemperature);
 
-                    // A listener must be subscribed. With none, raising the event throws and the
-                    // catch-all below aborts the run.
-                    NotifyTemperature(this, e);
+                    if (NotifyTemperature != null) NotifyTemperature(this, e);
 
                     //Added if Oven Controller In RAMPING in positive direction
                     //should not cross Final If Crossed raise an exception
