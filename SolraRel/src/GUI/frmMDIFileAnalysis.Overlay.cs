@@ -288,12 +288,12 @@ namespace SolraRel.GUI
                         {
                             if (sign > 0)
                             {
-                                addTtffRun(newYPlot, newTTFFList, Color.BlueViolet);
+                                addColouredRun(OverlayChart.Series[0], newYPlot, newTTFFList, Color.BlueViolet);
                                 OverlayChart.Series[0].Color = Color.BlueViolet;
                             }
                             else
                             {
-                                addTtffRun(newYPlot, newTTFFList, Color.DeepPink);
+                                addColouredRun(OverlayChart.Series[0], newYPlot, newTTFFList, Color.DeepPink);
                                 OverlayChart.Series[0].Color = Color.DeepPink;
                                 OverlayChart.Series[0].Enabled = true;
                                 OverlayChart.Series[0].MarkerStyle = MarkerStyle.Square;
@@ -321,13 +321,13 @@ namespace SolraRel.GUI
                     // loop ends.
                     if (sign > 0)
                     {
-                        addTtffRun(newYPlot, newTTFFList, Color.BlueViolet);
+                        addColouredRun(OverlayChart.Series[0], newYPlot, newTTFFList, Color.BlueViolet);
                         OverlayChart.Series[0].Color = Color.BlueViolet;
                         OverlayChart.Series[0].Enabled = true;
                     }
                     else
                     {
-                        addTtffRun(newYPlot, newTTFFList, Color.DeepPink);
+                        addColouredRun(OverlayChart.Series[0], newYPlot, newTTFFList, Color.DeepPink);
                         OverlayChart.Series[0].Color = Color.DeepPink;
                         OverlayChart.Series[0].Enabled = true;
                     }
@@ -535,12 +535,15 @@ namespace SolraRel.GUI
                              OverlayChart.ChartAreas[0].AxisX.ScaleView.ViewMaximum);
         }
 
-        private void addTtffRun(List<double> xs, List<double> ys, Color color)
+        /// <summary>
+        /// Appends the run of points to the series, each in the run's colour.
+        /// </summary>
+        private static void addColouredRun(Series series, List<double> xs, List<double> ys, Color color)
         {
             for (int i = 0; i < xs.Count; i++)
             {
-                int idx = OverlayChart.Series[0].Points.AddXY(xs[i], ys[i]);
-                OverlayChart.Series[0].Points[idx].Color = color;
+                int idx = series.Points.AddXY(xs[i], ys[i]);
+                series.Points[idx].Color = color;
             }
         }
 

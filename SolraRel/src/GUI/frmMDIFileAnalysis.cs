@@ -717,8 +717,7 @@ namespace SolraRel.GUI
                     {
                         // Every run is appended to series 0 with its own point colour, so all
                         // runs remain shown.
-                        for (int k = 0; k < tmpx.Count; k++)
-                            NavAccuracyVsTimeChart.Series[0].Points[NavAccuracyVsTimeChart.Series[0].Points.AddXY(tmpx[k], tmpy[k])].Color = tmpcolor;
+                        addColouredRun(NavAccuracyVsTimeChart.Series[0], tmpx, tmpy, tmpcolor);
                         NavAccuracyVsTimeChart.Series[0].Color = tmpcolor;
 
                         tmpx.Clear();
@@ -731,8 +730,7 @@ namespace SolraRel.GUI
                         tmpy.Add(arr_YAxis[i]);
                     }
                 }
-                for (int k = 0; k < tmpx.Count; k++)
-                    NavAccuracyVsTimeChart.Series[0].Points[NavAccuracyVsTimeChart.Series[0].Points.AddXY(tmpx[k], tmpy[k])].Color = tmpcolor;
+                addColouredRun(NavAccuracyVsTimeChart.Series[0], tmpx, tmpy, tmpcolor);
                 NavAccuracyVsTimeChart.Series[0].Color = tmpcolor;
                 NavAccuracyVsTimeChart.Series[0].ChartType = SeriesChartType.Line;
 
