@@ -12,14 +12,10 @@ namespace Logic.Common
     {
         public new void Open()
         {
-            try
-            {
-                base.Open();
-                // Stops the finalizer of the port's base stream from running while the port is
-                // open.
-                GC.SuppressFinalize(this.BaseStream);
-            }
-            catch { throw; }
+            base.Open();
+            // Stops the finalizer of the port's base stream from running while the port is
+            // open.
+            GC.SuppressFinalize(this.BaseStream);
         }
 
         public new void Dispose() { Dispose(true); }
