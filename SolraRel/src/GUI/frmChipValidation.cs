@@ -45,7 +45,6 @@ namespace SolraRel.GUI
         private DataGridViewTextBoxColumn hotTTFFHeader;
         private DataGridViewTextBoxColumn hotNumSVsInFix;
         private int _rxCount = 1;
-        private bool _updateViewNow;
         private volatile bool _testRunning;
         private Button startBtn;
         private DataGridViewTextBoxColumn UnitNumber;
@@ -95,9 +94,6 @@ namespace SolraRel.GUI
 
         private void updateDataGridView()
         {
-            // The flag is cleared before Rows.Add, so paints caused by adding the row do not add a
-            // second row for the same chip.
-            this._updateViewNow = false;
             int index = this.chipValidateDataGridView.Rows.Add();
             int column = 0;
             // Cells are filled by position and must follow the column order: lot, unit, then five
@@ -414,15 +410,6 @@ namespace SolraRel.GUI
             return 3; // can not detect protocol and baud 
         }
 
-        private void chipValidateDataGridView_Paint(object sender, PaintEventArgs e)
-        {
-            if (!this._updateViewNow)
-            {
-                return;
-            }
-            this.updateDataGridView();
-        }
-
 
         protected override void Dispose(bool disposing)
         {
@@ -639,7 +626,6 @@ namespace SolraRel.GUI
             this.chipValidateDataGridView.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.CellSelect;
             this.chipValidateDataGridView.Size = new System.Drawing.Size(749, 355);
             this.chipValidateDataGridView.TabIndex = 0;
-            this.chipValidateDataGridView.Paint += new System.Windows.Forms.PaintEventHandler(this.chipValidateDataGridView_Paint);
             // 
             // lotNumberHeader
             // 
