@@ -294,6 +294,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         private static void AddCurves(GraphPane pane, Series series, Color color, bool inLegend, bool secondary)
         {
             bool markersOnly = series.ChartType == SeriesChartType.Point || series.ChartType == SeriesChartType.FastPoint;
+            MarkerStyle lineStyle = series.MarkerStyle == MarkerStyle.None && markersOnly ? MarkerStyle.Circle : series.MarkerStyle;
             // ZedGraph draws the first curve on top, so the coloured runs are added first.
             for (int first = 0, last; first < series.Points.Count && series.ChartType != SeriesChartType.Column; first = last + 1)
             {
@@ -306,7 +307,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
                 PointPairList run = new PointPairList();
                 for (int i = markersOnly || first == 0 ? first : first - 1; i <= last; i++)
                     run.Add(Pair(series.Points[i], i));
-                LineItem part = pane.AddCurve(string.Empty, run, own, Symbol(series.MarkerStyle == MarkerStyle.None && markersOnly ? MarkerStyle.Circle : series.MarkerStyle));
+                LineItem part = pane.AddCurve(string.Empty, run, own, Symbol(lineStyle));
                 part.Line.IsVisible = !markersOnly;
                 part.Line.Width = Math.Max(1, series.BorderWidth);
                 SetSymbol(part.Symbol, own, series.MarkerSize);
@@ -333,8 +334,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
             }
             else
             {
-                MarkerStyle style = series.MarkerStyle == MarkerStyle.None && markersOnly ? MarkerStyle.Circle : series.MarkerStyle;
-                LineItem line = pane.AddCurve(series.Name, list, color, Symbol(style));
+                LineItem line = pane.AddCurve(series.Name, list, color, Symbol(lineStyle));
                 line.Line.IsVisible = !markersOnly;
                 line.Line.Width = Math.Max(1, series.BorderWidth);
                 SetSymbol(line.Symbol, color, series.MarkerSize);
