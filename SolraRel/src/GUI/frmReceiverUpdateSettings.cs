@@ -114,36 +114,10 @@ namespace SolraRel.GUI
                         }
                         if (updateRx)
                         {
-                            pageControl1.SelectedIndex = 2;
-
                             btnNext.Text = "Update";
-                            btnPrev.Visible = true;
-                            string profileName = listProfiles.SelectedItem.ToString();
-                            lbPage3Header.Text = profileName + " " + lbPage3Header.Text;
-                            // Both navigation buttons are hidden because DoUpdate pumps messages
-                            // with DoEvents. Clicks on them would otherwise re-enter this handler
-                            // mid-update.
-                            btnNext.Visible = false;
-                            btnPrev.Visible = false;
-                            string resultPort = _port.Trim();
-
-                            // Example: " COM12 (USB) " is trimmed, reduced to "COM12" and then to
-                            // "12". If no "COMn" appears, both matches are empty and an empty port
-                            // string is passed on.
-                            resultPort = Regex.Match(resultPort, @"COM\d+").Value;
-                            resultPort = Regex.Match(resultPort, @"\d+").Value;
-
                             // useCurrentImage is true on this path, so DoUpdate substitutes its
                             // read-back file and SourceImage.Text is not used as the image.
-                            if (DoUpdate(GetProfileFileName(profileName), true, SourceImage.Text, resultPort))
-                            {
-                                this.DialogResult = System.Windows.Forms.DialogResult.OK;
-                            }
-                            else
-                            {
-                                this.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-                                CancelAct = true;
-                            }
+                            RunUpdate(DoUpdate, true, SourceImage.Text);
                             // Return so this case does not continue to the destination page.
                             return;
                         }
@@ -158,27 +132,7 @@ namespace SolraRel.GUI
                             System.Windows.Forms.MessageBox.Show("Cannot find image file \"" + DestinationImage.Text + "\".", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             return;
                         }
-                        {
-                            pageControl1.SelectedIndex = 2;
-                            string profileName = listProfiles.SelectedItem.ToString();
-                            lbPage3Header.Text = profileName + " " + lbPage3Header.Text;
-                            btnNext.Visible = false;
-                            btnPrev.Visible = false;
-                            string resultPort = _port.Trim();
-
-                            resultPort = Regex.Match(resultPort, @"COM\d+").Value;
-                            resultPort = Regex.Match(resultPort, @"\d+").Value;
-
-                            if (DoMarketingUpdate(GetProfileFileName(profileName), false, SourceImage.Text, resultPort))
-                            {
-                                this.DialogResult = System.Windows.Forms.DialogResult.OK;
-                            }
-                            else
-                            {
-                                this.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-                                CancelAct = true;
-                            }
-                        }
+                        RunUpdate(DoMarketingUpdate, false, SourceImage.Text);
                         break;
                     case 4:
                         // The source image must exist before the profile page is shown.
@@ -219,27 +173,40 @@ namespace SolraRel.GUI
                         System.Windows.Forms.MessageBox.Show("Cannot find image file \"" + tbImage.Text + "\".", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return;
                     }
-                    pageControl1.SelectedIndex = 2;
-                    string profileName = listProfiles.SelectedItem.ToString();
-                    lbPage3Header.Text = profileName + " " + lbPage3Header.Text;
-                    btnNext.Visible = false;
-                    btnPrev.Visible = false;
-                    string resultPort = _port.Trim();
-
-                    resultPort = Regex.Match(resultPort, @"COM\d+").Value;
-                    resultPort = Regex.Match(resultPort, @"\d+").Value;
-
                     // rbCurrent decides whether tbImage.Text is used at all.
-                    if (DoUpdate(GetProfileFileName(profileName), rbCurrent.Checked, tbImage.Text, resultPort))
-                    {
-                        this.DialogResult = System.Windows.Forms.DialogResult.OK;
-                    }
-                    else
-                    {
-                        this.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-                        CancelAct = true;
-                    }
+                    RunUpdate(DoUpdate, rbCurrent.Checked, tbImage.Text);
                 }
+            }
+        }
+
+        /// <summary>
+        /// Shows the progress page and runs the update with the selected profile on the
+        /// receiver's port. The dialog result tells how it ended.
+        /// </summary>
+        private void RunUpdate(Func<string, bool, string, string, bool> update, bool useCurrentImage, string imageFileName)
+        {
+            pageControl1.SelectedIndex = 2;
+            string profileName = listProfiles.SelectedItem.ToString();
+            lbPage3Header.Text = profileName + " " + lbPage3Header.Text;
+            // Both navigation buttons are hidden because the update pumps messages with DoEvents.
+            // Clicks on them would otherwise re-enter btnNext_Click mid-update.
+            btnNext.Visible = false;
+            btnPrev.Visible = false;
+            string resultPort = _port.Trim();
+
+            // Example: " COM12 (USB) " is trimmed, reduced to "COM12" and then to "12". If no
+            // "COMn" appears, both matches are empty and an empty port string is passed on.
+            resultPort = Regex.Match(resultPort, @"COM\d+").Value;
+            resultPort = Regex.Match(resultPort, @"\d+").Value;
+
+            if (update(GetProfileFileName(profileName), useCurrentImage, imageFileName, resultPort))
+            {
+                this.DialogResult = System.Windows.Forms.DialogResult.OK;
+            }
+            else
+            {
+                this.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+                CancelAct = true;
             }
         }
 
