@@ -22,7 +22,6 @@ namespace SolraRel.GUI
         private int _defaultWidth = 20;
         private string strDirectoryPath = string.Empty;
         private List<string> strListRunScripts;
-        private bool _approxPosFailed = false;
         public frmSetLocationInRunScripts()
         {
             InitializeComponent();
@@ -174,8 +173,7 @@ namespace SolraRel.GUI
             // Must run first: WriteToINIFile reads Lat, Lon, Alt and the skews from
             // ApproxPositionCtrl, so this step moves the text box values there before any file is
             // written.
-            approxPosGUIUpdate();
-            if (_approxPosFailed)
+            if (!approxPosGUIUpdate())
                 return;
             WriteToFilesSelected();
         }
@@ -392,12 +390,15 @@ namespace SolraRel.GUI
             
         }
 
-        void approxPosGUIUpdate()
+        /// <summary>
+        /// Returns false when a text box fails to convert.
+        /// </summary>
+        bool approxPosGUIUpdate()
         {
             // The assignments stop at the first text that fails to convert. Fields set before it
             // keep their new values, and later ones keep their old values. The auto-reply calls
             // below still run after the error message.
-            _approxPosFailed = false;
+            bool converted = true;
             try
             {
                 comm.AutoReplyCtrl.ApproxPositionCtrl.Lat = Convert.ToDouble(textBox_Latitude.Text);
@@ -408,13 +409,14 @@ namespace SolraRel.GUI
             }
             catch (Exception e)
             {
-                _approxPosFailed = true;
+                converted = false;
                 string message = "Position: " + e.Message;
                 MessageBox.Show(message, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             comm.AutoReplyCtrl.AutoReplyApproxPositionResp();
             comm.AutoReplyCtrl.AutoReplyParams.AutoReplyApproxPos = comm.AutoReplyCtrl.ApproxPositionCtrl.Reply;
             comm.AutoReplyCtrl.UpdateAutoReplyStatus();
+            return converted;
         }
 
         private void button_OriginSkew_Click(object sender, EventArgs e)
