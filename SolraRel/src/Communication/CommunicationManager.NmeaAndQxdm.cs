@@ -254,8 +254,6 @@ namespace SolraRel.Communication
                 catch (IndexOutOfRangeException)
                 {
                     nmea_init_frame();
-                    _idx_CSVBuff = 0;
-                    Array.Clear(_CSVBuff, 0, _CSVBuff.Length);
                 }
                 catch { }
             }
