@@ -28,7 +28,7 @@ namespace Msg
         public tSIRF_UINT32 crc32 = new tSIRF_UINT32 {  };
 
         /// <summary>
-        /// Reads each field from its fixed byte offset in the native block. The char* casts are
+        /// Reads each field from its fixed byte offset in the native block. The byte* casts are
         /// only used for pointer arithmetic on the address, and the offsets come from the explicit
         /// sums here rather than from the field types.
         /// </summary>

@@ -64,7 +64,7 @@ namespace SolraRel.Communication
                 CurrentPosition.NumSVInFix_MID67 = (ushort)m_NavData.NumSVsInFix_Msg67;
 
                 CurrentPosition.EHrzPError = ((ScaledDataItem)msg6701.Data.ehpe).Value;
-                CurrentPosition.EVertPError = ((ScaledDataItem)msg6701.Data.ehve).Value;
+                CurrentPosition.EVertPError = ((ScaledDataItem)msg6701.Data.evpe).Value;
 
                 //Mode
                 CurrentPosition.NavModeString = string.Empty;
