@@ -216,5 +216,38 @@ namespace SolraRel.Tests.MsgCodec
             Assert.Equal(3, stream.Length);
             Assert.False(rw.Read24(ref value));
         }
+
+        private static int NativeInt32(BaseDataItem item, int offset)
+        {
+            int size = item.GetNativeSize();
+            IntPtr native = System.Runtime.InteropServices.Marshal.AllocHGlobal(size);
+            try
+            {
+                item.ToNative(native);
+                var back = (BaseDataItem)Activator.CreateInstance(item.GetType());
+                back.FromNative(native, size);
+                Assert.Equal(item, back);
+                return System.Runtime.InteropServices.Marshal.ReadInt32(native, offset);
+            }
+            finally
+            {
+                System.Runtime.InteropServices.Marshal.FreeHGlobal(native);
+            }
+        }
+
+        [Fact]
+        public void NativeRecordsPutTheirLastFieldAtItsByteOffset()
+        {
+            var rec2 = new tSIRF_MSG_SSB_DL_REC2();
+            rec2.crc32.Value = 0x01020304;
+            var rec3 = new tSIRF_MSG_SSB_DL_REC3();
+            rec3.crc32.Value = 0x05060708;
+            var eph = new tSIRF_MSG_SSB_EXTENDED_EPHEMERIS();
+            eph.age.Value = 9;
+
+            Assert.Equal(0x01020304, NativeInt32(rec2, 20));
+            Assert.Equal(0x05060708, NativeInt32(rec3, 24));
+            Assert.Equal(9, NativeInt32(eph, 68) & 0xFF);
+        }
     }
 }
