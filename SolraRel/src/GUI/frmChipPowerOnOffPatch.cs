@@ -156,30 +156,34 @@ namespace SolraRel.GUI
 
             // Cancelling this dialog stops the start before any cycle runs.
             if (createChildPowerOnOffWin(ref comm) == DialogResult.Cancel)
+            {
+                _onOffPort.Close();
                 return;
+            }
 
+            _isAbort = false;
             Thread spawnThread = new Thread(new ThreadStart(performTest));
             // Background, so this thread does not keep the process alive after the window closes.
             spawnThread.IsBackground = true;
             spawnThread.Start();
         }
 
+        // The test thread closes the on/off port when it stops, so it never writes to a closed port.
         private void button_Abort_Click(object sender, EventArgs e)
         {
             _isAbort = true;
-            _onOffPort.Close();
         }
 
         private void button_Exit_Click(object sender, EventArgs e)
         {
             _isAbort = true;
-            _onOffPort.Close();
             this.Close();
         }
 
         /// <summary>
         /// Runs on a background thread. The outer loop is one logged run of _numCycle power cycles.
-        /// After each run the dialog is shown again, and only Cancel ends the test.
+        /// After each run the dialog is shown again unless the test was aborted, and Cancel ends the
+        /// test. The on/off port is closed when the test ends.
         /// </summary>
         private void performTest()
         {
@@ -187,7 +191,7 @@ namespace SolraRel.GUI
             do
             {
                 if (_isAbort)
-                    return;
+                    break;
                 cyclesLoop = 1;
                 comm.Log.CloseFile();
                 // Each run gets its own log file. Any file still open is closed first. The name
@@ -239,11 +243,14 @@ namespace SolraRel.GUI
 
                 } while (cyclesLoop++ < _numCycle);
                 comm.Log.CloseFile();
-            } while (createChildPowerOnOffWin(ref comm) != DialogResult.Cancel);
+            } while (!_isAbort && createChildPowerOnOffWin(ref comm) != DialogResult.Cancel);
+            _onOffPort.Close();
         }
 
         protected override void Dispose(bool disposing)
         {
+            // Closing the window in any way stops a running test, which then closes the on/off port.
+            _isAbort = true;
             if (disposing && (components != null))
             {
                 components.Dispose();
