@@ -336,7 +336,10 @@ namespace SolraRel.Reporting
                                 {
                                     key = tempStr1[0].Trim().Replace("&", "_");
                                     value = tempStr1[1].Trim().Replace("&", "_");
-                                    tempElementHash2.ElementHash.Add(key, value);
+                                    // A key met again, in this file or in an earlier file with the
+                                    // same site and environment keys, takes the later value, as
+                                    // the spur count below does.
+                                    tempElementHash2.ElementHash[key] = value;
                                 }
                             }
                             else
