@@ -7,6 +7,7 @@ using System.IO;
 using System.Globalization;
 using System.Configuration;
 
+using SolraRel.Analysis;
 using SolraRel.Data;
 using SolraRel.General;
 
@@ -23,6 +24,8 @@ namespace SolraRel.Reporting
         private string m_LogsDirectory = null;
         private string m_Level = "Default";
         private PositionInLatLonAlt m_RefPosition = PositionInLatLonAlt.GetInvalid();
+        // The VAUX, VMAIN and VIO samples of each log, keyed by the name of its _ptf.csv.
+        private Hashtable m_PowerStats = new Hashtable();
         public PTFReport(string dir) : this(dir, -9999.0, -9999.0, -9999.0, "Unknown") { }
         public PTFReport(string logsDir, double refLat, double refLon, double refAlt, string level)
         {
@@ -82,9 +85,9 @@ namespace SolraRel.Reporting
             string period;
             foreach (FileInfo file in GTfile)
             {
-                vauxStats.ClearAllData();
-                vmainStats.ClearAllData();
-                vioStats.ClearAllData();
+                vauxStats = new Stats();
+                vmainStats = new Stats();
+                vioStats = new Stats();
 
                 
                 cnoLevel = "Unknown";
@@ -129,6 +132,7 @@ namespace SolraRel.Reporting
                 csveefilePath = file.FullName.Replace(".gps", "_ptf.csv");
                 createCSVFromGPSforPTF(file.FullName, csveefilePath, fMName, cnoLevel, DUT, period,ref dateTimegpsfile);
                 PowerDataCalculation(dir, file.FullName, dateTimegpsfile);
+                m_PowerStats[Path.GetFileName(csveefilePath)] = new Stats[] { vauxStats, vmainStats, vioStats };
             }
             
             Summary_PTF(dir, newDir, DUT, 12, 13, 14, 9, 10, 11, 2, 19);
@@ -828,6 +832,13 @@ namespace SolraRel.Reporting
 
                     ReportElements element = (ReportElements)aPerEnv.PerSiteData[strKeyByPeriod];
                     element.RxName = file;
+                    Stats[] power = (Stats[])m_PowerStats[file];
+                    if (power != null)
+                    {
+                        element.PowerUsageVAUX.DataList.AddRange(power[0].DataList);
+                        element.PowerUsageVMAIN.DataList.AddRange(power[1].DataList);
+                        element.PowerUsageVIO.DataList.AddRange(power[2].DataList);
+                    }
                     line = f.ReadLine();
                     line = f.ReadLine();
                     while (line != null)
@@ -1103,9 +1114,9 @@ namespace SolraRel.Reporting
                             printSampleData(outFile, element.Position2DErrorSamples, Percentile, HrErrLimit, -9999, "2-D Error", "m");
                             printSampleData(outFile, element.VerticalErrorSamples, Percentile, VerticalErrLimit, -9999, "Vertical Error", "m");
                             printSampleData(outFile, element.CNOSamples, Percentile, "", -9999, "CNO", "dbHz");
-                            printSampleData(outFile, vauxStats, Percentile, "", -9999, "VAUX", "mA");
-                            printSampleData(outFile, vmainStats, Percentile, "", -9999, "VMAIN", "mA");
-                            printSampleData(outFile, vioStats, Percentile, "", -9999, "VIO", "mA");
+                            printSampleData(outFile, element.PowerUsageVAUX, Percentile, "", -9999, "VAUX", "mA");
+                            printSampleData(outFile, element.PowerUsageVMAIN, Percentile, "", -9999, "VMAIN", "mA");
+                            printSampleData(outFile, element.PowerUsageVIO, Percentile, "", -9999, "VIO", "mA");
 
                             outFile.WriteLine("\t\t\t</site>");
                         }
