@@ -625,13 +625,19 @@ namespace SolraRel.Reporting
                     {
                         ((ReportElements)perResetData[rt]).Clear();
                     }
-                    // record the test status of this file
+                    // grab test info from filename
                     try
                     {
-                        // The test is named after the folder of its logs, as the report paths
-                        // below are, e.g. "C:\TEST_DATA\resetAutonomousHot_CGEE\resetAutonomousHot_CGEE_ON_ON_GSC3Fv2MR_20121023_1041311_resetAutonomousHot_CGEE_I_COM15_ttff.csv"
-                        // gives "resetAutonomousHot_CGEE".
-                        string testName = folder.Name;
+                        // name example : "C:\TEST_DATA\resetAutonomousHot_CGEE\resetAutonomousHot_CGEE_ON_ON_GSC3Fv2MR_20121023_1041311_resetAutonomousHot_CGEE_I_COM15_ttff.csv"
+                        string[] testPrefix = Regex.Split(file.Name, @"COM\d+");
+                        // The test name is the text after the first "COM<digits>" in the file
+                        // name, minus its last 14 characters. Where that text is no longer, as in
+                        // the example, the test is named after the folder of its logs. With no COM
+                        // port, the exception is swallowed and this file adds no status entry.
+                        string testCondition = testPrefix[1];
+                        string testNameNoRxSetup = testCondition.Length > 14 ? testCondition.Remove(testCondition.Length - 14, 14) : folder.Name;
+
+                        string testName = string.Format("{0}", testNameNoRxSetup);
                         if (clsGlobal.TestsStatus == null)
                         {
                             clsGlobal.TestsStatus = new Hashtable();
