@@ -219,9 +219,17 @@ namespace SolraRel.Communication
                 WriteApp(message);
             }
             // Runs even when the default-index key failed to parse, so the array is indexed with
-            // whatever DefaultFreqIndex held before; the value read from the file only takes
-            // effect if this index is in range for DEFAULT_RF_FREQ.
-            _lastClockDrift = clsGlobal.DEFAULT_RF_FREQ[AutoReplyCtrl.FreqTransferCtrl.DefaultFreqIndex];
+            // whatever DefaultFreqIndex held before; an index out of range for DEFAULT_RF_FREQ is
+            // reported and leaves _lastClockDrift as it was.
+            try
+            {
+                _lastClockDrift = clsGlobal.DEFAULT_RF_FREQ[AutoReplyCtrl.FreqTransferCtrl.DefaultFreqIndex];
+            }
+            catch (Exception e)
+            {
+                message = "FREQ_AIDING DEFAULT_FREQ_GUI_INDEX: " + e.Message;
+                WriteApp(message);
+            }
 
           
             

@@ -454,11 +454,18 @@ namespace SolraRel.Communication
                 sTemp = "FREQ_AIDING DEFAULT_FREQ_GUI_INDEX: " + ex.Message;
                 WriteApp(sTemp);
             }
-            // This lookup sits outside any try. DefaultFreqIndex must be a valid index into
-            // DEFAULT_RF_FREQ, or the exception ends this method before any later section is read.
-            // It uses whatever DefaultFreqIndex holds after the block above, including an earlier
-            // value if the parse failed.
-            _lastClockDrift = clsGlobal.DEFAULT_RF_FREQ[AutoReplyCtrl.FreqTransferCtrl.DefaultFreqIndex];
+            // This lookup uses whatever DefaultFreqIndex holds after the block above, including an
+            // earlier value if the parse failed. An index out of range for DEFAULT_RF_FREQ is
+            // reported and leaves _lastClockDrift as it was.
+            try
+            {
+                _lastClockDrift = clsGlobal.DEFAULT_RF_FREQ[AutoReplyCtrl.FreqTransferCtrl.DefaultFreqIndex];
+            }
+            catch (Exception ex)
+            {
+                sTemp = "FREQ_AIDING DEFAULT_FREQ_GUI_INDEX: " + ex.Message;
+                WriteApp(sTemp);
+            }
 
             Key = "FREQ_AIDING_SPECIFIED_FREQ_GUI_INDEX";
             try

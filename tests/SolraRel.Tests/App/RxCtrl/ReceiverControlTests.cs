@@ -132,6 +132,28 @@ namespace SolraRel.Tests.App.RxCtrl
             Assert.Equal(before, Sent(comm).Count);
         }
 
+        /// <summary>An auto-reply setup file with these lines, in a temp path.</summary>
+        private static string AutoReplyFile(params string[] lines)
+        {
+            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "solrarel-autoreply-" + System.Guid.NewGuid().ToString("N") + ".ini");
+            System.IO.File.WriteAllLines(path, lines);
+            return path;
+        }
+
+        [Fact]
+        public void AutoReplyFile_WithDefaultFrequencyIndexOutOfRange_StillReadsTheLaterSections()
+        {
+            string path = AutoReplyFile("[FREQ_AIDING]", "FREQ_AIDING_DEFAULT_FREQ_GUI_INDEX=9", "[HW_CONFIG]", "HW_CONFIG_REPLY=1");
+            var comm = Port("OSP");
+            var indexed = Port("OSP");
+
+            comm.ReadAutoReplyData(path);
+            indexed.ReadAutoReplyData(path, 0);
+
+            Assert.True(comm.AutoReplyCtrl.HWCfgCtrl.Reply);
+            Assert.True(indexed.AutoReplyCtrl.HWCfgCtrl.Reply);
+        }
+
         [Fact]
         public void Listener_QueuesOnlyTheMessagesItListensFor()
         {
