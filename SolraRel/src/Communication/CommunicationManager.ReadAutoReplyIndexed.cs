@@ -551,24 +551,24 @@ namespace SolraRel.Communication
             {
                 value = helper.IniReadValue(Section, Key).Trim(new char[] { '\r', '\n' });
                 if (string.IsNullOrEmpty(value))
-                    AutoReplyCtrl.FreqTransferCtrl.RefClockRequestGuiIndex = 0;
+                    AutoReplyCtrl.FreqTransferCtrl.RefClockOnOffGuiIndex = 0;
                 else
                 {
                     strs = value.Split(new char[] { ',' });
                     if (strs.Length > 0)
                     {
                         if (strs.Length > index)
-                            AutoReplyCtrl.FreqTransferCtrl.RefClockRequestGuiIndex = Convert.ToInt16(strs[index]);
+                            AutoReplyCtrl.FreqTransferCtrl.RefClockOnOffGuiIndex = Convert.ToInt16(strs[index]);
                         else
-                            AutoReplyCtrl.FreqTransferCtrl.RefClockRequestGuiIndex = Convert.ToInt16(strs[0]);
+                            AutoReplyCtrl.FreqTransferCtrl.RefClockOnOffGuiIndex = Convert.ToInt16(strs[0]);
                     }
                     else
-                        AutoReplyCtrl.FreqTransferCtrl.RefClockRequestGuiIndex = 0;
+                        AutoReplyCtrl.FreqTransferCtrl.RefClockOnOffGuiIndex = 0;
                 }
             }
             catch (Exception ex)
             {
-                sTemp = "FREQ_AIDING REF_CLOCK_REQUEST_GUI_INDEX: " + ex.Message;
+                sTemp = "FREQ_AIDING REF_CLOCK_ONOFF_GUI_INDEX: " + ex.Message;
                 WriteApp(sTemp);
             }
 

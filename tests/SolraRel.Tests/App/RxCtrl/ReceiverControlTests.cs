@@ -155,6 +155,18 @@ namespace SolraRel.Tests.App.RxCtrl
         }
 
         [Fact]
+        public void AutoReplyFileIndexed_StoresTheReferenceClockOnOffApartFromTheRequest()
+        {
+            string path = AutoReplyFile("[FREQ_AIDING]", "FREQ_AIDING_REF_CLOCK_REQUEST_GUI_INDEX=2", "FREQ_AIDING_REF_CLOCK_ONOFF_GUI_INDEX=1");
+            var comm = Port("OSP");
+
+            comm.ReadAutoReplyData(path, 0);
+
+            Assert.Equal(2, comm.AutoReplyCtrl.FreqTransferCtrl.RefClockRequestGuiIndex);
+            Assert.Equal(1, comm.AutoReplyCtrl.FreqTransferCtrl.RefClockOnOffGuiIndex);
+        }
+
+        [Fact]
         public void Listener_QueuesOnlyTheMessagesItListensFor()
         {
             var comm = PlaybackPort();
