@@ -662,7 +662,7 @@ namespace SolraRel.Communication
 
             // Each mode below runs the same frame assembler: sync on A0 A2, collect until B0 B3,
             // then compare the collected length against the header length.
-            if (CMC.HostAppAardvark.AadvarkWorkMode == CommMgrClass.Aardvark.AadvarkCommMode.I2CMasterMonitor)
+            if (CMC.HostAppAardvark.AadvarkWorkMode == CommMgrClass.Aardvark.AadvarkCommMode.SPI_Mode)
             {
                 // Poll SPI bus for the messages.
                 while (!bMsgParsingStatus && (Environment.TickCount - iTickEntry) < 2000)
