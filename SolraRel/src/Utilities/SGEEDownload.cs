@@ -3,6 +3,7 @@ using System.Net;
 using System.IO;
 using System.Diagnostics;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Configuration;
 using SolraRel.General;
 using SolraRel.Communication;
@@ -766,6 +767,22 @@ namespace SolraRel.Utilities
         }
 
 
+        /// <summary>
+        /// The downloader's next output line, waited for until SGEEInfoData.Timeout seconds after
+        /// sinceStart; String.Empty once that has passed with no line, so the caller's elapse test
+        /// reports the timeout. Null when the output has ended.
+        /// </summary>
+        private String ReadLineBeforeTimeout(StreamReader sr, int sinceStart)
+        {
+            Task<String> read = sr.ReadLineAsync();
+            while (!read.Wait(100))
+            {
+                if ((Environment.TickCount - sinceStart) / 1000.0 > SGEEInfoData.Timeout)
+                    return String.Empty;
+            }
+            return read.Result;
+        }
+
         // this is the thread that monitors the eeDownloader's output for its progress
         // if the progress hits timeout, this thread stops monitoring and reports the timeout
         private void GSD4eSGEEDownloadThreadHanlder()
@@ -811,11 +828,10 @@ namespace SolraRel.Utilities
                 clsGlobal.CommWinRef[PortName] = DownloadProc.Id;
             }
 
-            // ReadLine blocks until the child prints a line, so the timeout is only checked when
-            // output arrives; a silent child keeps this thread waiting without limit.
+            // Each line is waited for only until the timeout, so a silent child also times out.
             using (StreamReader sr = DownloadProc.StandardOutput)
             {
-                String strRead = sr.ReadLine();
+                String strRead = ReadLineBeforeTimeout(sr, sinceStart);
                 // log and monitor timeout, surely we dont want eager kind download that never finishes
                 while (strRead != null)
                 {
@@ -838,7 +854,7 @@ namespace SolraRel.Utilities
                     // Empty lines are logged and time-checked but skip the success test.
                     if (strRead == String.Empty)
                     {
-                        strRead = sr.ReadLine();
+                        strRead = ReadLineBeforeTimeout(sr, sinceStart);
                         continue;
                     }
                     else if (strRead.Contains("next download scheduled") && strRead.Contains("hour"))
@@ -847,7 +863,7 @@ namespace SolraRel.Utilities
                         SGEEInfoData.DownloadStatus = 1;       // download success
                         break;
                     }
-                    strRead = sr.ReadLine();
+                    strRead = ReadLineBeforeTimeout(sr, sinceStart);
                 }
                 // strRead is null only when output ended before success or timeout, since both of
                 // those break with a non-null line.
@@ -1150,7 +1166,7 @@ namespace SolraRel.Utilities
             }
             using (StreamReader sr = DownloadProc.StandardOutput)
             {
-                String strRead = sr.ReadLine();
+                String strRead = ReadLineBeforeTimeout(sr, sinceStart);
                 while (strRead != null)
                 {
                     sw.WriteLine(strRead);
@@ -1166,7 +1182,7 @@ namespace SolraRel.Utilities
 
                     if (strRead == String.Empty)
                     {
-                        strRead = sr.ReadLine();
+                        strRead = ReadLineBeforeTimeout(sr, sinceStart);
                         continue;
                     }
                     else if (strRead.Contains("next download scheduled") && strRead.Contains("hours"))
@@ -1174,7 +1190,7 @@ namespace SolraRel.Utilities
                         SGEEInfoData.DownloadStatus = 1;       // download success
                         break;
                     }
-                    strRead = sr.ReadLine();
+                    strRead = ReadLineBeforeTimeout(sr, sinceStart);
                 }
                 if (strRead == null)
                 {
@@ -1249,8 +1265,8 @@ namespace SolraRel.Utilities
 
 
         /// <summary>
-        /// Same monitor as the 5t handler, including the "hours" success test and blocking reads
-        /// without a timeout between lines.
+        /// Same monitor as the 5t handler, including the "hours" success test and the timeout while
+        /// waiting for a line.
         /// </summary>
         private void GSD5xpSGEEDownloadThreadHanlder()
         {
@@ -1293,7 +1309,7 @@ namespace SolraRel.Utilities
             }
             using (StreamReader sr = DownloadProc.StandardOutput)
             {
-                String strRead = sr.ReadLine();
+                String strRead = ReadLineBeforeTimeout(sr, sinceStart);
                 while (strRead != null)
                 {
                     sw.WriteLine(strRead);
@@ -1309,7 +1325,7 @@ namespace SolraRel.Utilities
 
                     if (strRead == String.Empty)
                     {
-                        strRead = sr.ReadLine();
+                        strRead = ReadLineBeforeTimeout(sr, sinceStart);
                         continue;
                     }
                     else if (strRead.Contains("next download scheduled") && strRead.Contains("hours"))
@@ -1317,7 +1333,7 @@ namespace SolraRel.Utilities
                         SGEEInfoData.DownloadStatus = 1;       // download success
                         break;
                     }
-                    strRead = sr.ReadLine();
+                    strRead = ReadLineBeforeTimeout(sr, sinceStart);
                 }
                 if (strRead == null)
                 {

@@ -1,6 +1,8 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using SolraRel.General;
 using SolraRel.Utilities;
 using Xunit;
@@ -78,6 +80,52 @@ namespace SolraRel.Tests.App.Stubs
                 server.Kill();
                 server.Dispose();
                 Directory.Delete(root, true);
+            }
+        }
+
+        [Fact]
+        public void GSD4eWebDownload_ADownloaderThatFallsSilentTimesOut()
+        {
+            try
+            {
+                clsGlobal.Initialize();
+            }
+            catch (IOException)
+            {
+            }
+            string host = Path.Combine(Path.GetTempPath(), "ee_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(host);
+            File.Copy(SupportApp("mivomex_ee_downldr_app.exe"), Path.Combine(host, "mivomex_ee_downldr_app.exe"));
+            // The downloader fetches from a server that takes the connection and never answers, so
+            // it prints no more; the program's own fetch before it finds no server.
+            TcpListener server = new TcpListener(IPAddress.Loopback, 0);
+            server.Start();
+            File.WriteAllText(Path.Combine(host, "NVM12"), "UART COM1 COM2 115200 SSB 400 127.0.0.1 " + ((IPEndPoint)server.LocalEndpoint).Port + " /gps/ee.ee SGEE_AUTH_TOKEN 0");
+            SGEEDownload download = new SGEEDownload();
+            download.PortName = "EE_SILENT";
+            download.SGEEInfoData.HostFilePath = Path.Combine(host, "mivomex_ee_downldr_app.exe");
+            download.SGEEInfoData.EEServerURL = "127.0.0.1";
+            download.SGEEInfoData.EEServerPort = 1;
+            download.SGEEInfoData.Timeout = 2;
+            try
+            {
+                SGEEDownload.initSGEEErrorFile();
+                download.GSD4e_SGEEWebDownload();
+
+                Assert.True(download.SGEEDownloadThread.Join(15000));
+                Assert.Equal(0, download.SGEEInfoData.DownloadStatus);
+            }
+            finally
+            {
+                SGEEDownload.closeSGEEErrorFile();
+                if (download.DownloadProc != null && !download.DownloadProc.HasExited)
+                {
+                    download.DownloadProc.Kill();
+                    download.DownloadProc.WaitForExit();
+                }
+                clsGlobal.CommWinRef.Remove(download.PortName);
+                server.Stop();
+                Directory.Delete(host, true);
             }
         }
     }
