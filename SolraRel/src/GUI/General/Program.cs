@@ -255,8 +255,8 @@ namespace SolraRel.GUI.General
                     {
                         objfrmPython.WriteLine("Syntax exception:");
                         objfrmPython.WriteLine(string.Format("{0}:{1}:{2}", e.SourcePath, e.Line, e.Message));
-                        // A syntax error or a SystemExit ends the whole run and skips cleanup.
-                        return;
+                        // A syntax error or a SystemExit ends the test scripts; cleanup still runs.
+                        break;
                     }
                     catch (SystemExitException e)
                     {
@@ -267,7 +267,7 @@ namespace SolraRel.GUI.General
                             objfrmPython.WriteLine("Syntax exception:");
                             objfrmPython.WriteLine(exitCode.ToString());
                         }
-                        return;
+                        break;
                     }
                     // While AbortSingle is set this loop spins without sleeping.
                     while (!clsGlobal.ScriptDone)

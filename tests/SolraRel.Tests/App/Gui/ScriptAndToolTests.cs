@@ -3,6 +3,8 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
@@ -10,6 +12,7 @@ using SolraRel.Classes;
 using SolraRel.General;
 using SolraRel.GUI;
 using SolraRel.GUI.DlgsInputMsg;
+using SolraRel.GUI.General;
 using SolraRel.Tests.App.Screens;
 using SolraRel.Tests.App.Stubs;
 using Xunit;
@@ -150,6 +153,56 @@ namespace SolraRel.Tests.App.Gui
                 }
                 Assert.True(File.Exists(Path.Combine(folder, "fw_new.bin")));
                 tool.Close();
+            }
+        }
+
+        [Fact]
+        public void ScriptsModeCleansUpAfterATestScriptThatExitsOrDoesNotParse()
+        {
+            using (ScreenRig rig = new ScreenRig("OSP"))
+            {
+                // The station set-up names an NMEA receiver over TCP, which portSetup.py connects.
+                TcpListener receiver = new TcpListener(IPAddress.Loopback, 0);
+                receiver.Start();
+                int port = ((IPEndPoint)receiver.LocalEndpoint).Port;
+                string setup = Path.Combine(Path.GetTempPath(), "solrarel_scripts_setup.cfg");
+                File.WriteAllText(setup, "[RX_SETUP]\nACTIVE_PORTS=127.0.0.1:" + port + "\nPROTOCOLS=NMEA\n");
+                rig.Main.CreatePythonWindow().Execute("import scriptGlobals; scriptGlobals.StationSetupFile = r'" + setup + "'");
+                // -scripts runs the installed scripts\resetAutonomousHot.py on a worker thread.
+                string test = Path.Combine(Path.Combine(clsGlobal.InstalledDirectory, "scripts"), "resetAutonomousHot.py");
+                MethodInfo testApp = typeof(frmMDIMain).Assembly.GetType("SolraRel.GUI.General.clsMain").GetMethod("testApp", BindingFlags.NonPublic | BindingFlags.Static);
+                try
+                {
+                    foreach (string script in new[] { "import sys\nsys.exit(3)\n", "x = (\n" })
+                    {
+                        File.WriteAllText(test, script);
+                        clsGlobal.CommWinRef["SCRIPTS_RUN"] = 1;
+                        Exception error = null;
+                        System.Threading.Thread run = new System.Threading.Thread(delegate()
+                        {
+                            try
+                            {
+                                testApp.Invoke(null, null);
+                            }
+                            catch (TargetInvocationException ex)
+                            {
+                                error = ex.InnerException;
+                            }
+                        });
+                        run.Start();
+                        Assert.True(run.Join(30000));
+
+                        Assert.Null(error);
+                        Assert.False(rig.Main.PortManagerHash.ContainsKey("TCP" + port));
+                        Assert.False(clsGlobal.CommWinRef.Contains("SCRIPTS_RUN"));
+                    }
+                }
+                finally
+                {
+                    File.Delete(test);
+                    clsGlobal.CommWinRef.Remove("SCRIPTS_RUN");
+                    receiver.Stop();
+                }
             }
         }
     }
