@@ -255,7 +255,7 @@ namespace SolraRel.GUI.General
                     {
                         objfrmPython.WriteLine("Syntax exception:");
                         objfrmPython.WriteLine(string.Format("{0}:{1}:{2}", e.SourcePath, e.Line, e.Message));
-                        // A syntax error or a SystemExit ends the test scripts; cleanup still runs.
+                        // Any error of a test script, or its exit, ends the test scripts; cleanup still runs.
                         break;
                     }
                     catch (SystemExitException e)
@@ -267,6 +267,11 @@ namespace SolraRel.GUI.General
                             objfrmPython.WriteLine("Syntax exception:");
                             objfrmPython.WriteLine(exitCode.ToString());
                         }
+                        break;
+                    }
+                    catch (Exception e)
+                    {
+                        objfrmPython.WriteLine(e.Message);
                         break;
                     }
                     // While AbortSingle is set this loop spins without sleeping.

@@ -157,7 +157,7 @@ namespace SolraRel.Tests.App.Gui
         }
 
         [Fact]
-        public void ScriptsModeCleansUpAfterATestScriptThatExitsOrDoesNotParse()
+        public void ScriptsModeCleansUpAfterATestScriptThatExitsFailsOrDoesNotParse()
         {
             using (ScreenRig rig = new ScreenRig("OSP"))
             {
@@ -173,7 +173,7 @@ namespace SolraRel.Tests.App.Gui
                 MethodInfo testApp = typeof(frmMDIMain).Assembly.GetType("SolraRel.GUI.General.clsMain").GetMethod("testApp", BindingFlags.NonPublic | BindingFlags.Static);
                 try
                 {
-                    foreach (string script in new[] { "import sys\nsys.exit(3)\n", "x = (\n" })
+                    foreach (string script in new[] { "import sys\nsys.exit(3)\n", "x = (\n", "raise ValueError('bad value')\n" })
                     {
                         File.WriteAllText(test, script);
                         clsGlobal.CommWinRef["SCRIPTS_RUN"] = 1;
