@@ -170,8 +170,8 @@ namespace SolraRel.GUI.General
             return bOk;
         }
         /// <summary>
-        /// Runs the setup, port setup, test and cleanup scripts in order. Each step starts only if
-        /// setup had no error.
+        /// Runs the setup, port setup, test and cleanup scripts in order. Port setup and test start
+        /// only if setup had no error; cleanup runs in any case.
         /// </summary>
         static void testApp()
         {
@@ -295,20 +295,20 @@ namespace SolraRel.GUI.General
                         break;
                     }
                 }
-
-                //*** Cleanup
-                try
-                {
-                    string cleanupPath;
-                    cleanupPath = clsGlobal.InstalledDirectory + "\\scripts\\core\\cleanup.py";
-                    objfrmPython.ExecuteFile(cleanupPath, new string[] { "" }, false);
-                }
-                catch
-                {
-                }
-
-                clsGlobal.CommWinRef.Clear();
             }
+
+            //*** Cleanup
+            try
+            {
+                string cleanupPath;
+                cleanupPath = clsGlobal.InstalledDirectory + "\\scripts\\core\\cleanup.py";
+                objfrmPython.ExecuteFile(cleanupPath, new string[] { "" }, false);
+            }
+            catch
+            {
+            }
+
+            clsGlobal.CommWinRef.Clear();
         }
         static void runApp()
         {

@@ -157,25 +157,28 @@ namespace SolraRel.Tests.App.Gui
         }
 
         [Fact]
-        public void ScriptsModeCleansUpAfterATestScriptThatExitsFailsOrDoesNotParse()
+        public void ScriptsModeCleansUpAfterAFailingTestScriptOrPortSetup()
         {
             using (ScreenRig rig = new ScreenRig("OSP"))
             {
-                // The station set-up names an NMEA receiver over TCP, which portSetup.py connects.
+                // The station set-up names an NMEA receiver over TCP, which portSetup.py connects;
+                // in the last run a second one (port 1) that cannot be reached fails the port set-up.
                 TcpListener receiver = new TcpListener(IPAddress.Loopback, 0);
                 receiver.Start();
                 int port = ((IPEndPoint)receiver.LocalEndpoint).Port;
                 string setup = Path.Combine(Path.GetTempPath(), "solrarel_scripts_setup.cfg");
-                File.WriteAllText(setup, "[RX_SETUP]\nACTIVE_PORTS=127.0.0.1:" + port + "\nPROTOCOLS=NMEA\n");
                 rig.Main.CreatePythonWindow().Execute("import scriptGlobals; scriptGlobals.StationSetupFile = r'" + setup + "'");
                 // -scripts runs the installed scripts\resetAutonomousHot.py on a worker thread.
                 string test = Path.Combine(Path.Combine(clsGlobal.InstalledDirectory, "scripts"), "resetAutonomousHot.py");
                 MethodInfo testApp = typeof(frmMDIMain).Assembly.GetType("SolraRel.GUI.General.clsMain").GetMethod("testApp", BindingFlags.NonPublic | BindingFlags.Static);
+                string live = "127.0.0.1:" + port;
                 try
                 {
-                    foreach (string script in new[] { "import sys\nsys.exit(3)\n", "x = (\n", "raise ValueError('bad value')\n" })
+                    foreach (string[] step in new[] { new[] { live, "import sys\nsys.exit(3)\n" }, new[] { live, "x = (\n" },
+                        new[] { live, "raise ValueError('bad value')\n" }, new[] { live + ",127.0.0.1:1", "" } })
                     {
-                        File.WriteAllText(test, script);
+                        File.WriteAllText(setup, "[RX_SETUP]\nACTIVE_PORTS=" + step[0] + "\nPROTOCOLS=NMEA\n");
+                        File.WriteAllText(test, step[1]);
                         clsGlobal.CommWinRef["SCRIPTS_RUN"] = 1;
                         Exception error = null;
                         System.Threading.Thread run = new System.Threading.Thread(delegate()
@@ -189,8 +192,11 @@ namespace SolraRel.Tests.App.Gui
                                 error = ex.InnerException;
                             }
                         });
-                        run.Start();
-                        Assert.True(run.Join(30000));
+                        using (ScreenMessageTests.ModalCloser closer = new ScreenMessageTests.ModalCloser())
+                        {
+                            run.Start();
+                            Assert.True(ScreenRig.WaitFor(() => !run.IsAlive));
+                        }
 
                         Assert.Null(error);
                         Assert.False(rig.Main.PortManagerHash.ContainsKey("TCP" + port));
