@@ -378,11 +378,17 @@ namespace Logic.Lang
 
             foreach (SupportedLanguages language in SupportedLanguages.GetValues(typeof(SupportedLanguages)))
             {
+                // NoLanguageSet has no table entry: it marks that no language was chosen, so it is
+                // not offered.
+                if (!m_languageLookUp.ContainsKey(language))
+                {
+                    continue;
+                }
                 string languageName = language.ToString();
                 try
                 {
-                    // The CultureInfo is built inside the try, so a value with no table entry
-                    // falls back to its enum name instead of stopping the listing.
+                    // A culture or text that cannot be had falls back to the enum name instead of
+                    // stopping the listing.
                     languageName = m_baseResourceManager.GetString("LanguageName", new System.Globalization.CultureInfo(m_languageLookUp[language])); // try to find language in it's own language
                 }
                 catch { }
