@@ -423,10 +423,16 @@ namespace SolraRel.GUI.Communication
             {
                 try
                 {
-                    // Any integer is accepted. A parse failure leaves the radius unchanged. The
+                    // The map is scaled by the radius, so only a positive integer is accepted. A
+                    // parse failure or a radius of zero or less leaves the radius unchanged. The
                     // map picks up the new value on its next repaint, because nothing here forces
                     // one.
-                    _Radius = Convert.ToInt32(msg);
+                    int radius = Convert.ToInt32(msg);
+                    if (radius <= 0)
+                    {
+                        throw new ArgumentOutOfRangeException("Radius", "The radius must be greater than zero.");
+                    }
+                    _Radius = radius;
                 }
                 catch (Exception ex)
                 {

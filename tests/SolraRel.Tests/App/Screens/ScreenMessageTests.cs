@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using SolraRel.General;
 using SolraRel.GUI;
@@ -245,6 +246,58 @@ namespace SolraRel.Tests.App.Screens
                 Assert.Throws<System.Reflection.TargetInvocationException>(() => ScreenRig.Click(form, "button_Start_Click"));
                 Assert.Equal(Path.GetTempPath(), ScreenRig.Field<string>(form, "_logDir"));
                 form.Dispose();
+            }
+        }
+
+        [Fact]
+        public void WiFiLocationMapKeepsItsRadiusWhenZeroIsEntered()
+        {
+            using (ScreenRig rig = new ScreenRig("OSP"))
+            {
+                rig.Main.Show();
+                SolraRel.GUI.Communication.frmCommWiFiLocation form = new SolraRel.GUI.Communication.frmCommWiFiLocation();
+                form.CommMgr = rig.Comm;
+                form.Show();
+                // 78,134: timestamp, ref lat/lon/alt, 5 reserved bytes, 1 AP of 15 bytes: technology,
+                // BSSID (6), delta lat, delta lon, delta alt, RSSI, uncertainty.
+                rig.Answer(CommTestData.Frame(new byte[] { 78, 134, 0, 0, 0x10, 0, 0x16, 0x4E, 0x3F, 0x18, 0xB7, 0x3B, 0x6B, 0xD8, 0x00, 0x0F, 0, 0, 0, 0, 0, 1,
+                    0, 0x00, 0x11, 0x22, 0x33, 0x44, 0x55, 0x00, 0x0A, 0xFF, 0xF6, 0xFE, 0xC4, 0x00, 0x32 }));
+                Assert.True(ScreenRig.WaitFor(() => ScreenRig.Field<DataGridView>(form, "dataGridView1").Rows.Count >= 1));
+
+                // The radius box gets 0 and OK; the error that follows is closed.
+                Timer enter = new Timer();
+                enter.Interval = 50;
+                enter.Tick += delegate
+                {
+                    foreach (Form open in Application.OpenForms)
+                    {
+                        if (open.Modal && open.Text == "Change Radius")
+                        {
+                            open.Controls.OfType<TextBox>().Single().Text = "0";
+                            open.DialogResult = DialogResult.OK;
+                            break;
+                        }
+                        else if (open.Modal)
+                        {
+                            enter.Stop();
+                            open.Close();
+                            break;
+                        }
+                    }
+                };
+                enter.Start();
+                ScreenRig.Click(form, "changeRadiusToolStripMenuItem_Click");
+                enter.Stop();
+
+                Assert.Equal(100, ScreenRig.Field<int>(form, "_Radius"));
+                Panel map = ScreenRig.Field<SplitContainer>(form, "splitContainer2").Panel2;
+                using (System.Drawing.Bitmap image = new System.Drawing.Bitmap(map.Width, map.Height))
+                using (System.Drawing.Graphics graphics = System.Drawing.Graphics.FromImage(image))
+                {
+                    form.GetType().GetMethod("splitContainer2_Panel2_Paint", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(form, new object[] { map, new PaintEventArgs(graphics, new System.Drawing.Rectangle(0, 0, map.Width, map.Height)) });
+                }
+                form.Close();
             }
         }
 
