@@ -30,10 +30,10 @@ namespace SolraRel.GUI.DlgsInputMsg
         private System.Windows.Forms.CheckBox useUTCOffset;
         /// <summary>
         /// One entry per localTimeZoneComboBox item, matched by index, so both lists must keep the
-        /// same order and length (33). Values are whole hours, multiplied by 3600 where used;
-        /// half-hour zones take the whole hour nearer zero, e.g. -04:30 maps to -4 and +05:30 to 5.
+        /// same order and length (33). Values are hours, multiplied by 3600 where used; half-hour
+        /// zones keep their half hour, e.g. -04:30 maps to -4.5 and +05:30 to 5.5.
         /// </summary>
-        private int[] myTimeZoneAdjustSecond =  new int[] {-12, -11, -10, -9, -8, -7, -6, -5, -4, -4, -3, -3, -2, -1,0, 1,2,3,3, 4, 4, 5, 5, 6, 6, 7,8, 9, 9, 10,11, 12, 13};
+        private double[] myTimeZoneAdjustSecond =  new double[] {-12, -11, -10, -9, -8, -7, -6, -5, -4.5, -4, -3.5, -3, -2, -1,0, 1,2,3,3.5, 4, 4.5, 5, 5.5, 6, 6.5, 7,8, 9, 9.5, 10,11, 12, 13};
        #endregion
         //-------------------------------------------------------------
         #region Constructors/desctructors
@@ -318,8 +318,9 @@ namespace SolraRel.GUI.DlgsInputMsg
                         seconds = regex.Match(myStr1).Result("${second}");
                         ms = regex.Match(myStr1).Result("${ms}");
 
-                        DateTime myDt = new DateTime(int.Parse(year), int.Parse(month), int.Parse(day), int.Parse(hour), int.Parse(minutes), int.Parse(seconds));
-                        GPSDateTime dtc_out = new GPSDateTime(myDt, 15);
+                        DateTime myDt = new DateTime(int.Parse(year), int.Parse(month), int.Parse(day), int.Parse(hour), int.Parse(minutes), int.Parse(seconds), int.Parse(ms));
+                        // No leap seconds here: the UTC offset below is added only when it is to be used.
+                        GPSDateTime dtc_out = new GPSDateTime(myDt, 0);
                         GPSTimer myTimer = new GPSTimer();
                         myTimer.SetTime(dtc_out);
                         GPSDateTime tempOut = myTimer.GetTime();
@@ -328,17 +329,17 @@ namespace SolraRel.GUI.DlgsInputMsg
                         if( useUTCOffset.Checked)
                         {
                             // Subtracting the zone hours turns local time into UTC-based time of
-                            // week. For Pacific (-8), 28800 s is added. No wrap is applied, so the
-                            // result can fall below 0 or reach 604800 or more while the week stays
-                            // the same.
+                            // week. For Pacific (-8), 28800 s is added. A result below 0 or of
+                            // 604800 or more moves the week back or on below.
                             t = tempOut.GetGPSTOW() - this.myTimeZoneAdjustSecond[this.localTimeZoneComboBox.SelectedIndex]* 3600 + (double)UTCNumericUpDown.Value;
                         }
                         else
                         { 
                             t = tempOut.GetGPSTOW() - this.myTimeZoneAdjustSecond[this.localTimeZoneComboBox.SelectedIndex] * 3600;
                         }
-                        this.gpsTowTextBox.Text = t.ToString("F3");
-                        this.gpsWeekTextBox.Text = w.ToString();
+                        tempOut.SetTime(w, t);
+                        this.gpsTowTextBox.Text = tempOut.GetGPSTOW().ToString("F3");
+                        this.gpsWeekTextBox.Text = tempOut.GetGPSWeek().ToString();
                     }
                 }
                 catch

@@ -254,6 +254,70 @@ namespace SolraRel.Tests.App.Gui
         }
 
         [Fact]
+        public void GpsTimeWindowKeepsTheHalfHourOfAHalfHourZone()
+        {
+            _main.Show();
+            FindMenuItem(_main.MainMenuStrip.Items, "GPS Time x UTC").PerformClick();
+            Form window = _main.MdiChildren.OfType<SolraRel.GUI.DlgsInputMsg.GPSTimeXUTC>().Single();
+            // Entry 22 is India, +05:30.
+            ScreenRig.Field<ComboBox>(window, "localTimeZoneComboBox").SelectedIndex = 22;
+            ScreenRig.Field<CheckBox>(window, "useUTCOffset").Checked = true;
+            ScreenRig.Field<TextBox>(window, "gpsWeekTextBox").Text = "2190";
+            ScreenRig.Field<TextBox>(window, "gpsTowTextBox").Text = "345600";
+            ScreenRig.Click(window, "toDateTimeBtn_Click");
+
+            // 23:59:45 UTC on 29 Dec 2021 is 05:29:45 on the 30th in India.
+            Assert.Equal("12/30/2021 05:29:45.000", ScreenRig.Field<TextBox>(window, "dateTimeTextBox").Text);
+            window.Close();
+        }
+
+        [Fact]
+        public void GpsTimeWindowAddsTheLeapSecondsToLocalTimeOnce()
+        {
+            _main.Show();
+            FindMenuItem(_main.MainMenuStrip.Items, "GPS Time x UTC").PerformClick();
+            Form window = _main.MdiChildren.OfType<SolraRel.GUI.DlgsInputMsg.GPSTimeXUTC>().Single();
+            // Pacific time (-8 h) and 15 leap seconds, as the window starts.
+            ScreenRig.Field<CheckBox>(window, "useUTCOffset").Checked = true;
+            ScreenRig.Field<TextBox>(window, "dateTimeTextBox").Text = "12/29/2021 15:59:45.000";
+            ScreenRig.Click(window, "toGPSTimeBtn_Click");
+
+            Assert.Equal("2190", ScreenRig.Field<TextBox>(window, "gpsWeekTextBox").Text);
+            Assert.Equal(345600.0, double.Parse(ScreenRig.Field<TextBox>(window, "gpsTowTextBox").Text), 2);
+            window.Close();
+        }
+
+        [Fact]
+        public void GpsTimeWindowMovesToTheNextWeekWhenLocalTimeIsStillTheWeekBefore()
+        {
+            _main.Show();
+            FindMenuItem(_main.MainMenuStrip.Items, "GPS Time x UTC").PerformClick();
+            Form window = _main.MdiChildren.OfType<SolraRel.GUI.DlgsInputMsg.GPSTimeXUTC>().Single();
+            ScreenRig.Field<CheckBox>(window, "useUTCOffset").Checked = true;
+            // Saturday 20:00 Pacific time is Sunday 04:00 UTC, in GPS week 2191.
+            ScreenRig.Field<TextBox>(window, "dateTimeTextBox").Text = "01/01/2022 20:00:00.000";
+            ScreenRig.Click(window, "toGPSTimeBtn_Click");
+
+            Assert.Equal("2191", ScreenRig.Field<TextBox>(window, "gpsWeekTextBox").Text);
+            Assert.Equal(14415.0, double.Parse(ScreenRig.Field<TextBox>(window, "gpsTowTextBox").Text), 2);
+            window.Close();
+        }
+
+        [Fact]
+        public void GpsTimeWindowKeepsTheMillisecondsOfTheLocalTime()
+        {
+            _main.Show();
+            FindMenuItem(_main.MainMenuStrip.Items, "GPS Time x UTC").PerformClick();
+            Form window = _main.MdiChildren.OfType<SolraRel.GUI.DlgsInputMsg.GPSTimeXUTC>().Single();
+            ScreenRig.Field<TextBox>(window, "dateTimeTextBox").Text = "12/29/2021 16:00:00.250";
+            ScreenRig.Click(window, "toGPSTimeBtn_Click");
+
+            // Without the UTC offset, 16:00:00.250 Pacific time is 00:00:00.250 on the 30th.
+            Assert.Equal(345600.25, double.Parse(ScreenRig.Field<TextBox>(window, "gpsTowTextBox").Text), 2);
+            window.Close();
+        }
+
+        [Fact]
         public void BlackWidowControllerConnectsAndTicksRFThroughTheProgramsLink()
         {
             _main.Show();
