@@ -85,6 +85,25 @@ namespace SolraRel.Tests.App.Communication
         }
 
         [Fact]
+        public void NavigationData67_1KeepsItsVerticalPositionErrorApartFromTheVelocityError()
+        {
+            Msg.Message_67_1 nav = new Msg.Message_67_1();
+            nav.Data.solution_info.Value = 4;
+            nav.Data.evpe.Value = 7.25;
+            nav.Data.ehve.Value = 0.4;
+            byte[] frame = Msg.Factory.Instance().MessageToBinary(nav);
+            string log = RecordedLog(CommTestData.Hex(frame, 0, frame.Length));
+
+            using (CommunicationManager comm = CommTestData.PlaybackPort())
+            {
+                comm.PlayBackFile(log);
+
+                object stored = Assert.Single(comm.dataGui_ALL.Positions_Msg67.PositionList);
+                Assert.Equal(7.25, ((SolraRel.MessageHandling.PositionInfo.PositionStruct)stored).EVertPError);
+            }
+        }
+
+        [Fact]
         public void FrameWithWrongChecksumIsDroppedAndTheNextOneDecoded()
         {
             byte[] bad = CommTestData.Frame(CommTestData.Payload41(), 1);
