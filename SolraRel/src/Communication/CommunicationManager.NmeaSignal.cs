@@ -284,10 +284,6 @@ namespace SolraRel.Communication
                                 m_NavData.Nav2DPositionError = -9999.0;
                                 m_NavData.Nav3DPositionError = -9999.0;
                                 m_NavData.NavVerticalPositionError = -9999.0;
-                                // Without position validation, the measured TTFF is overwritten
-                                // with the -9999 marker. The TTFF recorded above is therefore kept
-                                // only when ValidatePosition is set.
-                                m_NavData.TTFFData.TTFFSolraRel = -9999.0;
                             }
 
                             m_NavData.MeasLat = CurrentPositionNMEA.Latitude;

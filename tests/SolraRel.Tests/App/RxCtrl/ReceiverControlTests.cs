@@ -45,6 +45,15 @@ namespace SolraRel.Tests.App.RxCtrl
             comm.File_DataReceived(CommonClassLibrary.CommonClass.MessageType.Rx, frame, false, string.Empty, HelperFunctions.GetTimeStampInString());
         }
 
+        /// <summary>An NMEA sentence: $, the body, * and the XOR of the body's characters in hex.</summary>
+        private static string Nmea(string body)
+        {
+            int sum = 0;
+            foreach (char c in body)
+                sum ^= c;
+            return "$" + body + "*" + sum.ToString("X2");
+        }
+
         private static List<string> Sent(CommunicationManager comm)
         {
             return comm.DisplayQueue.Where(q => q.MessageSource == CommonClassLibrary.CommonClass.MessageSource.Download).Select(q => q.MessageText).ToList();
@@ -96,6 +105,27 @@ namespace SolraRel.Tests.App.RxCtrl
             comm.RxCtrl.ResetCtrl.Reset("WARM");
 
             Assert.Contains(Sent(comm), s => s.EndsWith("$PSRF101,0,0,0,0,0,0,12,2*16"));
+        }
+
+        [Fact]
+        public void NmeaFirstFix_WithoutReferencePositionKeepsItsTTFFAndTheFixAfterTheDateSetsTheFirstFix()
+        {
+            var comm = Port("NMEA");
+            // The first line sets the receiver controls up; no fix yet.
+            Feed(comm, Nmea("GPGGA,101528.000,,,,,0,00,,,M,,M,,"));
+            comm.RxCtrl.ResetCtrl.Reset("COLD");
+            // As if the fixes below came 20 s after the reset; no reference position is set.
+            comm.RxCtrl.ResetCtrl.StartResetTime -= 20 * System.TimeSpan.TicksPerSecond;
+            Assert.False(comm.m_NavData.ValidatePosition);
+
+            // A fix before any date (TOW 0), the date, then the next fix.
+            Feed(comm, Nmea("GPGGA,101529.000,3725.3188,N,12205.0460,W,1,08,0.9,45.5,M,-25.7,M,,"));
+            Feed(comm, Nmea("GPRMC,101529.000,A,3725.3188,N,12205.0460,W,0.0,0.0,150621,,,A"));
+            Feed(comm, Nmea("GPGGA,101530.000,3725.3188,N,12205.0460,W,1,08,0.9,45.5,M,-25.7,M,,"));
+
+            Assert.InRange(comm.m_NavData.TTFFData.TTFFSolraRel, 20.0, 30.0);
+            Assert.True(comm.RxCtrl.ResetCtrl.ResetPositionAvailable);
+            Assert.True(comm.m_NavData.FirstFixTOW > 0);
         }
 
         [Fact]
