@@ -132,7 +132,7 @@ namespace SolraRel.Communication
                     {
                         CurrentPositionNMEA.Altitude = 0;
                     }
-                    if (hashTable.ContainsKey("Geoidal separation"))
+                    if (hashTable.ContainsKey("Geoidal separation") && !string.IsNullOrEmpty((string)hashTable["Geoidal separation"]))
                     {
                         try
                         {
@@ -148,7 +148,7 @@ namespace SolraRel.Communication
                 // Latitude and longitude arrive in degrees, and the constant is pi/180, which
                 // turns them into radians for the ECEF conversion. For example, 45 degrees becomes
                 // about 0.7854 rad. The altitude passed here already includes the geoidal
-                // separation added above.
+                // separation added above when the sentence carries one.
                 GPSUtilsClass.ConvertGEO2XYZ(CurrentPositionNMEA.Latitude * 0.017453292519944444, CurrentPositionNMEA.Longitude * 0.017453292519944444, CurrentPositionNMEA.Altitude, out NavSolutionParams.ECEFX, out NavSolutionParams.ECEFY, out NavSolutionParams.ECEFZ);
                 NavSolutionParams.TOW = CurrentPositionNMEA.TOW;
                 NavSolutionParams.ClockDrift = 96350;

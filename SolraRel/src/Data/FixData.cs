@@ -295,9 +295,9 @@ namespace SolraRel.Data
                 }
                 catch (Exception) { fix.MeasPosition.altitude = 0; }
                 // Adds the geoid separation to the mean-sea-level altitude to get height above the
-                // ellipsoid. If the separation does not parse, the altitude is reset to 0 instead
-                // of being left at MSL.
-                if (msgH.ContainsKey("Geoidal separation"))
+                // ellipsoid. An empty separation leaves the altitude at MSL; one that does not
+                // parse resets the altitude to 0.
+                if (msgH.ContainsKey("Geoidal separation") && !string.IsNullOrEmpty((string)msgH["Geoidal separation"]))
                 {
                     try
                     {

@@ -230,6 +230,18 @@ namespace SolraRel.Tests.App.Analysis
             Assert.Equal(fix.UTCTime, FixData.CreateFromFixedMessage(msgH, ref position, true).UTCTime);
         }
 
+        [Fact]
+        public void NmeaFixWithoutGeoidalSeparationKeepsItsSeaLevelAltitude()
+        {
+            Hashtable msgH = Factory().ConvertRawToHash_NMEAMsgs("$GPGGA,235942.00,3725.3188,N,12205.0460,W,1,09,1.4,45.5,M,,M,,\r\n");
+            PositionInfo.PositionStruct position = new PositionInfo.PositionStruct();
+            position.Date = "151221";
+
+            FixData fix = FixData.CreateFromFixedMessage(msgH, ref position, false);
+
+            Assert.Equal(45.5, fix.MeasPosition.altitude, 6);
+        }
+
         private static byte[] StringToBytes(string hex)
         {
             string[] parts = hex.Split(' ');

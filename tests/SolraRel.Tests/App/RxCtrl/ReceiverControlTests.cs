@@ -129,6 +129,18 @@ namespace SolraRel.Tests.App.RxCtrl
         }
 
         [Fact]
+        public void NmeaFix_WithoutGeoidalSeparationKeepsItsAltitude()
+        {
+            var comm = Port("NMEA");
+
+            Feed(comm, Nmea("GPGGA,101530.000,3725.3188,N,12205.0460,W,1,08,0.9,45.5,M,,M,,"));
+            Feed(comm, Nmea("GPRMC,101530.000,A,3725.3188,N,12205.0460,W,0.0,0.0,150621,,,A"));
+
+            object stored = Assert.Single(comm.dataGui.Positions.PositionList);
+            Assert.Equal(45.5, ((PositionInfo.PositionStruct)stored).Altitude);
+        }
+
+        [Fact]
         public void HwConfigRequest_IsAnsweredWithTheConfiguredResponse()
         {
             var comm = PlaybackPort();
