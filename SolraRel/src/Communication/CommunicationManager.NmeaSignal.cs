@@ -708,13 +708,14 @@ namespace SolraRel.Communication
                 NavSolutionParams.WeekNumber = weekNum;
 
                 // The GPS-UTC leap-second offset is picked by GPS week. It grows from 13 to 18 s
-                // at the listed week boundaries. Week 1851 is split by month, so June keeps 16 and
-                // later months use 17. The value from clsGlobal.UTCOffset is always replaced.
+                // at the listed week boundaries. Week 1512 is split by year, so 2008 keeps 14 and
+                // 2009 uses 15; week 1851 is split by month, so June keeps 16 and later months use
+                // 17. The value from clsGlobal.UTCOffset is always replaced.
                 if (weekNum <= 1355)
                 {
                     UTCOffset = 13;
                 }
-                else if (weekNum <= 1512)
+                else if (weekNum < 1512 || (weekNum == 1512 && year == 2008))
                 {
                     UTCOffset = 14;
                 }

@@ -448,10 +448,11 @@ namespace SolraRel.Data
                 TimeSpan diff = inputTime - refTime;
                 gpsWeek = diff.Days / 7;
 
-                // Chooses the GPS-UTC offset in seconds from the week number. Inside week 1851 it
-                // also depends on the month. This overrides clsGlobal.UTCOffset.
+                // Chooses the GPS-UTC offset in seconds from the week number. Inside week 1512 it
+                // also depends on the year, and inside week 1851 on the month. This overrides
+                // clsGlobal.UTCOffset.
                 if (gpsWeek <= 1355) utcOffset = 13;
-                else if (gpsWeek <= 1512) utcOffset = 14;
+                else if (gpsWeek < 1512 || (gpsWeek == 1512 && uYear == 2008)) utcOffset = 14;
                 else if (gpsWeek <= 1694) utcOffset = 15;
                 else if (gpsWeek < 1851) utcOffset = 16;
                 else if (gpsWeek == 1851)

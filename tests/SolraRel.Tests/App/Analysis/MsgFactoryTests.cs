@@ -242,6 +242,19 @@ namespace SolraRel.Tests.App.Analysis
             Assert.Equal(45.5, fix.MeasPosition.altitude, 6);
         }
 
+        [Fact]
+        public void NmeaFixTakesTheLeapSecondOfNewYear2009()
+        {
+            Hashtable msgH = Factory().ConvertRawToHash_NMEAMsgs("$GPGGA,120000.00,3725.3188,N,12205.0460,W,1,09,1.4,-10.0,M,25.0,M,,\r\n");
+            PositionInfo.PositionStruct position = new PositionInfo.PositionStruct();
+            position.Date = "020109";
+
+            FixData fix = FixData.CreateFromFixedMessage(msgH, ref position, false);
+
+            // Friday 12:00:00 UTC of GPS week 1512, plus the 15 s offset from 1 January 2009.
+            Assert.Equal(5 * 86400 + 12 * 3600 + 15, fix.TOW, 6);
+        }
+
         private static byte[] StringToBytes(string hex)
         {
             string[] parts = hex.Split(' ');

@@ -141,6 +141,20 @@ namespace SolraRel.Tests.App.RxCtrl
         }
 
         [Fact]
+        public void NmeaTimeOfWeek_TakesTheLeapSecondOfNewYear2009()
+        {
+            var comm = Port("NMEA");
+
+            Feed(comm, Nmea("GPRMC,120000.000,A,3725.3188,N,12205.0460,W,0.0,0.0,020109,,,A"));
+            Feed(comm, Nmea("GPGGA,120000.000,3725.3188,N,12205.0460,W,1,08,0.9,45.5,M,-25.7,M,,"));
+
+            // Friday 2 January 2009, 12:00:00 UTC: 5 days and 12 hours into GPS week 1512, plus
+            // the 15 s GPS-UTC offset in force from 1 January 2009.
+            Assert.Equal(1512, comm.NavSolutionParams.WeekNumber);
+            Assert.Equal(5 * 86400 + 12 * 3600 + 15, comm.NavSolutionParams.TOW);
+        }
+
+        [Fact]
         public void HwConfigRequest_IsAnsweredWithTheConfiguredResponse()
         {
             var comm = PlaybackPort();
