@@ -263,8 +263,9 @@ namespace SolraRel.Communication
                         }
                         // A TTFF of 0.99 s or less is not accepted as a first fix.
                         // ResetTTFFAvailable then stays false, and the next valid GGA/GNS sentence
-                        // measures the time again.
-                        if (m_NavData.TTFFData.TTFFSolraRel > 0.99)
+                        // measures the time again. TTFFReport is read, as TTFFSolraRel may hold
+                        // the -9999 marker set below.
+                        if (m_NavData.TTFFData.TTFFReport > 0.99)
                         {
                             RxCtrl.ResetCtrl.ResetTTFFAvailable = true;
                             if (m_NavData.ValidatePosition)
@@ -284,6 +285,9 @@ namespace SolraRel.Communication
                                 m_NavData.Nav2DPositionError = -9999.0;
                                 m_NavData.Nav3DPositionError = -9999.0;
                                 m_NavData.NavVerticalPositionError = -9999.0;
+                                // Without position validation, TTFFSolraRel takes the -9999
+                                // marker; the measured TTFF stays in TTFFReport.
+                                m_NavData.TTFFData.TTFFSolraRel = -9999.0;
                             }
 
                             m_NavData.MeasLat = CurrentPositionNMEA.Latitude;

@@ -108,7 +108,7 @@ namespace SolraRel.Tests.App.RxCtrl
         }
 
         [Fact]
-        public void NmeaFirstFix_WithoutReferencePositionKeepsItsTTFFAndTheFixAfterTheDateSetsTheFirstFix()
+        public void NmeaFirstFix_WithoutReferencePositionIsSetByTheFixAfterTheDate()
         {
             var comm = Port("NMEA");
             // The first line sets the receiver controls up; no fix yet.
@@ -123,7 +123,7 @@ namespace SolraRel.Tests.App.RxCtrl
             Feed(comm, Nmea("GPRMC,101529.000,A,3725.3188,N,12205.0460,W,0.0,0.0,150621,,,A"));
             Feed(comm, Nmea("GPGGA,101530.000,3725.3188,N,12205.0460,W,1,08,0.9,45.5,M,-25.7,M,,"));
 
-            Assert.InRange(comm.m_NavData.TTFFData.TTFFSolraRel, 20.0, 30.0);
+            Assert.InRange(comm.m_NavData.TTFFData.TTFFReport, 20.0, 30.0);
             Assert.True(comm.RxCtrl.ResetCtrl.ResetPositionAvailable);
             Assert.True(comm.m_NavData.FirstFixTOW > 0);
         }
