@@ -236,12 +236,18 @@ namespace SolraRel.Tests.App.Gui
             }
         }
 
-        [Fact]
-        public void GpsTimeWindowTakesTheLeapSecondsOffTheGpsTime()
+        /// <summary>Receiver > GPS Time x UTC, opened from the main window's menu.</summary>
+        private Form OpenGpsTimeWindow()
         {
             _main.Show();
             FindMenuItem(_main.MainMenuStrip.Items, "GPS Time x UTC").PerformClick();
-            Form window = _main.MdiChildren.OfType<SolraRel.GUI.DlgsInputMsg.GPSTimeXUTC>().Single();
+            return _main.MdiChildren.OfType<SolraRel.GUI.DlgsInputMsg.GPSTimeXUTC>().Single();
+        }
+
+        [Fact]
+        public void GpsTimeWindowTakesTheLeapSecondsOffTheGpsTime()
+        {
+            Form window = OpenGpsTimeWindow();
             // The window starts with Pacific time (-8 h) and 15 leap seconds.
             ScreenRig.Field<CheckBox>(window, "useUTCOffset").Checked = true;
             ScreenRig.Field<TextBox>(window, "gpsWeekTextBox").Text = "2190";
@@ -256,9 +262,7 @@ namespace SolraRel.Tests.App.Gui
         [Fact]
         public void GpsTimeWindowKeepsTheHalfHourOfAHalfHourZone()
         {
-            _main.Show();
-            FindMenuItem(_main.MainMenuStrip.Items, "GPS Time x UTC").PerformClick();
-            Form window = _main.MdiChildren.OfType<SolraRel.GUI.DlgsInputMsg.GPSTimeXUTC>().Single();
+            Form window = OpenGpsTimeWindow();
             // Entry 22 is India, +05:30.
             ScreenRig.Field<ComboBox>(window, "localTimeZoneComboBox").SelectedIndex = 22;
             ScreenRig.Field<CheckBox>(window, "useUTCOffset").Checked = true;
@@ -274,9 +278,7 @@ namespace SolraRel.Tests.App.Gui
         [Fact]
         public void GpsTimeWindowAddsTheLeapSecondsToLocalTimeOnce()
         {
-            _main.Show();
-            FindMenuItem(_main.MainMenuStrip.Items, "GPS Time x UTC").PerformClick();
-            Form window = _main.MdiChildren.OfType<SolraRel.GUI.DlgsInputMsg.GPSTimeXUTC>().Single();
+            Form window = OpenGpsTimeWindow();
             // Pacific time (-8 h) and 15 leap seconds, as the window starts.
             ScreenRig.Field<CheckBox>(window, "useUTCOffset").Checked = true;
             ScreenRig.Field<TextBox>(window, "dateTimeTextBox").Text = "12/29/2021 15:59:45.000";
@@ -290,9 +292,7 @@ namespace SolraRel.Tests.App.Gui
         [Fact]
         public void GpsTimeWindowMovesToTheNextWeekWhenLocalTimeIsStillTheWeekBefore()
         {
-            _main.Show();
-            FindMenuItem(_main.MainMenuStrip.Items, "GPS Time x UTC").PerformClick();
-            Form window = _main.MdiChildren.OfType<SolraRel.GUI.DlgsInputMsg.GPSTimeXUTC>().Single();
+            Form window = OpenGpsTimeWindow();
             ScreenRig.Field<CheckBox>(window, "useUTCOffset").Checked = true;
             // Saturday 20:00 Pacific time is Sunday 04:00 UTC, in GPS week 2191.
             ScreenRig.Field<TextBox>(window, "dateTimeTextBox").Text = "01/01/2022 20:00:00.000";
@@ -306,9 +306,7 @@ namespace SolraRel.Tests.App.Gui
         [Fact]
         public void GpsTimeWindowKeepsTheMillisecondsOfTheLocalTime()
         {
-            _main.Show();
-            FindMenuItem(_main.MainMenuStrip.Items, "GPS Time x UTC").PerformClick();
-            Form window = _main.MdiChildren.OfType<SolraRel.GUI.DlgsInputMsg.GPSTimeXUTC>().Single();
+            Form window = OpenGpsTimeWindow();
             ScreenRig.Field<TextBox>(window, "dateTimeTextBox").Text = "12/29/2021 16:00:00.250";
             ScreenRig.Click(window, "toGPSTimeBtn_Click");
 

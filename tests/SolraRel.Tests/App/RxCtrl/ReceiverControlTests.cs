@@ -45,13 +45,10 @@ namespace SolraRel.Tests.App.RxCtrl
             comm.File_DataReceived(CommonClassLibrary.CommonClass.MessageType.Rx, frame, false, string.Empty, HelperFunctions.GetTimeStampInString());
         }
 
-        /// <summary>An NMEA sentence: $, the body, * and the XOR of the body's characters in hex.</summary>
+        /// <summary>An NMEA sentence with its checksum, as the program writes one.</summary>
         private static string Nmea(string body)
         {
-            int sum = 0;
-            foreach (char c in body)
-                sum ^= c;
-            return "$" + body + "*" + sum.ToString("X2");
+            return NMEAReceiver.NMEA_AddCheckSum("$" + body);
         }
 
         private static List<string> Sent(CommunicationManager comm)
@@ -191,7 +188,7 @@ namespace SolraRel.Tests.App.RxCtrl
         /// <summary>An auto-reply setup file with these lines, in a temp path.</summary>
         private static string AutoReplyFile(params string[] lines)
         {
-            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "solrarel-autoreply-" + System.Guid.NewGuid().ToString("N") + ".ini");
+            string path = SolraRel.Tests.App.Communication.CommTestData.TempFile(".ini");
             System.IO.File.WriteAllLines(path, lines);
             return path;
         }
