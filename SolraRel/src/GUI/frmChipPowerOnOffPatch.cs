@@ -65,6 +65,13 @@ namespace SolraRel.GUI
             if (!comm.IsSourceDeviceOpen())
                 return;
 
+            // The test thread holds the on/off port open until it stops.
+            if (_onOffPort.IsOpen)
+            {
+                MessageBox.Show("A test is already running!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
             try
             {
                 if (!Directory.Exists(textBox_powerOnOffDirectory.Text))
