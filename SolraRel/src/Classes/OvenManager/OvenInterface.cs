@@ -48,21 +48,20 @@ namespace SolraRel.Classes.OvenManager
             // An existing socket is reused even when a different address or port is passed.
             // Close() clears it so the next Open builds a new socket.
             if (ovenSocket == null)
-                ovenSocket = new OvenSocket(ovenIP, iPort);
+                ovenSocket = new OvenSocket(ovenIP.ToString(), iPort);
             // The command interface is rebuilt on every Open so that it always points at the
             // current socket.
             ovenCmdInterface = new OvenCommandInterface(ovenSocket);
             string retMessage = string.Empty;
-            retMessage = ovenSocket.Connect();
+            retMessage = ovenSocket.Connect() ? OvenErrorMessage.msgConnectSuccess : string.Empty;
             if (retMessage == OvenErrorMessage.msgConnectSuccess)
             {
                 // The chamber is configured only on a successful connect. The result of SetupOven
                 // is ignored, so a failure during setup does not change what Open returns.
                 SetupOven();
+                m_bOpened = true;
             }
-            // This is set even when the connect failed. Callers need to check the returned
-            // message, not only IsOpened().
-            m_bOpened = true;
+            // A failed connect returns an empty message and leaves IsOpened() false.
             return retMessage;
            
         }
@@ -70,9 +69,10 @@ namespace SolraRel.Classes.OvenManager
         public void Close()
         {
             // Throws if Open was never called or Close was already called, because ovenSocket is
-            // then null. m_bOpened is not reset here.
+            // then null.
             ovenSocket.CloseSocket();
             ovenSocket = null;
+            m_bOpened = false;
         }
 
         /// <summary>

@@ -1,5 +1,7 @@
 using System;
 using System.Diagnostics;
+using System.Net;
+using System.Net.Sockets;
 using Xunit;
 using static SolraRel.Tests.App.Stubs.StandIns;
 
@@ -45,6 +47,26 @@ namespace SolraRel.Tests.App.Stubs
                 Assert.InRange(first, 20.5f, 59f);
                 Assert.InRange(second - first, 1f, 3f);
             }
+        }
+
+        [Fact]
+        public void OvenInterface_IsOpenedOnlyWhileConnected()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int closedPort = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+
+            object oven = Create("SolraRel.Classes.OvenManager.OvenInterface");
+            Assert.Equal(string.Empty, (string)Call(oven, "Open", IPAddress.Loopback, closedPort));
+            Assert.False((bool)Call(oven, "IsOpened"));
+            Call(oven, "Close");
+
+            Assert.Equal("Oven connected", (string)Call(oven, "Open", IPAddress.Loopback, _port));
+            Assert.True((bool)Call(oven, "IsOpened"));
+            Assert.Equal(65f, (float)Call(oven, "GetFinalTemperature"));
+            Call(oven, "Close");
+            Assert.False((bool)Call(oven, "IsOpened"));
         }
     }
 }
