@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using System.Text;
 using CommonClassLibrary;
 using SolraRel.Communication;
@@ -73,6 +75,16 @@ namespace SolraRel.Tests.App.Communication
         internal static string TempFile(string extension)
         {
             return Path.Combine(Path.GetTempPath(), "solrarel-comm-" + Guid.NewGuid().ToString("N") + extension);
+        }
+
+        /// <summary>A loopback port that nothing listens on.</summary>
+        internal static int FreePort()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            return port;
         }
 
         /// <summary>The text of a log file the port is still writing.</summary>

@@ -132,10 +132,7 @@ namespace SolraRel.Tests.App.Communication
         [Fact]
         public void ServerLinkReadsAReceiverThatConnectsAgain()
         {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
+            int port = CommTestData.FreePort();
             using (CommunicationManager server = new CommunicationManager())
             {
                 server.InputDeviceMode = CommonClass.InputDeviceModes.TCPIP_SERVER;

@@ -12,8 +12,7 @@ namespace SolraRel.Tests.App.Stubs
 {
     public class EEServerStandInTests
     {
-        [Fact]
-        public void DownloadSGEE_FetchesTheDaysPackFromTheServerAsNVM4()
+        public EEServerStandInTests()
         {
             try
             {
@@ -22,6 +21,11 @@ namespace SolraRel.Tests.App.Stubs
             catch (IOException)
             {
             }
+        }
+
+        [Fact]
+        public void DownloadSGEE_FetchesTheDaysPackFromTheServerAsNVM4()
+        {
             string root = Path.Combine(Path.GetTempPath(), "ee_" + Guid.NewGuid().ToString("N"));
             byte[] pack = new byte[300];
             new Random(7).NextBytes(pack);
@@ -54,13 +58,6 @@ namespace SolraRel.Tests.App.Stubs
         [Fact]
         public void DownloadSGEE_ASecondFailedDownloadIsLoggedWithoutThrowing()
         {
-            try
-            {
-                clsGlobal.Initialize();
-            }
-            catch (IOException)
-            {
-            }
             string root = Path.Combine(Path.GetTempPath(), "ee_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(root);
             int port;
@@ -86,13 +83,6 @@ namespace SolraRel.Tests.App.Stubs
         [Fact]
         public void GSD4eWebDownload_ADownloaderThatFallsSilentTimesOut()
         {
-            try
-            {
-                clsGlobal.Initialize();
-            }
-            catch (IOException)
-            {
-            }
             string host = Path.Combine(Path.GetTempPath(), "ee_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(host);
             File.Copy(SupportApp("mivomex_ee_downldr_app.exe"), Path.Combine(host, "mivomex_ee_downldr_app.exe"));

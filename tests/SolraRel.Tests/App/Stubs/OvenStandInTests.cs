@@ -1,7 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.Net;
-using System.Net.Sockets;
+using SolraRel.Tests.App.Communication;
 using Xunit;
 using static SolraRel.Tests.App.Stubs.StandIns;
 
@@ -52,11 +52,7 @@ namespace SolraRel.Tests.App.Stubs
         [Fact]
         public void OvenInterface_IsOpenedOnlyWhileConnected()
         {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int closedPort = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-
+            int closedPort = CommTestData.FreePort();
             object oven = Create("SolraRel.Classes.OvenManager.OvenInterface");
             Assert.Equal(string.Empty, (string)Call(oven, "Open", IPAddress.Loopback, closedPort));
             Assert.False((bool)Call(oven, "IsOpened"));
